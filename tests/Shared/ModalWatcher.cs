@@ -1,0 +1,92 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace TestShared
+{
+    /// <summary>
+    /// Runs an action on the UI thread and answers every modal window (message boxes, ErrorMessage,
+    /// dialogs) that it opens: each window's texts are recorded, then the answer decides how it
+    /// closes. Needs a display (the tests run under Xvfb).
+    /// </summary>
+    public static class ModalWatcher
+    {
+        /// <summary>
+        /// Runs action; every modal window it opens is recorded and closed with answer(form),
+        /// which may also fill the form's controls first (default: DialogResult.OK).
+        /// Returns the texts of the windows, one string per window, in the order they opened.
+        /// </summary>
+        public static List<string> Run(Action action, Func<Form, DialogResult> answer = null)
+        {
+            List<string> seen = new List<string>();
+            HashSet<Form> handled = new HashSet<Form>();
+            Timer timer = new Timer();
+            timer.Interval = 50;
+            timer.Tick += delegate
+            {
+                foreach (Form form in OpenForms())
+                {
+                    if (!form.Modal || handled.Contains(form) || !form.Visible) continue;
+                    handled.Add(form);
+                    seen.Add(TextsOf(form));
+                    DialogResult result = answer == null ? DialogResult.OK : answer(form);
+                    if (result != DialogResult.None)
+                    {
+                        form.DialogResult = result;
+                        form.Close();
+                    }
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
+            return seen;
+        }
+
+        /// <summary>Pumps the UI thread until condition holds or the time runs out.</summary>
+        public static bool WaitFor(Func<bool> condition, int milliseconds = 10000)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
+            while (!condition())
+            {
+                if (DateTime.Now > end) return false;
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            return true;
+        }
+
+        private static List<Form> OpenForms()
+        {
+            List<Form> forms = new List<Form>();
+            foreach (Form f in Application.OpenForms) forms.Add(f);
+            return forms;
+        }
+
+        /// <summary>The window's caption, its controls' texts and (for a message box) its message.</summary>
+        public static string TextsOf(Control control)
+        {
+            System.Text.StringBuilder sb = new System.Text.StringBuilder(control.Text);
+            if (control is Form)
+            {
+                for (Type t = control.GetType(); t != typeof(Form); t = t.BaseType)
+                {
+                    foreach (FieldInfo fi in t.GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly))
+                    {
+                        if (fi.FieldType == typeof(string)) sb.Append("\n").Append(fi.GetValue(control));
+                    }
+                }
+            }
+            foreach (Control c in control.Controls) sb.Append("\n").Append(TextsOf(c));
+            return sb.ToString();
+        }
+    }
+}
