@@ -46,6 +46,8 @@ namespace ProjectMonitor
                     {
                          CProjectMonitorParent = new ProjectMonitorParent(args[0]);
                     }
+                    // Exit and Show form read the running form from here.
+                    ProjectMonitorParentFrm = CProjectMonitorParent;
 
 
                     // If the licence check fails, no window is run and the process ends.
