@@ -138,7 +138,8 @@ namespace ProjectMonitor.Tests
             WriteJobs(Job("2"));
             // Main ends at the licence check (the stand-in refuses) but keeps its form for the tray.
             Program.ProjectMonitorParentFrm = null;
-            typeof(Program).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { new[] { "Encode" } });
+            MethodInfo main = typeof(Program).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
+            Assert.Empty(ModalWatcher.Run(() => main.Invoke(null, new object[] { new[] { "Encode" } })));
             Program tray = new Program();
             MethodInfo exit = typeof(Program).GetMethod("menuExit_Click", BindingFlags.NonPublic | BindingFlags.Instance);
             var seen = ModalWatcher.Run(() => exit.Invoke(tray, new object[] { null, EventArgs.Empty }));
