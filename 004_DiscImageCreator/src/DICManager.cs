@@ -467,7 +467,7 @@ namespace DiscImageCreator
                     }
                     m_status.mui_status = mui_seamless.status;
 
-                    while (mui_seamless.status.MsgType == MUI.MUIMessageType.MUI_PROCEEDING)
+                    while (mui_seamless.status.MsgType == MUI.MUIMessageType.STATUS)
                     {
                         //キャンセル
                         if (m_stop_flag )
@@ -483,7 +483,7 @@ namespace DiscImageCreator
                         m_status.mui_status = mui_seamless.status;
 
                         //終了
-                        if (mui_seamless.status.StatusNum != MUI.MUIStatusCode.MUI_RUNNING )
+                        if (mui_seamless.status.StatusNum != MUI.MUIStatusCode.S_PROC )
                         {
                             break;
                         }
@@ -493,8 +493,8 @@ namespace DiscImageCreator
                     m_status.mui_status = mui_seamless.status;
 
                     // An INFORMATION message counts as a failure here, just like ERROR.
-                    if (mui_seamless.status.MsgType == MUI.MUIMessageType.MUI_ERROR ||
-                        mui_seamless.status.MsgType == MUI.MUIMessageType.MUI_INFORMATION)
+                    if (mui_seamless.status.MsgType == MUI.MUIMessageType.ERROR ||
+                        mui_seamless.status.MsgType == MUI.MUIMessageType.WARNING)
                     {
                         return DIC_RC.E_MUI_CORE_PROC;
                     }
@@ -529,7 +529,7 @@ namespace DiscImageCreator
                         dat.ves_path = OutPath;
 
                         //MUI処理終了待ち
-                        while (mui_cut.status.MsgType == MUI.MUIMessageType.MUI_PROCEEDING)
+                        while (mui_cut.status.MsgType == MUI.MUIMessageType.STATUS)
                         {
                             //キャンセル
                             if (m_stop_flag)
@@ -545,7 +545,7 @@ namespace DiscImageCreator
                             m_status.mui_status = mui_cut.status;
 
                             //終了
-                            if (mui_cut.status.StatusNum != MUI.MUIStatusCode.MUI_RUNNING)
+                            if (mui_cut.status.StatusNum != MUI.MUIStatusCode.S_PROC)
                             {
                                 break;
                             }
@@ -554,8 +554,8 @@ namespace DiscImageCreator
                         }
                         m_status.mui_status = mui_cut.status;
 
-                        if (mui_cut.status.MsgType == MUI.MUIMessageType.MUI_ERROR ||
-                            mui_cut.status.MsgType == MUI.MUIMessageType.MUI_INFORMATION)
+                        if (mui_cut.status.MsgType == MUI.MUIMessageType.ERROR ||
+                            mui_cut.status.MsgType == MUI.MUIMessageType.WARNING)
                         {
                             return DIC_RC.E_MUI_CORE_PROC;
                         }

@@ -48,7 +48,7 @@ namespace RalriBex
         }
         public void Dispose()
         {
-            this.Finalize();
+            // C# can't call Finalize (CS0245); the class has no finalizer, so the call did nothing.
             // Stops the garbage collector from running the finalizer again after this explicit
             // cleanup.
             GC.SuppressFinalize((object)this);

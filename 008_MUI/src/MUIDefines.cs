@@ -143,7 +143,11 @@ namespace MUI
 	{
 		STATUS,
 		ERROR,
-		WARNING
+		WARNING,
+		/// <summary>
+		/// Checked by DiscImageCreator's callback; never sent here, where a cancel ends as ERROR.
+		/// </summary>
+		ABORT
 	}
 
 	/// <summary>
@@ -173,7 +177,11 @@ namespace MUI
 		/// <summary>
 		/// VES generateした場合のVideoUnitInfoを取得する
 		/// </summary>
-		VIRTUAL
+		VIRTUAL,
+		/// <summary>
+		/// Units by their byte index in the generated VES, as DiscImageCreator reads them (mode 1, like VIRTUAL)
+		/// </summary>
+		BYTE_INDEX
 	}
   
 	/// <summary>

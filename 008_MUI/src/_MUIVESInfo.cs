@@ -200,6 +200,14 @@ namespace MUI
 		}
 
 		/// <summary>
+		/// pts以下で最大のData単位を、フレームタイプと範囲の指定なしで見つける。
+		/// </summary>
+		public int FindUnit(long pts)
+		{
+			return FindUnit(pts, MUIFrameType.FR_START, 0);
+		}
+
+		/// <summary>
 		///  dataNoの次の有効なData単位の番号を見つける。
 		/// </summary>
 		/// <param name="start">開始データ範囲 （-1 で先頭)</param>

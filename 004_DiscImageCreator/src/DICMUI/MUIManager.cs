@@ -32,24 +32,24 @@ namespace DiscImageCreator.DICMUI
                 m_ves = new MUI.MUIVESItem(data.ves_path);
                 // Status is reset to an initialize message before any callback arrives, so a
                 // caller polling status never sees a previous run's result.
-                m_status.MsgType = MUI.MUIMessageType.MUI_INFO_MSG;
-                m_status.StatusNum = MUI.MUIStatusCode.MUI_INFO_INITIALIZE;
+                m_status.MsgType = MUI.MUIMessageType.STATUS;
+                m_status.StatusNum = MUI.MUIStatusCode.S_PROC;
 
-                MUI.MUIESType est = MUI.MUIESType.MUI_ES_UNKNOWN;
+                MUI.MUIESType est = MUI.MUIESType.UNKNOWN;
                 // Only MPEG2, MPEG4 (mapped to AVC) and LPCM are indexed; any other coding type
                 // returns E_MUI_FMT_NOTSUPPORT before anything is started.
                 switch (data.stream_coding_type)
                 {
-                    case DICStreamDataBase.STREAM_CODING_TYPE.MPEG2: est = MUI.MUIESType.MUI_ES_MPEG2_VIDEO; break;
-                    case DICStreamDataBase.STREAM_CODING_TYPE.MPEG4: est = MUI.MUIESType.MUI_ES_AVC_VIDEO; break;
-                    case DICStreamDataBase.STREAM_CODING_TYPE.LPCM: est = MUI.MUIESType.MUI_ES_LPCM_AUDIO; break;
+                    case DICStreamDataBase.STREAM_CODING_TYPE.MPEG2: est = MUI.MUIESType.MPEG2; break;
+                    case DICStreamDataBase.STREAM_CODING_TYPE.MPEG4: est = MUI.MUIESType.AVC; break;
+                    case DICStreamDataBase.STREAM_CODING_TYPE.LPCM: est = MUI.MUIESType.LPCM; break;
                     // VC1はサポート外
                     default: return DIC_RC.E_MUI_FMT_NOTSUPPORT;
                 }
-                if(m_ves.AddItem(new MUI.MUIESItem(data.strm_path, est)) != MUIStatusCode.MUI_OK)
+                if(m_ves.AddItem(new MUI.MUIESItem(data.strm_path, est)) != MUIStatusCode.S_SUCCESS)
                     return DIC_RC.E_MUI_CORE_ADDVES;
 
-                if(m_ctrl.Start(m_ves, this.MyCallBack) != MUIStatusCode.MUI_OK)
+                if(m_ctrl.Start(m_ves, this.MyCallBack) != MUIStatusCode.S_SUCCESS)
                     return DIC_RC.E_MUI_CORE_START;
             }
             catch (System.Exception e)
@@ -70,8 +70,8 @@ namespace DiscImageCreator.DICMUI
             // 戻り値はMUICtrlからのコールバックの値で正常終了かどうか判断する．
             // DIC_RCは，この関数内で行う処理でのエラーを通知する．（コールバックで得られない処理のエラー）
 
-            m_status.MsgType = MUI.MUIMessageType.MUI_INFO_MSG;
-            m_status.StatusNum = MUI.MUIStatusCode.MUI_INFO_INITIALIZE;
+            m_status.MsgType = MUI.MUIMessageType.STATUS;
+            m_status.StatusNum = MUI.MUIStatusCode.S_PROC;
 
             MUI.MUIVESInfo m = new MUIVESInfo(data.ves_path);
             try
@@ -135,7 +135,7 @@ namespace DiscImageCreator.DICMUI
                 range_ctrl.DestPath = output_path;
                 // The second argument is a count, end_index - start_index, not an end index.
                 range_ctrl.SetRange(start_index, (int)(end_index - start_index));
-                if(range_ctrl.Start(this.MyCallBack) != MUIStatusCode.MUI_OK)
+                if(range_ctrl.Start(this.MyCallBack) != MUIStatusCode.S_SUCCESS)
                     return DIC_RC.E_MUI_CORE_START;
             }
             finally {
@@ -152,7 +152,7 @@ namespace DiscImageCreator.DICMUI
             if (m_ctrl == null)
                 return DIC_RC.S_OK;
 
-            if (m_ctrl.Cancel() != MUIStatusCode.MUI_OK)
+            if (m_ctrl.Cancel() != MUIStatusCode.S_SUCCESS)
                 return DIC_RC.E_MUI_CORE_CANCEL;
 
             return DIC_RC.S_OK;
@@ -167,21 +167,21 @@ namespace DiscImageCreator.DICMUI
         {
             this.status = StsMsg;
 
-            if ((StsMsg.MsgType == MUIMessageType.MUI_INFO_MSG)
-                && (StsMsg.StatusNum == MUIStatusCode.MUI_INFO_COMPLETE))
+            if ((StsMsg.MsgType == MUIMessageType.STATUS)
+                && (StsMsg.StatusNum == MUIStatusCode.S_DONE))
             {
-                return (int)MUIStatusCode.MUI_OK;
+                return (int)MUIStatusCode.S_SUCCESS;
             }
-            else if (StsMsg.MsgType == MUIMessageType.MUI_ERROR_MSG)
+            else if (StsMsg.MsgType == MUIMessageType.ERROR)
             {
-                return (int)MUIStatusCode.MUI_OK;
+                return (int)MUIStatusCode.S_SUCCESS;
             }
-            else if (StsMsg.MsgType == MUIMessageType.MUI_ABORT_MSG)
+            else if (StsMsg.MsgType == MUIMessageType.ABORT)
             {
-                return (int)MUIStatusCode.MUI_CANCEL;
+                return (int)MUIStatusCode.E_ABORTED;
             }
 
-            return (int)MUIStatusCode.MUI_OK;
+            return (int)MUIStatusCode.S_SUCCESS;
         }
     }
 
