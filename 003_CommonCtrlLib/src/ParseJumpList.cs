@@ -36,8 +36,7 @@ namespace CommonCtrlLib
             set { VideoBlockDataList = value; }
         }
         /// <summary>
-        /// This is written back as-is. It is not recalculated from VideoBlockDataList.Count when
-        /// blocks are added.
+        /// The count read from the file; the writer writes VideoBlockDataList.Count.
         /// </summary>
         private int Number_of_video_blocks;
         public int m_Number_of_video_blocks
@@ -452,9 +451,8 @@ namespace CommonCtrlLib
 
                 writer.WriteStartElement(JMP_ELEM_JUMPITEMLIST);
 
-                // Writes the stored count rather than VideoBlockDataList.Count. If blocks were
-                // added, the count no longer matches and ReadVideoBlockData will reject the file.
-                writer.WriteElementString(JMP_ELEM_NUMBER_OF_VIDEOBLOCKS, Number_of_video_blocks.ToString());
+                // The count of the blocks written, so a block added by AddVideoBlockData is read back.
+                writer.WriteElementString(JMP_ELEM_NUMBER_OF_VIDEOBLOCKS, VideoBlockDataList.Count.ToString());
 
                 for (int iVideoBlockIndex = 0; iVideoBlockIndex < VideoBlockDataList.Count; iVideoBlockIndex++)
                 {

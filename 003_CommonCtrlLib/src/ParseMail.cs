@@ -245,7 +245,7 @@ namespace CommonCtrlLib
                 writer.WriteElementString(INI_ELEM_SMTPAUTH, SmtpAuth);
                 writer.WriteElementString(INI_ELEM_SMTPLOGIN, SmtpLogin);
 
-                String str = EncryptString(SmtpPass, "YOUR_ENCRYPTION_KEY");
+                String str = EncryptString(SmtpPass ?? "", "YOUR_ENCRYPTION_KEY");
                 writer.WriteElementString(INI_ELEM_SMTPPASS, str);
 
                 writer.WriteElementString(INI_ELEM_SMTPPORT, SmtpPort);

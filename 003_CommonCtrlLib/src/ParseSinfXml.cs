@@ -170,7 +170,7 @@ namespace CommonCtrlLib
 
 
         /// <summary>
-        /// Filled only by ReadSinfXml. WriteSinfXml writes m_WriteAccessPoint instead.
+        /// Filled by ReadSinfXml. WriteSinfXml writes m_WriteAccessPoint when set, else these.
         /// </summary>
         public int[] m_AccessPoint
         {
@@ -373,8 +373,8 @@ namespace CommonCtrlLib
         }
 
         /// <summary>
-        /// The access points written are taken from m_WriteAccessPoint, not from m_AccessPoint
-        /// filled by ReadSinfXml. That array must hold at least m_NumOfAccessPoint entries.
+        /// The access points written are taken from m_WriteAccessPoint, or from m_AccessPoint filled
+        /// by ReadSinfXml when it is unset. That array must hold at least m_NumOfAccessPoint entries.
         /// </summary>
         public bool WriteSinfXml(string FileName)
         {
@@ -411,7 +411,7 @@ namespace CommonCtrlLib
                 // written here reads back with matching count and elements.
                 for (int i = 0; i < m_NumOfAccessPoint; i++)
                 {
-                    xw.WriteElementString(ELEM_ACCESS_PNT, WriteAccessPoint[i].ToString());
+                    xw.WriteElementString(ELEM_ACCESS_PNT, (WriteAccessPoint ?? AccessPoint)[i].ToString());
                 }
                 // Genre and Texture come after the access points. ReadSinfXml matches by name, so
                 // this order still reads back.
