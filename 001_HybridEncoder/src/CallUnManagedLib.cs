@@ -87,5 +87,35 @@ namespace HybridEncoder
 
         #endregion
 
+        #region DLLImport Machine performance (CallUnManagedLib.dll)
+
+        /// <summary>
+        /// An encoder PC's performance as ECMGetMachinePerformanceInfo reports it: memory in KB,
+        /// total clock in MHz, number of processors.
+        /// </summary>
+        [StructLayout(LayoutKind.Sequential)]
+        public struct ECM_MPI_PERFOMANCE
+        {
+            public uint TotalVisibleMemory;
+            public uint TotalClock;
+            public int iProcessorNum;
+        }
+
+        [DllImport("CallUnManagedLib.dll", CharSet = CharSet.Unicode)]
+        public static extern bool ECMInitMachinePerformanceInfo();
+
+        /// <summary>Connects to the encoder PC (user and password may be null); 0 = connected.</summary>
+        [DllImport("CallUnManagedLib.dll", CharSet = CharSet.Unicode)]
+        public static extern int ECMConnectAyncMachine(string host, string user, string pass);
+
+        /// <summary>Fills the performance data and the processor name (buffer of 520 characters).</summary>
+        [DllImport("CallUnManagedLib.dll", CharSet = CharSet.Unicode)]
+        public static extern bool ECMGetMachinePerformanceInfo(ref ECM_MPI_PERFOMANCE info, System.Text.StringBuilder name);
+
+        [DllImport("CallUnManagedLib.dll", CharSet = CharSet.Unicode)]
+        public static extern void ECMDeleteMachinePerformanceInfo();
+
+        #endregion
+
     }
 }

@@ -27,7 +27,6 @@ namespace HybridEncoder
         /// </summary>
         public const string LUSTIABLACK_DEF_8LEVEL = "16";
         private string MailFile;
-		private System.ComponentModel.IContainer components;
 		private System.Windows.Forms.TabControl tabControl1;
 		private System.Windows.Forms.TabPage tabPage_Path;
 		private System.Windows.Forms.TabPage tabPage_Setting;
@@ -200,6 +199,8 @@ namespace HybridEncoder
         
         private CommonCtrlLibForm.ErrorMessage CErrorMessage = new CommonCtrlLibForm.ErrorMessage();
         private CommonCtrlLib.ParseMail CParseMail = new CommonCtrlLib.ParseMail();
+        // The main window's settings, read from BAEVX1000.ini when it loads; OK writes them back.
+        private CommonCtrlLib.ParseIni CParseIni = BAEVX1000.CParseIni;
 
 		public SystemSetup()
 		{
@@ -890,5 +891,358 @@ namespace HybridEncoder
 
 			SetButtonProperty(List);
 		}
+
+        //---| Defaults beside the program, as the setup wizard writes them
+        private static string DefaultPath(string name)
+        {
+            return System.Windows.Forms.Application.StartupPath + "\\" + name;
+        }
+
+        /// <summary>Edit and Delete work on the selected entry of the list, so they need one.</summary>
+        private void SetButtonProperty(ListView List)
+        {
+            button_Add.Enabled = true;
+            button_Edit.Enabled = (List.SelectedIndices.Count > 0);
+            button_Delete.Enabled = (List.SelectedIndices.Count > 0);
+        }
+
+        /// <summary>The list that the radio buttons choose for Add, Edit and Delete.</summary>
+        private ListView GetSelectedList()
+        {
+            if (radioButton_VENC.Checked) return listView_VENC;
+            if (radioButton_SENC.Checked) return listView_SENC;
+            return listView_StillImage;
+        }
+
+        private void SetDefaultSMTPPort()
+        {
+            numTextBox_SMTPPort.Text = "25";
+        }
+
+        private void SetDefaultSMTPSSL()
+        {
+            checkBox_SMTPSSL.Checked = false;
+        }
+
+        /// <summary>
+        /// Mail settings needed to send: To, From and the SMTP server as valid entries, a port of
+        /// 0 to 65535, and a login name when SMTP authentication is on.
+        /// </summary>
+        private bool InputCheck()
+        {
+            if (textBox_To.Text.Trim().Length == 0 || textBox_From.Text.Trim().Length == 0 || textBox_SMTP.Text.Trim().Length == 0)
+            {
+                return false;
+            }
+            try
+            {
+                new System.Net.Mail.MailAddress(textBox_From.Text.Trim());
+                foreach (string To in textBox_To.Text.Split(new char[] { ';', ',' }, StringSplitOptions.RemoveEmptyEntries))
+                {
+                    new System.Net.Mail.MailAddress(To.Trim());
+                }
+            }
+            catch
+            {
+                return false;
+            }
+            int SmtpPort;
+            if (!int.TryParse(numTextBox_SMTPPort.Text, out SmtpPort) || SmtpPort < 0 || 65535 < SmtpPort)
+            {
+                return false;
+            }
+            if (checkBox_SMTPAuth.Checked && textBox_SMTPLogin.Text.Trim().Length == 0)
+            {
+                return false;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// Writes the mail tab to the mail file, the reverse of ReadMailInf: Send is 1 (abnormal and
+        /// normal), 2 (normal), 3 (abnormal) or 0, plus 4 for finalize; 0 when mail is off.
+        /// </summary>
+        private void UpdateMailFile()
+        {
+            int mail_setting = 0;
+            if (checkBox_Mail.Checked)
+            {
+                if (checkBox_Abnormal.Checked && checkBox_Normal.Checked) mail_setting = 1;
+                else if (checkBox_Normal.Checked) mail_setting = 2;
+                else if (checkBox_Abnormal.Checked) mail_setting = 3;
+                if (checkBox_Finalize.Checked) mail_setting += 4;
+            }
+            CParseMail.m_Send = mail_setting.ToString();
+            CParseMail.m_To = textBox_To.Text;
+            CParseMail.m_From = textBox_From.Text;
+            CParseMail.m_Smtp = textBox_SMTP.Text;
+            CParseMail.m_Subject = textBox_Subject.Text;
+            CParseMail.m_Body = richTextBox_Body.Text;
+            CParseMail.m_Attach = checkBox_Attachment.Checked ? "1" : "0";
+            CParseMail.m_SmtpAuth = checkBox_SMTPAuth.Checked ? "1" : "0";
+            CParseMail.m_SmtpLogin = textBox_SMTPLogin.Text;
+            CParseMail.m_SmtpPass = textBox_SMTPPassword.Text;
+            CParseMail.m_SmtpPort = numTextBox_SMTPPort.Text;
+            CParseMail.m_SmtpSSL = checkBox_SMTPSSL.Checked ? "1" : "0";
+            if (!CParseMail.WriteINIXML(MailFile))
+            {
+                CErrorMessage.Show("ER_0004", MailFile);
+            }
+        }
+
+        //---| Browse buttons
+        private void BrowseFolder(TextBox textBox)
+        {
+            folderBrowserDialog1.SelectedPath = textBox.Text;
+            if (folderBrowserDialog1.ShowDialog() == DialogResult.OK)
+            {
+                textBox.Text = folderBrowserDialog1.SelectedPath;
+            }
+        }
+
+        private void BrowseFile(TextBox textBox, string filter)
+        {
+            openFileDialog1.Reset();
+            openFileDialog1.Filter = filter + "|All Files(*.*)|*.*";
+            openFileDialog1.FileName = textBox.Text;
+            if (openFileDialog1.ShowDialog() == DialogResult.OK)
+            {
+                textBox.Text = openFileDialog1.FileName;
+            }
+        }
+
+        private const string FILTER_XML = "XML Files(*.xml)|*.xml";
+        private const string FILTER_BIN = "Binary Files(*.bin)|*.bin";
+        private const string FILTER_BMP = "Bitmap Files(*.bmp)|*.bmp";
+
+        private void button_CaptureFile_Click(object sender, EventArgs e) { BrowseFolder(textBox_CaptureFile); }
+        private void button_DestPath_Click(object sender, EventArgs e) { BrowseFolder(textBox_Dest); }
+        private void button_InterPath_Click(object sender, EventArgs e) { BrowseFolder(textBox_Inter); }
+        private void button_SourceInformation_Click(object sender, EventArgs e) { BrowseFolder(textBox_SourceInformation); }
+        private void button_VisultView_Click(object sender, EventArgs e) { BrowseFolder(textBox_VisultView); }
+        private void button_SourceList_Click(object sender, EventArgs e) { BrowseFile(textBox_SourceList, FILTER_XML); }
+        private void button_JobList_Click(object sender, EventArgs e) { BrowseFile(textBox_JobList, FILTER_XML); }
+        private void button_Preprocess_JobList_Click(object sender, EventArgs e) { BrowseFile(textBox_Preprocess_JobList, FILTER_XML); }
+        private void button_SlideShow_JobList_Click(object sender, EventArgs e) { BrowseFile(textBox_SlideShow_Joblist, FILTER_XML); }
+        private void button_UserScalingList_Click(object sender, EventArgs e) { BrowseFile(textBox_UserScaling, FILTER_BIN); }
+        private void button_QMatrix_Click(object sender, EventArgs e) { BrowseFile(textBox_DefaultUserQMatrix, FILTER_BIN); }
+        private void button_1920_1080_bitmap_Click(object sender, EventArgs e) { BrowseFile(textBox_1920_1080_text, FILTER_BMP); }
+        private void button_1280_720_bitmap_Click(object sender, EventArgs e) { BrowseFile(textBox_1280_720_text, FILTER_BMP); }
+        private void button_SD_under_bitmap_Click(object sender, EventArgs e) { BrowseFile(textBox_SD_text, FILTER_BMP); }
+
+        //---| Drag and drop: a folder onto a folder box or list, a file of the right kind onto a file box
+        private void ALLDragEnter(object sender, DragEventArgs e)
+        {
+            e.Effect = e.Data.GetDataPresent(DataFormats.FileDrop) ? DragDropEffects.Copy : DragDropEffects.None;
+        }
+
+        private static string[] DroppedPaths(DragEventArgs e)
+        {
+            string[] paths = e.Data.GetData(DataFormats.FileDrop) as string[];
+            return paths ?? new string[0];
+        }
+
+        private void VENC_FOLDER_DragDrop(object sender, DragEventArgs e)
+        {
+            foreach (string path in DroppedPaths(e))
+            {
+                if (System.IO.Directory.Exists(path))
+                {
+                    ((TextBox)sender).Text = path;
+                    break;
+                }
+            }
+        }
+
+        private void DropFolders(ListView List, DragEventArgs e)
+        {
+            foreach (string path in DroppedPaths(e))
+            {
+                if (System.IO.Directory.Exists(path) && List.FindItemWithText(path, false, 0, false) == null)
+                {
+                    List.Items.Add(path);
+                }
+            }
+            SetButtonProperty(List);
+        }
+
+        private void VENC_FOLDERListView_DragDrop(object sender, DragEventArgs e) { DropFolders(listView_VENC, e); }
+        private void SENC_FOLDERListView_DragDrop(object sender, DragEventArgs e) { DropFolders(listView_SENC, e); }
+        private void STILLIMAGE_FOLDERListView_DragDrop(object sender, DragEventArgs e) { DropFolders(listView_StillImage, e); }
+
+        private void DropFile(object sender, DragEventArgs e, string ext)
+        {
+            foreach (string path in DroppedPaths(e))
+            {
+                if (System.IO.File.Exists(path) && string.Compare(System.IO.Path.GetExtension(path), ext, true) == 0)
+                {
+                    ((TextBox)sender).Text = path;
+                    break;
+                }
+            }
+        }
+
+        private void Initial_Xml_File_DragDrop(object sender, DragEventArgs e) { DropFile(sender, e, ".xml"); }
+        private void Initial_Bin_File_DragDrop(object sender, DragEventArgs e) { DropFile(sender, e, ".bin"); }
+        private void Bitmap_File_DragDrop(object sender, DragEventArgs e) { DropFile(sender, e, ".bmp"); }
+
+        //---| Folder lists (VENC, SENC, still image)
+        private void button_Add_Click(object sender, EventArgs e)
+        {
+            ListView List = GetSelectedList();
+            folderBrowserDialog1.SelectedPath = "";
+            if (folderBrowserDialog1.ShowDialog() == DialogResult.OK && folderBrowserDialog1.SelectedPath.Length > 0
+                && List.FindItemWithText(folderBrowserDialog1.SelectedPath, false, 0, false) == null)
+            {
+                List.Items.Add(folderBrowserDialog1.SelectedPath);
+            }
+            SetButtonProperty(List);
+        }
+
+        private void button_Edit_Click(object sender, EventArgs e)
+        {
+            ListView List = GetSelectedList();
+            if (List.SelectedItems.Count == 0)
+            {
+                return;
+            }
+            folderBrowserDialog1.SelectedPath = List.SelectedItems[0].Text;
+            if (folderBrowserDialog1.ShowDialog() == DialogResult.OK && folderBrowserDialog1.SelectedPath.Length > 0)
+            {
+                List.SelectedItems[0].Text = folderBrowserDialog1.SelectedPath;
+            }
+            SetButtonProperty(List);
+        }
+
+        private void radioButton_VENC_CheckedChanged(object sender, EventArgs e) { SetButtonProperty(GetSelectedList()); }
+        private void radioButton_SENC_CheckedChanged(object sender, EventArgs e) { SetButtonProperty(GetSelectedList()); }
+        private void radioButton_StillImage_CheckedChanged(object sender, EventArgs e) { SetButtonProperty(GetSelectedList()); }
+
+        // Selecting in a list makes it the one that Add, Edit and Delete work on.
+        private void listView_VENC_SelectedIndexChanged(object sender, EventArgs e) { radioButton_VENC.Checked = true; SetButtonProperty(listView_VENC); }
+        private void listView_SENC_SelectedIndexChanged(object sender, EventArgs e) { radioButton_SENC.Checked = true; SetButtonProperty(listView_SENC); }
+        private void listView_StillImage_SelectedIndexChanged(object sender, EventArgs e) { radioButton_StillImage.Checked = true; SetButtonProperty(listView_StillImage); }
+
+        private void groupBox_StillImage_Enter(object sender, EventArgs e) { }
+        private void groupBox_SettingFilename_Enter(object sender, EventArgs e) { }
+
+        //---| Resets
+        private void button_Reset_Click(object sender, EventArgs e)
+        {
+            SetJumpListCheckBox(JUMPLISTDEFAULT);
+        }
+
+        private void button_ResetLustia_Click(object sender, EventArgs e)
+        {
+            numTextBoxBlack10Level.Text = LUSTIABLACK_DEF_10LEVEL;
+            numTextBoxBlack8Level.Text = LUSTIABLACK_DEF_8LEVEL;
+        }
+
+        /// <summary>The setting files go back to the files beside the program that the wizard makes.</summary>
+        private void button_Initialize_Click(object sender, EventArgs e)
+        {
+            textBox_SourceList.Text = DefaultPath("BAEVX1000_SourceList.xml");
+            textBox_JobList.Text = DefaultPath("JobList.xml");
+            textBox_Preprocess_JobList.Text = DefaultPath("PreprocessJobList.xml");
+            textBox_SlideShow_Joblist.Text = DefaultPath("SlideShowJobList.xml");
+            textBox_UserScaling.Text = DefaultPath("ScalingList.bin");
+            textBox_DefaultUserQMatrix.Text = DefaultPath("QMatrix.bin");
+        }
+
+        private void bitmap_info_reset_Click(object sender, EventArgs e)
+        {
+            textBox_1920_1080_text.Text = DefaultPath("Bitmap1920.bmp");
+            textBox_1280_720_text.Text = DefaultPath("Bitmap1280.bmp");
+            textBox_SD_text.Text = DefaultPath("Bitmap720.bmp");
+            comboBox_Display_position.SelectedIndex = 0;
+        }
+
+        //---| Lustia: the three options belong to Lustia mode; Lustia Black to Lustia Darkness, its levels to it
+        private void SetLustiaProperty()
+        {
+            bool bLustia = radioButtonLustia.Checked;
+            checkBox_Chroma.Enabled = bLustia;
+            checkBox_LumaOver.Enabled = bLustia;
+            checkBox_LumaUnder.Enabled = bLustia;
+            checkBox_LustiaBlack.Enabled = bLustia && checkBox_LumaUnder.Checked;
+            groupBoxLustiaBlack.Enabled = checkBox_LustiaBlack.Enabled && checkBox_LustiaBlack.Checked;
+            button_ResetLustia.Enabled = groupBoxLustiaBlack.Enabled;
+        }
+
+        private void radioButtonLustia_CheckedChanged(object sender, EventArgs e) { SetLustiaProperty(); }
+        private void checkBox_LumaUnder_CheckedChanged(object sender, EventArgs e) { SetLustiaProperty(); }
+        private void checkBox_LustiaBlack_CheckedChanged(object sender, EventArgs e) { SetLustiaProperty(); }
+
+        /// <summary>The 10-bit masking level is 4 to 1019 (its label); the box itself only knows 1 to 1019.</summary>
+        private void numTextBoxBlack10Level_Leave(object sender, EventArgs e)
+        {
+            int level;
+            if (int.TryParse(numTextBoxBlack10Level.Text, out level) && level < 4)
+            {
+                numTextBoxBlack10Level.Text = "4";
+            }
+        }
+
+        // The COM port row stays hidden (Visible false in the designer) whatever the board.
+        private void comboBox_SDIBoard_SelectedIndexChanged(object sender, EventArgs e) { }
+
+        //---| Mail
+        private void checkBox_Mail_CheckedChanged(object sender, EventArgs e)
+        {
+            button_Test.Enabled = checkBox_Mail.Checked;
+        }
+
+        private void checkBoxSMTPAuth_CheckedChanged(object sender, EventArgs e)
+        {
+            bool bAuth = checkBox_SMTPAuth.Checked;
+            label_SMTPLogin.Enabled = bAuth;
+            label_SMTPPassword.Enabled = bAuth;
+            textBox_SMTPLogin.Enabled = bAuth;
+            textBox_SMTPPassword.Enabled = bAuth;
+        }
+
+        private void button_SMTPDefault_Click(object sender, EventArgs e)
+        {
+            SetDefaultSMTPPort();
+            SetDefaultSMTPSSL();
+        }
+
+        /// <summary>Sends a test mail with the tab's settings through the SMTP server.</summary>
+        private void button_Test_Click(object sender, EventArgs e)
+        {
+            if (!InputCheck())
+            {
+                CErrorMessage.Show("ER_0006");
+                return;
+            }
+            try
+            {
+                this.Cursor = Cursors.WaitCursor;
+                using (System.Net.Mail.MailMessage Message = new System.Net.Mail.MailMessage())
+                {
+                    Message.From = new System.Net.Mail.MailAddress(textBox_From.Text.Trim());
+                    foreach (string To in textBox_To.Text.Split(new char[] { ';', ',' }, StringSplitOptions.RemoveEmptyEntries))
+                    {
+                        Message.To.Add(To.Trim());
+                    }
+                    Message.Subject = textBox_Subject.Text;
+                    Message.Body = richTextBox_Body.Text;
+                    System.Net.Mail.SmtpClient Client = new System.Net.Mail.SmtpClient(textBox_SMTP.Text.Trim(), int.Parse(numTextBox_SMTPPort.Text));
+                    Client.EnableSsl = checkBox_SMTPSSL.Checked;
+                    if (checkBox_SMTPAuth.Checked)
+                    {
+                        Client.Credentials = new System.Net.NetworkCredential(textBox_SMTPLogin.Text, textBox_SMTPPassword.Text);
+                    }
+                    Client.Send(Message);
+                }
+                this.Cursor = Cursors.Default;
+                MessageBox.Show("Test mail has been sent.", "BAE-VX1000", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+            catch (System.Exception ex)
+            {
+                this.Cursor = Cursors.Default;
+                CErrorMessage.Show("ER_0006", ex.Message);
+            }
+        }
 	}
 }
