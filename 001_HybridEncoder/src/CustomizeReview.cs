@@ -5,7 +5,7 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using CGLCheckMulti;
-using CommonCtrlLib.CommonData;
+using static CommonCtrlLib.CommonData;
 using RalriBex;
 using CDCHEUnifiedDecodersLib;
 using System.Runtime.InteropServices;
