@@ -449,10 +449,10 @@ namespace HybridEncoder
                 // Default user list ID is 1-based from the ID combo; overwritten below when a
                 // preset other than user-defined is chosen.
                 CEncParamData.CEncParamVideoBlockData.H264AVC.ScalingList.m_UserDefineScalinglistId = comboBox_Scaling_UserDefineID_Movie.SelectedIndex + 1;
-                // Index 8 opens the second combo: index 6 there means a user-defined list file,
+                // Index 12 opens the second combo: index 6 there means a user-defined list file,
                 // while 0 to 5 select presets stored as scaling list ID 5 to 10 and user list ID 1
                 // to 6.
-                if (comboBox_ScalingList_Movie.SelectedIndex == 8) //User Define
+                if (comboBox_ScalingList_Movie.SelectedIndex == 12) //User Define
                 {
                     if (comboBox_Scaling_UserDefine_Movie.SelectedIndex == 6) //User Define
                     {
@@ -636,7 +636,7 @@ namespace HybridEncoder
                     //ScalingListID
                     CEncParamData.m_EncParamVideoBlockData.H264AVC.HighProfile.m_ScalinglistID = EncParam_ScalingListID.get_data(comboBox_ScalingList_Still.SelectedIndex);
                     CEncParamData.m_EncParamVideoBlockData.H264AVC.ScalingList.m_UserDefineScalinglistId = comboBox_Scaling_UserDefineID_Still.SelectedIndex + 1;
-                    if (comboBox_ScalingList_Still.SelectedIndex == 8) //User Define
+                    if (comboBox_ScalingList_Still.SelectedIndex == 12) //User Define
                     {
                         if (comboBox_Scaling_UserDefine_Still.SelectedIndex == 6) //User Define
                         {
@@ -654,7 +654,7 @@ namespace HybridEncoder
 				{ // MPEG2
 
 					//QMatrix
-					CEncParamData.m_EncParamVideoBlockData.MPEG2.m_QMatrix = comboBox_QMatrix_Still.SelectedIndex;
+					CEncParamData.m_EncParamVideoBlockData.MPEG2.m_QMatrix = EncParam_QMatrix.get_data(comboBox_QMatrix_Still.SelectedIndex);
 
 					//MultiSlice
 					CEncParamData.m_EncParamVideoBlockData.MPEG2.m_SliceNum = comboBox_SliceNum_Still.SelectedIndex + 1;

@@ -9,8 +9,6 @@ using System.IO;
 using System.Security.Principal;
 using CommonCtrlLib;
 using CommonCtrlLibForm;
-using PictCodecCtrl;
-using SylatoEmbeddedTime;
 using CustomizeClassLib;
 using CDCHEUnifiedDecodersLib;
 

@@ -7,7 +7,6 @@ using System.IO;
 using System.Xml.Schema;
 
 using CustomizeClassLib;
-using HybridEncoder.Properties;
 
 
 using CommonCtrlLib;

@@ -4,8 +4,6 @@ namespace HybridEncoder
 	using System.Drawing;
 	using System.ComponentModel;
 	using System.Windows.Forms;
-	using Customize_Class;
-	using vbAccelerator.Components.ImageList;
 
 	public partial class SlideShowEncoder : System.Windows.Forms.Form
 	{

@@ -1,13 +1,13 @@
 namespace HybridEncoder
 {
     using CommonCtrlLib;
-    using CommonCtrlLib.ParseEncParamXml;
+    using static CommonCtrlLib.ParseEncParamXml;
     using System;
     using System.Collections.Generic;
     using System.IO;
     using System.Windows.Forms;
 
-    public class SlideShowEncoder : Form
+    public partial class SlideShowEncoder : Form
     {
         public static string SAMEFILEMSG = "The job same name exists. Do you overwrite? When overwriting, the status of job is reset. Are you sure?";
 
