@@ -1,9 +1,8 @@
 using System;
 using System.Runtime.InteropServices;
-using CommonCtrlLib.DecodeManager;
-using CommonCtrlLib.ErrorLogManager;
+using static CommonCtrlLib.DecodeManager;
 
-using CommonCtrlLib.CommonData;
+using static CommonCtrlLib.CommonData;
 
 namespace HybridEncoder
 {

@@ -72,13 +72,13 @@ namespace HybridEncoder
                 DrawCommonGraphArea(true, CVideoConfigManage.m_iDuration);
 
 				// Generate Pulldown Pattern info.
-				string SourceInfoFileName = QUALAZO.GetSourceInfoFileName(CVideoConfigManage.m_sContentName, ".pdp");
+				string SourceInfoFileName = BAEVX1000.GetSourceInfoFileName(CVideoConfigManage.m_sContentName, ".pdp");
 				uint FrameCount = (uint)CVideoConfigManage.m_iDuration; 
 				string FileName = CVideoConfigManage.m_sContentName;
 				int FieldOrder = CVideoConfigManage.m_iFieldOrder;
 				int Crop = CVideoConfigManage.m_iCropping;
 
-				String DummyFileName = QUALAZO.GetSourceInfoFileName(CVideoConfigManage.m_sContentName, ".tmp");
+				String DummyFileName = BAEVX1000.GetSourceInfoFileName(CVideoConfigManage.m_sContentName, ".tmp");
 				CPullDownDataManager PullDownDataMng = new CPullDownDataManager(FrameCount);
 
 				// If PDP File don't exit, Generate PDP file
@@ -295,11 +295,11 @@ namespace HybridEncoder
 
             // Position values are frame offsets. Maximum is the duration, and the value is reset
             // to 0 only in initial mode.
-            hScrollBar_Potision.Maximum = (int)CVideoConfigManage.iDuration;
+            hScrollBar_Potision.Maximum = (int)CVideoConfigManage.m_iDuration;
             if (bDispInitMode == true) hScrollBar_Potision.Value = 0;
             int DrawStartPotision = hScrollBar_Potision.Value;
 
-            panel_Scale.SetFrameInfo(CVideoConfigManage.m_iStartFrame, CVideoConfigManage.iDuration, CVideoConfigManage.m_iFrameRateValue, CVideoConfigManage.m_iTimeCodeFormat);
+            panel_Scale.SetFrameInfo(CVideoConfigManage.m_iStartFrame, CVideoConfigManage.m_iDuration, CVideoConfigManage.m_iFrameRateValue, CVideoConfigManage.m_iTimeCodeFormat);
             panel_Scale.SetSpanInfo(ScaleSpan);
             panel_Scale.SetStringInfo(ScaleType);
             panel_Scale.SetScopeInfo(ScaleScope);
@@ -309,7 +309,7 @@ namespace HybridEncoder
 
             // The scale is labelled from m_iStartFrame, while the pattern graph counts from 0. So
             // cursor and selection X values are offsets from the start frame.
-            panel_PulldownPattern.SetFrameInfo(0, CVideoConfigManage.iDuration);
+            panel_PulldownPattern.SetFrameInfo(0, CVideoConfigManage.m_iDuration);
             panel_PulldownPattern.SetSpanInfo(ScaleSpan);
             panel_PulldownPattern.SetScopeInfo(ScaleScope);
             panel_PulldownPattern.SetDrawStartPotision(DrawStartPotision);
@@ -326,7 +326,7 @@ namespace HybridEncoder
         private void button_Cancel_Click(object sender, EventArgs e)
         {
 			// Revert Pulldown Pattern file
-			string SourceInfoFileName = QUALAZO.GetSourceInfoFileName(CVideoConfigManage.m_sContentName, ".pdp");
+			string SourceInfoFileName = BAEVX1000.GetSourceInfoFileName(CVideoConfigManage.m_sContentName, ".pdp");
 			string SourceInfoFileNameBak = SourceInfoFileName.Replace(".pdp", ".bak");
 
 			// Restores the .pdp saved at initialization. Nothing is reverted unless both files
@@ -413,7 +413,7 @@ namespace HybridEncoder
                                              MessageBoxIcon.Question,
                                              MessageBoxDefaultButton.Button2) != DialogResult.OK) return;
                                                 
-            string SourceInfoFileName = QUALAZO.GetSourceInfoFileName(CVideoConfigManage.m_sContentName, ".pdp");
+            string SourceInfoFileName = BAEVX1000.GetSourceInfoFileName(CVideoConfigManage.m_sContentName, ".pdp");
             // Reloading the .pdp drops every unsaved edit together with its history. Changes
             // already saved by Update are kept.
             if (LoadPullDownPatternFile(SourceInfoFileName) == false)
@@ -500,7 +500,7 @@ namespace HybridEncoder
 
             // OK stays disabled until the first confirmed Update; nothing else enables it.
             button_OK.Enabled = true;
-            string SourceInfoFileName = QUALAZO.GetSourceInfoFileName(CVideoConfigManage.m_sContentName, ".pdp");
+            string SourceInfoFileName = BAEVX1000.GetSourceInfoFileName(CVideoConfigManage.m_sContentName, ".pdp");
             // Calls DTCUpdatePulldown, then reloads the .pdp from disk even if the call failed.
             // The reload replaces m_PullDownDataMng, so Undo and Redo cannot reach past an Update.
             int ress =  CallPPMController.DTCUpdatePulldown();

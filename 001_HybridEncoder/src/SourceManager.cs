@@ -4,11 +4,11 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using System.IO;
-using PPMCommonClass;
+using static HybridEncoder.PPMCommonClass;
 using CommonCtrlLib;
 using CommonCtrlLibForm;
 
-using CommonCtrlLib.CommonData;
+using static CommonCtrlLib.CommonData;
 
 namespace HybridEncoder
 {

@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using CommonCtrlLib;
-using CommonCtrlLib.CPUIControl;
-using CommonCtrlLib.CPUIControl.ToolStripControl;
 using CustomizeClassLib;
 using CommonCtrlLibForm;
 
@@ -398,7 +396,7 @@ namespace HybridEncoder
             iScope = 0;
               
             //シーンチェンジ
-            this.pictureModeGraph_SC.SetFrameInfo(0, CVideoConfigManage.iDuration);
+            this.pictureModeGraph_SC.SetFrameInfo(0, CVideoConfigManage.m_iDuration);
             this.pictureModeGraph_SC.SetSpanInfo(iSpan);
             this.pictureModeGraph_SC.SetScopeInfo(iScope);
             this.pictureModeGraph_SC.SetDrawStartPotision(0);
@@ -407,7 +405,7 @@ namespace HybridEncoder
             this.pictureModeGraph_SC.SetSpanInfo(iSpan);
 
             //プルダウン
-            this.pictureModeGraph_PD.SetFrameInfo(0, CVideoConfigManage.iDuration);
+            this.pictureModeGraph_PD.SetFrameInfo(0, CVideoConfigManage.m_iDuration);
             this.pictureModeGraph_PD.SetSpanInfo(iSpan);
             this.pictureModeGraph_PD.SetScopeInfo(iScope);
             this.pictureModeGraph_PD.SetDrawStartPotision(0);

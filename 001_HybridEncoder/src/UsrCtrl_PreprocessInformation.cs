@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using Microsoft.Win32;
 using CommonCtrlLib;
 using CommonCtrlLibForm;
-using PPMCommonClass;
+using static HybridEncoder.PPMCommonClass;
 using CustomizeClassLib;
 
 namespace HybridEncoder
@@ -375,7 +375,7 @@ namespace HybridEncoder
                 ScopeWidth = this.hScrollBar_WidthScale.Value;
 
                 //目盛りの表示開始位置を求める前に、最大値だけ設定する。
-                this.hScrollBar_Potision.Maximum = (int)CVideoConfigManage.iDuration;
+                this.hScrollBar_Potision.Maximum = (int)CVideoConfigManage.m_iDuration;
                 if (bDispInitMode == true)
                 {
                     // Resetting the position fires ValueChanged when it differs, which redraws all
@@ -385,7 +385,7 @@ namespace HybridEncoder
 
                 DrawWidth = hScrollBar_Potision.Value;
 
-                this.panel_Scale.SetFrameInfo(CVideoConfigManage.m_iStartFrame, CVideoConfigManage.iDuration, CVideoConfigManage.m_iFrameRateValue, CVideoConfigManage.m_iTimeCodeFormat);
+                this.panel_Scale.SetFrameInfo(CVideoConfigManage.m_iStartFrame, CVideoConfigManage.m_iDuration, CVideoConfigManage.m_iFrameRateValue, CVideoConfigManage.m_iTimeCodeFormat);
                 this.panel_Scale.SetSpanInfo(TimeSpan);
                 this.panel_Scale.SetStringInfo(ScaleStringType);
                 this.panel_Scale.SetScopeInfo(ScopeWidth);
@@ -393,13 +393,13 @@ namespace HybridEncoder
                 this.panel_Scale.DrawScaleLine(true);
                 this.panel_Scale.DrawScaleString(true);
                 //CutAreaから、シーンチェンジ、プルダウン関連を描画
-                this.panel_SceneChange.SetFrameInfo(0, CVideoConfigManage.iDuration);
+                this.panel_SceneChange.SetFrameInfo(0, CVideoConfigManage.m_iDuration);
                 this.panel_SceneChange.SetSpanInfo(TimeSpan);
                 this.panel_SceneChange.SetScopeInfo(ScopeWidth);
                 this.panel_SceneChange.SetDrawStartPotision(DrawWidth);
                 this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
                 this.panel_SceneChange.SetSpanInfo(TimeSpan);
-                this.panel_PulldownPattern.SetFrameInfo(0, CVideoConfigManage.iDuration);
+                this.panel_PulldownPattern.SetFrameInfo(0, CVideoConfigManage.m_iDuration);
                 this.panel_PulldownPattern.SetSpanInfo(TimeSpan);
                 this.panel_PulldownPattern.SetScopeInfo(ScopeWidth);
                 this.panel_PulldownPattern.SetDrawStartPotision(DrawWidth);
@@ -1309,7 +1309,7 @@ namespace HybridEncoder
 
         private bool ManualDataUpdate(uint FrameNo)
         {
-            if (FrameNo < 0 || FrameNo >= CVideoConfigManage.iDuration)
+            if (FrameNo < 0 || FrameNo >= CVideoConfigManage.m_iDuration)
             {
                 CErrorMessage.Show("ER_21001");
                 return false;
@@ -1446,10 +1446,10 @@ namespace HybridEncoder
             try
             {
                 long iFrame = 0;
-                iFrame = CommonFunc.TimeToFrame(timeCode_Division.m_TimeCode,
+                iFrame = (long)CommonFunc.TimeToFrame(timeCode_Division.m_TimeCode,
                                                 CVideoConfigManage.m_iFrameRateValue,
                                                 CVideoConfigManage.m_iTimeCodeFormat);
-                iFrame = CommonFunc.DiffFrame(CVideoConfigManage.m_sStartTimeCode,
+                iFrame = (long)CommonFunc.DiffFrame(CVideoConfigManage.m_sStartTimeCode,
                                                timeCode_Division.m_TimeCode,
                                                CVideoConfigManage.m_iFrameRateValue,
                                                CVideoConfigManage.m_iTimeCodeFormat);
@@ -1650,13 +1650,13 @@ namespace HybridEncoder
             long EFrame = 0;
             try
             {
-                SFrame = CommonFunc.DiffFrame(CVideoConfigManage.m_sStartTimeCode,
+                SFrame = (long)CommonFunc.DiffFrame(CVideoConfigManage.m_sStartTimeCode,
                                                StartTime,
                                                CVideoConfigManage.m_iFrameRateValue,
                                                CVideoConfigManage.m_iTimeCodeFormat);
                 if (EndTime != "")
                 {
-                    EFrame = CommonFunc.DiffFrame(CVideoConfigManage.m_sStartTimeCode,
+                    EFrame = (long)CommonFunc.DiffFrame(CVideoConfigManage.m_sStartTimeCode,
                                                    EndTime,
                                                    CVideoConfigManage.m_iFrameRateValue,
                                                    CVideoConfigManage.m_iTimeCodeFormat);

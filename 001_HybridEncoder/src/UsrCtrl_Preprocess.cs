@@ -1,0 +1,333 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+using CommonCtrlLib;
+using CommonCtrlLibForm;
+using static HybridEncoder.PPMCommonClass;
+
+namespace HybridEncoder
+{
+    /// <summary>
+    /// The Preprocess tab: runs the preprocess (pulldown and scene-change analysis,
+    /// PPMController's PPMC_Run) on the selected source, or enters it into the preprocess job
+    /// list. The Source Manager fills CPPMParameter from the source information; the options here
+    /// add the modes, limit and rate. A run writes the .psc and .pdp that the Customize tab reads.
+    /// </summary>
+    public class UsrCtrl_Preprocess : UserControl
+    {
+        /// <summary>The parameters of the selected source's preprocess.</summary>
+        public static PPMParameter CPPMParameter = new PPMParameter();
+
+        private ErrorMessage CErrorMessage = new ErrorMessage();
+        private VideoConfigManage_Class CVideoConfigManage = new VideoConfigManage_Class();
+        private System.Windows.Forms.Timer timer_Progress;
+        private bool m_bRunning;
+
+        public CheckBox checkBox_InversePulldown, checkBox_SceneChange, checkBox_ForceFieldOrder;
+        public NumericUpDown numericUpDown_Limit, numericUpDown_Rate;
+        public Button button_Run, button_Stop, button_Entry, button_PulldownPattern, button_Delete;
+        public ProgressBar progressBar_Process;
+        public Label label_Status;
+
+        #region Events
+        public class StartEventArgs : EventArgs
+        {
+            public bool m_bEnabledValue;
+            public StartEventArgs(bool bEnabled) { m_bEnabledValue = bEnabled; }
+        }
+        public class RefreshEventArgs : EventArgs
+        {
+        }
+        public class InformationTabEnabledEventArgs : EventArgs
+        {
+            public bool m_bEnabledValue;
+            public InformationTabEnabledEventArgs(bool bEnabled) { m_bEnabledValue = bEnabled; }
+        }
+        public delegate void StartProcessHandler(object sender, StartEventArgs args);
+        public delegate void RefreshInformationHandler(object sender, RefreshEventArgs args);
+        public delegate void InformationTabEnabledHandler(object sender, InformationTabEnabledEventArgs args);
+        /// <summary>false when a run starts (the window locks), true when it ends.</summary>
+        public event StartProcessHandler OnStartProcess;
+        /// <summary>A run finished: the Customize tab reloads its data.</summary>
+        public event RefreshInformationHandler OnRefreshInformationProcess;
+        /// <summary>The Customize tab is usable only with a scene-change result.</summary>
+        public event InformationTabEnabledHandler OnInformationTabEnabled;
+        #endregion
+
+        public UsrCtrl_Preprocess()
+        {
+            BuildControls();
+        }
+
+        public VideoConfigManage_Class m_CVideoConfigManage
+        {
+            set
+            {
+                CVideoConfigManage = value;
+                SetPulldownState();
+            }
+        }
+
+        private void BuildControls()
+        {
+            this.SuspendLayout();
+            checkBox_InversePulldown = new CheckBox { Name = "checkBox_InversePulldown", Text = "Inverse 2:3 Pulldown", Location = new Point(16, 14), Size = new Size(220, 24) };
+            checkBox_SceneChange = new CheckBox { Name = "checkBox_SceneChange", Text = "Scene Change Adjustment", Location = new Point(16, 42), Size = new Size(220, 24), Checked = true };
+            checkBox_ForceFieldOrder = new CheckBox { Name = "checkBox_ForceFieldOrder", Text = "Force Field Order", Location = new Point(16, 70), Size = new Size(220, 24) };
+            numericUpDown_Limit = new NumericUpDown { Name = "numericUpDown_Limit", Location = new Point(380, 14), Width = 80, Maximum = 100, Value = 10 };
+            numericUpDown_Rate = new NumericUpDown { Name = "numericUpDown_Rate", Location = new Point(380, 42), Width = 80, Maximum = 100, Value = 50 };
+            this.Controls.Add(new Label { Text = "Detection Limit", Location = new Point(260, 17), AutoSize = true });
+            this.Controls.Add(new Label { Text = "Detection Rate (%)", Location = new Point(260, 45), AutoSize = true });
+            button_Run = NewButton("button_Run", "&Run", 16);
+            button_Stop = NewButton("button_Stop", "&Stop", 112);
+            button_Entry = NewButton("button_Entry", "&Entry", 208);
+            button_Delete = NewButton("button_Delete", "&Delete Result", 304);
+            button_PulldownPattern = NewButton("button_PulldownPattern", "&Pulldown Pattern...", 430);
+            button_PulldownPattern.Width = 150;
+            button_Stop.Enabled = false;
+            progressBar_Process = new ProgressBar { Name = "progressBar_Process", Location = new Point(16, 150), Size = new Size(560, 20) };
+            label_Status = new Label { Name = "label_Status", Location = new Point(16, 178), Size = new Size(560, 40) };
+            this.Controls.AddRange(new Control[] { checkBox_InversePulldown, checkBox_SceneChange, checkBox_ForceFieldOrder,
+                numericUpDown_Limit, numericUpDown_Rate, button_Run, button_Stop, button_Entry, button_Delete, button_PulldownPattern,
+                progressBar_Process, label_Status });
+            button_Run.Click += new EventHandler(button_Run_Click);
+            button_Stop.Click += delegate { CallPPMController.PPMC_Stop(); };
+            button_Entry.Click += delegate { EntryPreprocessJob(); };
+            button_Delete.Click += new EventHandler(button_Delete_Click);
+            button_PulldownPattern.Click += new EventHandler(button_PulldownPattern_Click);
+            timer_Progress = new System.Windows.Forms.Timer();
+            timer_Progress.Interval = 200;
+            timer_Progress.Tick += new EventHandler(timer_Progress_Tick);
+            this.Name = "UsrCtrl_Preprocess";
+            this.Size = new Size(831, 310);
+            this.ResumeLayout(false);
+        }
+
+        private Button NewButton(string name, string text, int x)
+        {
+            return new Button { Name = name, Text = text, Location = new Point(x, 110), Size = new Size(90, 28) };
+        }
+
+        /// <summary>Inverse pulldown is offered only for a source that has pulldown (59.94i).</summary>
+        public void SetPulldownState()
+        {
+            bool bPulldown = CVideoConfigManage.m_bInversePulldown;
+            checkBox_InversePulldown.Enabled = bPulldown;
+            checkBox_InversePulldown.Checked = bPulldown;
+            button_PulldownPattern.Enabled = bPulldown && !m_bRunning;
+        }
+
+        /// <summary>Shows whether results exist; the Customize tab needs the scene-change result.</summary>
+        public void SetProcessStatus(bool bInversePulldown)
+        {
+            bool bSceneChange = File.Exists(CPPMParameter.m_SceneChangeFileName);
+            bool bPulldown = File.Exists(CPPMParameter.m_PulldownFileName);
+            label_Status.Text = "Scene change : " + (bSceneChange ? "Done" : "Not processed")
+                + "    Pulldown : " + (!bInversePulldown ? "-" : (bPulldown ? "Done" : "Not processed"));
+            button_Delete.Enabled = bSceneChange || bPulldown;
+            if (OnInformationTabEnabled != null)
+            {
+                OnInformationTabEnabled(this, new InformationTabEnabledEventArgs(bSceneChange));
+            }
+        }
+
+        /// <summary>Resets the progress and the result status (after results were deleted).</summary>
+        public void Init()
+        {
+            progressBar_Process.Value = 0;
+            SetProcessStatus(CVideoConfigManage.m_bInversePulldown);
+        }
+
+        public void DeleteFile(bool bSceneChange, bool bPulldown)
+        {
+            try
+            {
+                if (bSceneChange && File.Exists(CPPMParameter.m_SceneChangeFileName))
+                {
+                    File.Delete(CPPMParameter.m_SceneChangeFileName);
+                }
+                if (bPulldown && File.Exists(CPPMParameter.m_PulldownFileName))
+                {
+                    File.Delete(CPPMParameter.m_PulldownFileName);
+                }
+            }
+            catch (Exception ex)
+            {
+                CErrorMessage.Show("ER_9999", ex.Message + this.Name);
+            }
+        }
+
+        /// <summary>The options of this tab into CPPMParameter.</summary>
+        private void SetParameter()
+        {
+            CPPMParameter.m_iPulldownMode = (checkBox_InversePulldown.Enabled && checkBox_InversePulldown.Checked) ? 1 : 0;
+            CPPMParameter.m_iSceneChangeMode = checkBox_SceneChange.Checked ? 1 : 0;
+            CPPMParameter.m_iForceFieldOrderMode = checkBox_ForceFieldOrder.Checked ? 1 : 0;
+            CPPMParameter.m_iLimit = (int)numericUpDown_Limit.Value;
+            CPPMParameter.m_iRate = (int)numericUpDown_Rate.Value;
+            if (CPPMParameter.m_iAccesspoint == null)
+            {
+                CPPMParameter.m_iAccseccPointNum = 0;
+                CPPMParameter.m_iAccesspoint = new int[0];
+            }
+        }
+
+        private void button_Run_Click(object sender, EventArgs e)
+        {
+            if (m_bRunning) return;
+            if (!File.Exists(CPPMParameter.m_InputMediaFileName))
+            {
+                CErrorMessage.Show("ER_GUI_06008", "File name : " + CPPMParameter.m_InputMediaFileName);
+                return;
+            }
+            SetParameter();
+            PPMParameter p = CPPMParameter;
+            m_bRunning = true;
+            button_Run.Enabled = button_Entry.Enabled = button_Delete.Enabled = button_PulldownPattern.Enabled = false;
+            button_Stop.Enabled = true;
+            progressBar_Process.Value = 0;
+            label_Status.Text = "Preprocessing : " + p.m_ContentName;
+            if (OnStartProcess != null)
+            {
+                OnStartProcess(this, new StartEventArgs(false));
+            }
+            timer_Progress.Start();
+            Thread worker = new Thread(delegate ()
+            {
+                int iResult;
+                try
+                {
+                    iResult = CallPPMController.PPMC_Run(p.m_InputMediaFileName, p.m_iWidth, p.m_iHeight,
+                        p.m_lAbsStartFramePos, p.m_lAbsEndFramePos, p.m_iPulldownMode, p.m_iSceneChangeMode,
+                        p.m_iTargetFramePos, p.m_iOutputImageMode, p.m_PulldownFileName, p.m_SceneChangeFileName,
+                        p.m_ContentName, p.m_iFrameType, p.m_iCroppingLines, p.m_iAccseccPointNum, p.m_iAccesspoint,
+                        p.m_iForceFieldOrderMode, p.m_iLimit, p.m_iRate, p.m_iCode);
+                }
+                catch (Exception)
+                {
+                    iResult = -1;
+                }
+                BeginInvoke((MethodInvoker)delegate { EndProcess(iResult); });
+            });
+            worker.IsBackground = true;
+            worker.Start();
+        }
+
+        private void EndProcess(int iResult)
+        {
+            timer_Progress.Stop();
+            m_bRunning = false;
+            button_Run.Enabled = button_Entry.Enabled = true;
+            button_Stop.Enabled = false;
+            SetPulldownState();
+            if (OnStartProcess != null)
+            {
+                OnStartProcess(this, new StartEventArgs(true));
+            }
+            SetProcessStatus(CVideoConfigManage.m_bInversePulldown);
+            if (iResult != 0)
+            {
+                CErrorMessage.Show("ER_14006", CPPMParameter.m_ContentName + " : " + iResult);
+                return;
+            }
+            progressBar_Process.Value = progressBar_Process.Maximum;
+            if (OnRefreshInformationProcess != null)
+            {
+                OnRefreshInformationProcess(this, new RefreshEventArgs());
+            }
+        }
+
+        private void timer_Progress_Tick(object sender, EventArgs e)
+        {
+            ulong total = CPPMParameter.m_lAbsEndFramePos - CPPMParameter.m_lAbsStartFramePos;
+            if (total == 0) return;
+            int done = CallPPMController.PPMC_GetFrameInCount();
+            progressBar_Process.Value = (int)Math.Min(100, Math.Max(0, (long)done * 100 / (long)total));
+        }
+
+        private void button_Delete_Click(object sender, EventArgs e)
+        {
+            if (MessageBox.Show("Delete the result of the preprocess?", "BAE-VX1000", MessageBoxButtons.YesNo,
+                    MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
+            {
+                return;
+            }
+            DeleteFile(true, true);
+            Init();
+        }
+
+        /// <summary>The pulldown pattern window: makes or edits the source's .pdp by hand.</summary>
+        private void button_PulldownPattern_Click(object sender, EventArgs e)
+        {
+            using (GeneratePulldownPattern frm = new GeneratePulldownPattern())
+            {
+                frm.m_CVideoConfigManage = CVideoConfigManage;
+                frm.ShowDialog(this);
+            }
+            SetProcessStatus(CVideoConfigManage.m_bInversePulldown);
+            if (OnRefreshInformationProcess != null)
+            {
+                OnRefreshInformationProcess(this, new RefreshEventArgs());
+            }
+        }
+
+        /// <summary>Enters the selected source's preprocess into the preprocess job list.</summary>
+        public void EntryPreprocessJob()
+        {
+            try
+            {
+                SetParameter();
+                PPMParameter p = CPPMParameter;
+                if (String.IsNullOrEmpty(p.m_ContentName))
+                {
+                    return;
+                }
+                string jobList = BAEVX1000.CParseIni.m_Preprocess_Job_List_filename;
+                ParsePreprocessJobList list = new ParsePreprocessJobList();
+                list.ReadjobListFile(jobList);
+                // A job of this content still waiting is replaced.
+                list.JobListDataList.RemoveAll(delegate (ParsePreprocessJobList.PreprocessJobListData d)
+                {
+                    return d.m_ContentName == p.m_ContentName && d.m_Status == ParsePreprocessJobList.PROGRESS_NEW.ToString();
+                });
+                ParsePreprocessJobList.PreprocessJobListData job = new ParsePreprocessJobList.PreprocessJobListData();
+                job.m_Status = ParsePreprocessJobList.PROGRESS_NEW.ToString();
+                job.m_Registration_time = DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss");
+                job.m_InputMediaFileName = p.m_InputMediaFileName;
+                job.m_iWidth = p.m_iWidth;
+                job.m_iHeight = p.m_iHeight;
+                job.m_lAbsStartFramePos = p.m_lAbsStartFramePos;
+                job.m_lAbsEndFramePos = p.m_lAbsEndFramePos;
+                job.m_iPulldownMode = p.m_iPulldownMode;
+                job.m_iSceneChangeMode = p.m_iSceneChangeMode;
+                job.m_iTargetFramePos = p.m_iTargetFramePos;
+                job.m_iOutputImageMode = p.m_iOutputImageMode;
+                job.m_PulldownFileName = p.m_PulldownFileName;
+                job.m_SceneChangeFileName = p.m_SceneChangeFileName;
+                job.m_ContentName = p.m_ContentName;
+                job.m_iFrameType = p.m_iFrameType;
+                job.m_iCroppingLines = p.m_iCroppingLines;
+                job.m_iAccseccPointNum = p.m_iAccseccPointNum;
+                job.m_iAccesspoint = p.m_iAccesspoint;
+                job.m_iForceFieldOrderMode = p.m_iForceFieldOrderMode;
+                job.m_iLimit = p.m_iLimit;
+                job.m_iRate = p.m_iRate;
+                job.m_iCode = p.m_iCode;
+                list.JobListDataList.Add(job);
+                if (!list.WritejobListFile(jobList))
+                {
+                    CErrorMessage.Show("ER_3009", jobList);
+                    return;
+                }
+                MessageBox.Show("The preprocess job of \"" + p.m_ContentName + "\" is entered.", "BAE-VX1000",
+                    MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+            catch (Exception ex)
+            {
+                CErrorMessage.Show("ER_9999", ex.Message + this.Name);
+            }
+        }
+    }
+}
