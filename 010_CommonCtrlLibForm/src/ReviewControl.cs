@@ -268,6 +268,7 @@ namespace CommonCtrlLibForm
         /// <summary>The clip list as the decoder reads it: one Clip element per entry.</summary>
         private void WriteDecodeList(string FileName)
         {
+            Directory.CreateDirectory(Path.GetDirectoryName(FileName.Replace('\\', '/')));
             XmlTextWriter writer = new XmlTextWriter(FileName, null);
             writer.Formatting = Formatting.Indented;
             writer.WriteStartDocument();
@@ -341,16 +342,19 @@ namespace CommonCtrlLibForm
             {
                 trackBar_Seek.Value = (int)lFrame;
             }
-            // Bytes of this frame from the owner's data-size list (-1 = none).
-            if (m_CVideoConfigManage_Class.m_iDuration > 0)
-            {
-                m_CVideoConfigManage_Class.SetDataSizeFromList((int)Math.Min(lFrame, m_CVideoConfigManage_Class.m_iDuration - 1));
-            }
+            // Bytes of this frame from the owner's data-size list (-1 = no list).
             if (m_CVideoConfigManage_Class.m_iCS_DataSize != -1)
             {
-                int iSize = m_CVideoConfigManage_Class.m_iCS_DataSize;
-                label_CurrentBitRate_Value.Text = ((double)iSize * 8 * m_CVideoConfigManage_Class.m_iFrameRateValue / 1000000).ToString("#0.00");
-                label_CurrentDataSize_Value.Text = iSize.ToString("###,##0");
+                try
+                {
+                    m_CVideoConfigManage_Class.SetDataSizeFromList((int)lFrame);
+                    int iSize = m_CVideoConfigManage_Class.m_iCS_DataSize;
+                    label_CurrentBitRate_Value.Text = ((double)iSize * 8 * m_CVideoConfigManage_Class.m_iFrameRateValue / 1000000).ToString("#0.00");
+                    label_CurrentDataSize_Value.Text = iSize.ToString("###,##0");
+                }
+                catch (ArgumentOutOfRangeException)
+                {
+                }
             }
             if (OnTimeCodeChange != null)
             {
