@@ -1,0 +1,341 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using CommonCtrlLib;
+using CommonCtrlLibForm;
+using CustomizeClassLib;
+using HybridEncoder;
+using Main = HybridEncoder.BAEVX1000;
+using TestShared;
+using Xunit;
+using static Encode.Tests.EncodeFixture;
+
+namespace Encode.Tests
+{
+    public class EncodeTests : IClassFixture<EncodeFixture>, IDisposable
+    {
+        private readonly EncodeFixture fx;
+
+        public EncodeTests(EncodeFixture fixture)
+        {
+            fx = fixture;
+        }
+
+        public void Dispose()
+        {
+            // Every test leaves its windows closed.
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+            {
+                if (f is CustomizeReview) ModalWatcher.Run(() => f.Close());
+                else f.Close();
+            }
+            ModalWatcher.WaitFor(() => Application.OpenForms.Count == 0, 5000);
+        }
+
+        private static CustomizeReview OpenReview(string vencFile)
+        {
+            ParseVencXml venc = new ParseVencXml();
+            venc.ReadVencXml(vencFile);
+            CustomizeReview cr = new CustomizeReview(venc, vencFile);
+            cr.Show();
+            Assert.True(ModalWatcher.WaitFor(() => Tree(cr).Nodes.Count > 0));
+            return cr;
+        }
+
+        private static TreeView Tree(CustomizeReview cr)
+        {
+            return Get<UserTreeView>(cr, "userTreeView1").m_TreeView;
+        }
+
+        private static ReviewControl Review(CustomizeReview cr)
+        {
+            return Get<ReviewControl>(cr, "reviewControl1");
+        }
+
+        /// <summary>Selects a tree node (block, or its first angle unit) and returns the windows it showed.</summary>
+        private static List<string> Select(CustomizeReview cr, bool angleUnit = true)
+        {
+            TreeNode block = Tree(cr).Nodes[0].Nodes[0];
+            return ModalWatcher.Run(() => Tree(cr).SelectedNode = angleUnit ? block.Nodes[0] : block);
+        }
+
+        private string OpenedProject(out CustomizeReview cr, string content)
+        {
+            string venc = fx.MakeProject(content);
+            MakeEncoded(venc);
+            cr = OpenReview(venc);
+            Assert.Empty(Select(cr));
+            return venc;
+        }
+
+        private static string CustFile(string venc)
+        {
+            ParseVencXml v = new ParseVencXml();
+            v.ReadVencXml(venc);
+            return Unix(v.GetInterPathFullName()) + "/JumpItemListCust.xml";
+        }
+
+        private static List<ParseJumpList.VideoBlockData.AngleUnitData.JumpItemData> CustItems(string venc)
+        {
+            ParseJumpList list = new ParseJumpList();
+            Assert.True(list.ReadJumpItemList(CustFile(venc)));
+            return list.m_VideoBlockDataList[0].m_AngleUnitDataList[0].m_JumpItemDataList;
+        }
+
+        [Fact]
+        public void EncodingManager_NewListsTheProject_CustomizeOpensReview_CloseRaisesEvent()
+        {
+            ProjectManager pm = new ProjectManager();
+            bool closed = false;
+            pm.WindowCloseEvent += delegate { closed = true; };
+            pm.Show();
+            string sinf = fx.MakeSinf("NewMovie");
+            ModalWatcher.Run(() => Call(pm, "OpenProjectEditor", 0, sinf), f =>
+            {
+                if (f is ProjectEditor) { Call(f, "button_OK_Click", f, EventArgs.Empty); return DialogResult.None; }
+                return DialogResult.OK;
+            });
+            ListViewItem item = pm.m_ListView.Items.Cast<ListViewItem>().Single(i => i.Text == "NewMovie");
+            Assert.True(item.Selected);
+
+            Click(pm, "button_Customize_Click");
+            CustomizeReview cr = Application.OpenForms.OfType<CustomizeReview>().Single();
+            Assert.Contains("[NewMovie]", cr.Text);
+            Assert.True(ModalWatcher.WaitFor(() => Tree(cr).Nodes.Count > 0));
+
+            pm.Close();
+            Assert.True(closed);
+        }
+
+        [Fact]
+        public void Review_TreeShowsBlockAndAngleUnit_SelectLoadsIt_TransportMovesTimeCode()
+        {
+            CustomizeReview cr;
+            OpenedProject(out cr, "Review1");
+            Assert.Equal("VideoBlock 1", Tree(cr).Nodes[0].Nodes[0].Text);
+            Assert.Equal("AngleUnit 1", Tree(cr).Nodes[0].Nodes[0].Nodes[0].Text);
+            ReviewControl rc = Review(cr);
+            Assert.EndsWith("Review100101.bsf", Unix(rc.CDecodeInformationDataList.Single().m_DecoderSoureFile));
+            Assert.Equal(239, rc.CDecodeInformationDataList[0].m_SourceStopPos);
+            Assert.Equal("01:00:00:00", rc.m_label_CurrentTimeCode.Text);
+
+            rc.End();
+            Assert.Equal("01:00:09:23", rc.m_label_CurrentTimeCode.Text);
+            rc.MoveTop();
+            rc.Play();
+            Assert.True(ModalWatcher.WaitFor(() => rc.m_label_CurrentTimeCode.Text != "01:00:00:00"));
+            rc.Play();
+            Assert.Equal(CDCHEUnifiedDecodersLib.CDCDecStatusEnum.Pause, rc.m_GetDecoderStatus);
+
+            // The graph read the stream: an I picture every 15 frames.
+            CustomizeGraph graph = Get<CustomizeGraph>(cr, "customizeGraph1");
+            Assert.Equal(15, graph.GetIFramePosition(true, 0));
+            Assert.Equal(240, graph.customizeInfo1.DataSizeArrayData.Count);
+        }
+
+        [Fact]
+        public void JumpList_MarkIsSavedEditedAndDeleted()
+        {
+            CustomizeReview cr;
+            string venc = OpenedProject(out cr, "Marks");
+            ReviewControl rc = Review(cr);
+            rc.JumpPosition(48);
+            ModalWatcher.Run(() => rc.button_Mark.PerformClick());
+            var mark = CustItems(venc).Single();
+            Assert.Equal(10, mark.m_iClassification);
+            Assert.Equal("01:00:02:00", mark.m_Time_code);
+            Assert.Equal(48, mark.m_iOffset_frame);
+
+            ListView list = Get<ListView>(cr, "listView_JumpList");
+            ListViewItem row = list.Items.Cast<ListViewItem>().Single(i => i.Text == "01:00:02:00");
+            list.SelectedItems.Clear();
+            row.Selected = true;
+            ModalWatcher.Run(() => Click(cr, "editToolStripMenuItem_Click"), f =>
+            {
+                Get<TextBox>(f, "textBox_Memo").Text = "scene 2";
+                Call(f, "button_OK_Click", f, EventArgs.Empty);
+                return DialogResult.None;
+            });
+            Assert.Equal("scene 2", CustItems(venc).Single().m_Memo);
+
+            row = list.Items.Cast<ListViewItem>().Single(i => i.Text == "01:00:02:00");
+            list.SelectedItems.Clear();
+            row.Selected = true;
+            ModalWatcher.Run(() => Click(cr, "deleteToolStripMenuItem_Click"));
+            Assert.Empty(CustItems(venc));
+            Assert.DoesNotContain(list.Items.Cast<ListViewItem>(), i => i.Text == "01:00:02:00");
+        }
+
+        [Fact]
+        public void CustomizeData_ExportWritesAFile_ImportReadsItBack()
+        {
+            CustomizeReview cr;
+            string venc = OpenedProject(out cr, "CSData");
+            string exported = Path.Combine(fx.Root, "export.bin");
+            string cs = Unix(new FileInfo(CustFile(venc)).DirectoryName) + "/CSInfo_00101.bin";
+            File.WriteAllText(cs, "customized");
+            // Types the file name into the file dialog and presses its Save/Open button.
+            Func<Form, DialogResult> choose(string field, string file) => f =>
+            {
+                FileDialog dialog = Get<FileDialog>(cr, field);
+                Get<ComboBox>(dialog, "fileNameComboBox").Text = file;
+                Get<Button>(dialog, "openSaveButton").PerformClick();
+                return DialogResult.None;
+            };
+            ModalWatcher.Run(() => Click(cr, "exportFileToolStripMenuItem_Click"), choose("saveFileDialog1", exported));
+            Assert.Equal("customized", File.ReadAllText(exported));
+
+            File.WriteAllText(exported, "edited elsewhere");
+            List<string> shown = ModalWatcher.Run(() => Click(cr, "importFileToolStripMenuItem_Click"), choose("openFileDialog1", exported));
+            Assert.Equal("edited elsewhere", File.ReadAllText(cs));
+            Assert.DoesNotContain(shown, s => s.Contains("could not"));
+        }
+
+        [Fact]
+        public void VisualView_RegistersOneTask()
+        {
+            CustomizeReview cr;
+            OpenedProject(out cr, "Visual");
+            CustomizeGraph graph = Get<CustomizeGraph>(cr, "customizeGraph1");
+            graph.m_StartTimeCode = "01:00:01:00";
+            graph.m_EndTimeCode = "01:00:03:00";
+            int before = Main.m_MixSv.NumOfTasks;
+            Assert.Empty(ModalWatcher.Run(() => Call(cr, "customizeGraph1_OnVisultViewRegist", graph)));
+            Assert.Equal(before + 1, Main.m_MixSv.NumOfTasks);
+        }
+
+        [Fact]
+        public void Entry_PutsTheJobInTheJobList_StartsProjectMonitor_ClosesReview()
+        {
+            CustomizeReview cr;
+            string venc = OpenedProject(out cr, "EntryJob");
+            int[] before = Monitors();
+            ModalWatcher.Run(() => Click(cr, "entry_Encode_ToolStripMenuItem_Click"));
+            try
+            {
+                ParseJobList jobs = new ParseJobList();
+                Assert.True(jobs.ReadjobListFile(Main.CParseIni.m_Job_List_filename));
+                ParseJobList.JobListData job = jobs.JobListDataList.Single(j => j.m_VENC_filename == venc);
+                Assert.Equal("1", job.m_Process_id);
+                Assert.Equal("0", job.m_Status);
+                Assert.True(ModalWatcher.WaitFor(() => cr.IsDisposed));
+            }
+            finally
+            {
+                EndStartedMonitors(before);
+            }
+        }
+
+        [Fact]
+        public void Close_EndsTheWindow()
+        {
+            CustomizeReview cr;
+            OpenedProject(out cr, "Closing");
+            ModalWatcher.Run(() => cr.Close());
+            Assert.True(ModalWatcher.WaitFor(() => cr.IsDisposed));
+        }
+
+        [Fact]
+        public void ProjectWithoutEncodedFiles_ShowsItsError_NoReview()
+        {
+            CustomizeReview cr = OpenReview(fx.MakeProject("NotEncoded"));
+            List<string> shown = Select(cr);
+            Assert.Contains(shown, s => s.Contains(ErrorMessage.GetMessageText("ER_3004")));
+            Assert.Empty(Review(cr).CDecodeInformationDataList);
+            Assert.True(Tree(cr).Enabled);
+        }
+
+        private static int[] Monitors()
+        {
+            List<int> ids = new List<int>();
+            foreach (Process p in Process.GetProcesses())
+            {
+                try { if (p.ProcessName.ToLower() == "projectmonitor") ids.Add(p.Id); } catch (InvalidOperationException) { }
+            }
+            return ids.ToArray();
+        }
+
+        /// <summary>Ends the Project Monitors that the test started (those not running before).</summary>
+        private static void EndStartedMonitors(int[] before)
+        {
+            foreach (int id in Monitors().Where(i => !before.Contains(i)))
+            {
+                try { Process.GetProcessById(id).Kill(); } catch (Exception) { }
+            }
+        }
+
+        // ---- rules ----
+
+        [Fact]
+        public void JumpList_MergesBothFiles_SortsByFrame_FlagFirst_DropsAccessPointsAfterKeyFrame_Filters()
+        {
+            CustomizeReview cr;
+            string venc = OpenedProject(out cr, "Rules");
+            string inter = new FileInfo(CustFile(venc)).DirectoryName;
+            WriteJumpList(Path.Combine(inter, "JumpItemList.xml"), 1, new[] {
+                Item(0, 120, "01:00:05:00"), Item(16, 60, "01:00:02:12"), Item(0, 0, "01:00:00:00"), Item(15, 10, "01:00:00:10") });
+            WriteJumpList(Path.Combine(inter, "JumpItemListCust.xml"), 1, new[] { Item(1, 90, "01:00:03:18", "2"), Item(10, 30, "01:00:01:06") });
+            // Classification 1 (Weight Adjust) hidden for this content.
+            new ParseJumpListSetting { m_JumpList = "10111111111111111111" }.Write(Path.Combine(inter, "Rules.lst"));
+            Call(cr, "SetJumpListData");
+            ListView list = Get<ListView>(cr, "listView_JumpList");
+            Assert.Equal(new[] { "01:00:00:10", "01:00:00:00", "01:00:01:06", "01:00:02:12" }, list.Items.Cast<ListViewItem>().Select(i => i.Text));
+            Assert.Equal(new[] { "Flag", "Access Point", "User(Preview)", "Key Frame" }, list.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text));
+        }
+
+        [Fact]
+        public void DecodeInformation_RollEncodeUsesTheSetFile()
+        {
+            string vencFile = fx.MakeProject("Roll");
+            ParseVencXml venc = new ParseVencXml();
+            venc.ReadVencXml(vencFile);
+            venc.m_JobOrder = 7;
+            venc.m_JobStatus = 2;
+            venc.WriteVencXml(vencFile);
+            MakeEncoded(vencFile);
+            MakeEncoded(vencFile, "_SetID01");
+            File.WriteAllText(EncodedFile(venc, "_SetID01").Replace(".bsf", ".stp"), "");
+            CustomizeReview cr = OpenReview(vencFile);
+            Assert.Empty(Select(cr, false));
+            DecodeInformationCheck(Review(cr).CDecodeInformationDataList.Single(), "Roll_SetID01.bsf", 239);
+        }
+
+        private static void DecodeInformationCheck(ReviewControl.DecodeInformationData d, string tail, long stop)
+        {
+            Assert.EndsWith(tail, Unix(d.m_DecoderSoureFile));
+            Assert.Equal(0, d.m_ClipStartPos);
+            Assert.Equal(stop, d.m_SourceStopPos);
+        }
+
+        [Fact]
+        public void Entry_ResetsAnExistingJobOfTheProjectInPlace()
+        {
+            CustomizeReview cr;
+            string venc = OpenedProject(out cr, "Again");
+            string jobFile = Main.CParseIni.m_Job_List_filename;
+            ParseJobList jobs = new ParseJobList();
+            jobs.ReadjobListFile(jobFile);
+            foreach (string v in new[] { "other.xml", venc })
+            {
+                ParseJobList.JobListData d = new ParseJobList.JobListData { m_Status = "16", m_Process_id = "1", m_VENC_filename = v,
+                    m_Registration_time = "2026/01/01", m_Start_time = "a", m_End_time = "b", m_Processing_time = "c" };
+                jobs.JobListDataListEncode.Add(new ParseJobList.JobListDataList_List { m_JobListData = d });
+            }
+            jobs.WritejobListFile(jobFile);
+            int count = jobs.JobListDataListEncode.Count;
+            int[] before = Monitors();
+            ModalWatcher.Run(() => Click(cr, "entry_Encode_ToolStripMenuItem_Click"));
+            EndStartedMonitors(before);
+
+            ParseJobList after = new ParseJobList();
+            after.ReadjobListFile(jobFile);
+            Assert.Equal(count, after.JobListDataList.Count);
+            ParseJobList.JobListData job = after.JobListDataList.Single(j => j.m_VENC_filename == venc);
+            Assert.Equal(new[] { "0", "1", "-", "-", "-", "-" }, new[] { job.m_Status, job.m_Process_id, job.m_Registration_time, job.m_Start_time, job.m_End_time, job.m_Processing_time });
+            Assert.Equal("16", after.JobListDataList.Single(j => j.m_VENC_filename == "other.xml").m_Status);
+        }
+    }
+}
