@@ -746,6 +746,7 @@ namespace HybridEncoder
             this.splitContainer2.Orientation = System.Windows.Forms.Orientation.Horizontal;
             this.splitContainer2.Size = new System.Drawing.Size(914, 877);
             this.splitContainer2.SplitterDistance = 590;
+            this.splitContainer2.FixedPanel = System.Windows.Forms.FixedPanel.Panel1;
             this.splitContainer2.Panel1.Controls.Add(this.tabControl_StillImage);
             this.splitContainer2.Panel1.Controls.Add(this.tabControl_Monitor);
             this.splitContainer2.Panel2.Controls.Add(this.usrCtrl_JobList1);
@@ -916,7 +917,7 @@ namespace HybridEncoder
             // the monitor window shares the job window's place
             // 
             this.tabControl_Monitor.Visible = false;
-            this.monitorControl_Movie.m_iMode = 1;
+            this.tabControl_Monitor.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.tabControl_Monitor_DrawItem);
         }
 
         /// <summary>Places a label and a text box in one row of the common settings.</summary>

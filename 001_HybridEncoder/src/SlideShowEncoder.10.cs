@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using CommonCtrlLib;
@@ -22,6 +23,7 @@ namespace HybridEncoder
         private void SlideShowEncoder_Load(object sender, EventArgs e)
         {
             blinkLabel1.Visible = false;
+            monitorControl_Movie.m_iMode = 1;   // the movie jobs' monitor
             InitProjectSetting();
             SetJobLoaded("");
             SetTreeView();
@@ -161,6 +163,7 @@ namespace HybridEncoder
                 }
                 // The saved job is the open one from now on (review, finalize, file names).
                 ReadParseSencXml = WriteParseSencXml;
+                SetReviewList();
                 if (!CreateSpiFile())
                 {
                     CErrorMessage.Show("ER_9999", "spi" + this.Name);
@@ -294,6 +297,16 @@ namespace HybridEncoder
             return true;
         }
 
+        /// <summary>The review list shows the sources of the saved job.</summary>
+        private void SetReviewList()
+        {
+            listView_ReviewData.Items.Clear();
+            foreach (ListViewItem row in listView_SourceData.Items)
+            {
+                listView_ReviewData.Items.Add((ListViewItem)row.Clone());
+            }
+        }
+
         /// <summary>Delete and Entry act on the saved or loaded job; none after New.</summary>
         private void SetJobLoaded(string sencFile)
         {
@@ -303,6 +316,7 @@ namespace HybridEncoder
             deleteToolStripMenuItem.Enabled = bLoaded;
             entryToolStripMenuItem.Enabled = bLoaded;
             browsingUnitSingleBSToolStripMenuItem.Enabled = bLoaded;
+            tabControl_StillImage.TabPages[1].Enabled = bLoaded;
             this.Text = bLoaded ? "Slide Show Encoder - " + Path.GetFileName(sencFile) : "Slide Show Encoder";
         }
         #endregion
@@ -696,6 +710,14 @@ namespace HybridEncoder
             monitorControl_Movie.RefreshList(BAEVX1000.CParseIni.m_SlideShow_Job_List_filename);
             monitorToolStripMenuItem.Checked = true;
             window_projectToolStripMenuItem.Checked = false;
+        }
+
+        /// <summary>The monitor's tabs are drawn here (owner-drawn): the page's text, centred.</summary>
+        private void tabControl_Monitor_DrawItem(object sender, DrawItemEventArgs e)
+        {
+            TabPage page = tabControl_Monitor.TabPages[e.Index];
+            e.DrawBackground();
+            TextRenderer.DrawText(e.Graphics, page.Text, tabControl_Monitor.Font, e.Bounds, SystemColors.ControlText, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
         }
 
         private void ChangeWindowProject()

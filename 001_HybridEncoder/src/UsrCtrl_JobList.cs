@@ -117,7 +117,7 @@ namespace HybridEncoder
                     continue;
                 }
                 string entry;
-                if (!entries.TryGetValue(Path.GetFullPath(file).ToLowerInvariant(), out entry))
+                if (!entries.TryGetValue(FullName(file), out entry))
                 {
                     entry = "-";
                 }
@@ -149,7 +149,7 @@ namespace HybridEncoder
                 {
                     try
                     {
-                        entries[Path.GetFullPath(job.m_JobListData.m_SENC_filename).ToLowerInvariant()] = GetStatusString(job.m_JobListData.m_Status);
+                        entries[FullName(job.m_JobListData.m_SENC_filename)] = GetStatusString(job.m_JobListData.m_Status);
                     }
                     catch (ArgumentException)
                     {
@@ -157,6 +157,12 @@ namespace HybridEncoder
                 }
             }
             return entries;
+        }
+
+        /// <summary>A path compared by its full name in lower case; a stored '\' is a folder separator.</summary>
+        private static string FullName(string path)
+        {
+            return Path.GetFullPath(path.Replace('\\', Path.DirectorySeparatorChar)).ToLowerInvariant();
         }
 
         /// <summary>A job list status code as text.</summary>
