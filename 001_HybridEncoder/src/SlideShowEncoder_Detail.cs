@@ -23,11 +23,6 @@ namespace HybridEncoder
         private Button button_Cancel = new Button();
         private int m_iNextRow = 12;
 
-        public SlideShowEncoder_Detail()
-            : this(new SlideShowEncoder.SlideShowEncodeParam(), 0)
-        {
-        }
-
         public SlideShowEncoder_Detail(SlideShowEncoder.SlideShowEncodeParam param, int filterLevel)
         {
             m_Param = param;

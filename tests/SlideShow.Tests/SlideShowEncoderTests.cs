@@ -100,6 +100,32 @@ namespace SlideShow.Tests
         }
 
         [Fact]
+        public void ParameterDialog_WritesTheSourcesParametersOnlyOnOK()
+        {
+            Made made = new Made();
+            SlideShowEncoder form = made.NewProject(0, 0, 0);
+            Made.Click(form, "button_Update_Project_Click");
+            Made.AddStill(form, made.Picture("a.png", Color.Red), "00:00:02:00");
+            SlideShowEncoder.SlideShowEncodeParam param = Made.Get<List<SlideShowEncoder.SlideShowEncodeParam>>(form, "EncParamList")[0];
+            Assert.Equal(4, param.m_EncParamVideoBlockData.H264AVC.Encoder.m_MPattern); // the tab's "M12 Auto Fix"
+
+            Func<Form, DialogResult> choose(DialogResult result) => dialog =>
+            {
+                ComboBox mPattern = dialog.Controls.OfType<ComboBox>().First(c => c.Items.Contains("M1 Fix"));
+                mPattern.SelectedIndex = 0;
+                if (result == DialogResult.OK) dialog.AcceptButton.PerformClick();
+                return result == DialogResult.OK ? DialogResult.None : result;
+            };
+            List<string> shown = ModalWatcher.Run(() => Made.Click(form, "button_MovieParameter_Click"), choose(DialogResult.Cancel));
+            Assert.Contains("Still Picture Parameter (H.264/AVC)", Assert.Single(shown));
+            Assert.Equal(4, param.m_EncParamVideoBlockData.H264AVC.Encoder.m_MPattern);
+
+            ModalWatcher.Run(() => Made.Click(form, "button_MovieParameter_Click"), choose(DialogResult.OK));
+            Assert.Equal(1, param.m_EncParamVideoBlockData.H264AVC.Encoder.m_MPattern);
+            form.Close();
+        }
+
+        [Fact]
         public void Save_WritesTheSencEncParamAndSpiFiles()
         {
             Made made = new Made();
@@ -142,6 +168,11 @@ namespace SlideShow.Tests
             form.Show();
             UsrCtrl_JobList jobs = Made.Get<UsrCtrl_JobList>(form, "usrCtrl_JobList1");
             Assert.Equal("show", Assert.Single(jobs.m_Items.Cast<ListViewItem>()).SubItems[1].Text);
+            // The search keeps only jobs whose content name or ID holds the text
+            Made.Text(form, "textBox_Search").Text = "other";
+            Assert.Empty(jobs.m_Items);
+            Assert.Equal("Number of Display  : 0", form.Controls.Find("statusStrip1", true).Cast<StatusStrip>().Single().Items[1].Text);
+            Made.Text(form, "textBox_Search").Text = "";
 
             Assert.Empty(ModalWatcher.Run(() => Made.Call(form, "LoadJob", Path.Combine(made.Senc, "show.senc"))));
 
