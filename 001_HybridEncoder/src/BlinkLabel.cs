@@ -15,11 +15,6 @@ namespace HybridEncoder
             m_Timer.Tick += new EventHandler(Timer_Tick);
         }
 
-        public bool m_bBlinking
-        {
-            get { return m_Timer.Enabled; }
-        }
-
         public void StartBlink()
         {
             if (!m_Timer.Enabled)

@@ -923,7 +923,6 @@ namespace HybridEncoder
         /// <summary>Places a label and a text box in one row of the common settings.</summary>
         private void SetProjectRow(System.Windows.Forms.Label label, string text, System.Windows.Forms.TextBox textBox, int y, int width, int tabIndex)
         {
-            label.Font = this.label_Prefix.Font;
             label.Location = new System.Drawing.Point(15, y + 3);
             label.Size = new System.Drawing.Size(150, 15);
             label.Text = text;

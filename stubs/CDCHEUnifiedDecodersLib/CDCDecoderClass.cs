@@ -64,35 +64,26 @@ namespace CDCHEUnifiedDecodersLib
         }
 
         public IntPtr OwnerHandle { get; set; }
-        public int WindowX { get; private set; }
-        public int WindowY { get; private set; }
-        public int WindowWidth { get; private set; }
-        public int WindowHeight { get; private set; }
 
+        /// <summary>No picture is drawn, so the preview's place is not kept.</summary>
         public void SetWindowPosition(int x, int y, int width, int height)
         {
-            WindowX = x; WindowY = y; WindowWidth = width; WindowHeight = height;
         }
 
         public CDCDecRenderingDevice RenderingDevice { get; private set; }
 
-        /// <summary>The file last loaded.</summary>
-        public string FileName { get; private set; }
         public int Position { get; set; }
         public CDCDecStatusEnum Status { get; private set; }
-        public CDCDecPlayDirectionEnum Direction { get; private set; }
 
         /// <summary>Loads a stream file; a loaded file starts paused at frame 0.</summary>
         public void Load(string fileName)
         {
-            FileName = fileName;
             Position = 0;
             Status = CDCDecStatusEnum.Pause;
         }
 
         public void PlayDirect(CDCDecPlayDirectionEnum direction)
         {
-            Direction = direction;
             Status = CDCDecStatusEnum.Play;
         }
 
