@@ -431,7 +431,8 @@ namespace HybridEncoder
         #region Information tab (sources)
         /// <summary>
         /// Makes the job ready to save: the encode mode, time-code format and sources go into the
-        /// job (the names WriteParseSencXml, CreateEncParamData and GetReviewFileName read).
+        /// job (the names WriteParseSencXml, CreateEncParamData and GetReviewFileName read), each
+        /// source with the bit rates of its parameters.
         /// </summary>
         private void button_Update_Click(object sender, EventArgs e)
         {
@@ -446,6 +447,14 @@ namespace HybridEncoder
             WriteParseSencXml.m_iNumberOfSource = SourceDataList.Count;
             for (int i = 0; i < SourceDataList.Count; i++)
             {
+                // The bit rates (and a movie's encode style) as the tabs' Update and the
+                // parameter dialogs left them.
+                SourceDataList[i].m_iMaxBitRate = EncParamList[i].m_iMaxBitRate;
+                SourceDataList[i].m_iAvrBitRate = EncParamList[i].m_iAvrBitRate;
+                if (comboBox_SlideShowMode.SelectedIndex != 0)
+                {
+                    SourceDataList[i].m_iEncodeStyle = EncParamList[i].m_iEncodeStyle;
+                }
                 WriteParseSencXml.SourceData[i] = SourceDataList[i].Clone();
             }
             SetInformationPanel();

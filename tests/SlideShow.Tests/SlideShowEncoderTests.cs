@@ -226,12 +226,20 @@ namespace SlideShow.Tests
             movie.m_EndTimeCode.m_TimeCode = "01:00:05:00";
 
             Assert.Empty(ModalWatcher.Run(() => Made.Click(form, "button_AddSource_Click")));
+            // The movie tab's Update sets every source's rates, after a question
+            UsrCtrl_SlideShow_MovieSetting setting = Made.Get<UsrCtrl_SlideShow_MovieSetting>(form, "usrCtrl_SlideShow_MovieSetting1");
+            setting.m_MaxBitRate = 300;
+            setting.m_AvrBitRate = 200;
+            Assert.Contains("All parameters are updated", Assert.Single(ModalWatcher.Run(() => Made.Click(form, "button_Update_Movie_Click"))));
+            Assert.Equal("200", Made.Get<ListView>(form, "listView_SourceData").Items[0].SubItems[3].Text);
             Made.Click(form, "button_Update_Click");
             Assert.Empty(ModalWatcher.Run(() => Made.Click(form, "saveToolStripMenuItem_Click")));
 
             ParseSencXml read = new ParseSencXml();
             Assert.True(read.ReadSencXml(Path.Combine(made.Senc, "show.senc")));
             Assert.Equal(1, read.m_iEncodeMode); // Browsing Unit: Multi BS only
+            Assert.Equal(300, read.SourceData[0].m_iMaxBitRate);
+            Assert.Equal(200, read.SourceData[0].m_iAvrBitRate);
             Assert.Equal(2, read.SourceData[0].m_iSourceKind);
             Assert.Equal("01:00:05:00", read.SourceData[0].m_SourceEndTimeCode);
             Assert.EndsWith("movie.sinf", read.SourceData[0].m_SourceInfoFilename);
