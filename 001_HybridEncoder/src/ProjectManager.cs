@@ -41,6 +41,8 @@ namespace HybridEncoder
 
         private void InitializeComponent()
         {
+            // The size comes first: the anchored controls keep their distances to it.
+            this.ClientSize = new Size(704, 410);
             listView_Project = new ListView();
             listView_Project.View = View.Details;
             listView_Project.FullRowSelect = true;
@@ -74,7 +76,6 @@ namespace HybridEncoder
             statusStrip1.Items.Add(toolStripStatusLabel1);
             this.Controls.Add(statusStrip1);
 
-            this.ClientSize = new Size(704, 410);
             this.MinimumSize = new Size(500, 300);
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "Encoding Manager";

@@ -294,8 +294,8 @@ namespace CommonCtrlLibForm
             label_Information.Text = "Codec : " + m_CodecClass + "\n" +
                                      "Profile : " + m_Profile + "\n" +
                                      "Aspect : " + sAspect + "\n" +
-                                     "Max : " + m_MaxBitRate + " Mbps\n" +
-                                     "Average : " + m_AvrBitRate + " Mbps\n" +
+                                     "Max Bit Rate : " + m_MaxBitRate + "\n" +
+                                     "Average Bit Rate : " + m_AvrBitRate + "\n" +
                                      "Frames : " + m_lTotalFrame.ToString();
             SetPreviewLocation();
             if (OnSelectDoneEvent != null)

@@ -122,12 +122,16 @@ namespace Encode.Tests
             Assert.Equal(239, rc.CDecodeInformationDataList[0].m_SourceStopPos);
             Assert.Equal("01:00:00:00", rc.m_label_CurrentTimeCode.Text);
 
-            rc.End();
+            Action<Keys> key = k => Call(cr, "CustomizeReview_KeyDown", cr, new KeyEventArgs(k));
+            key(Keys.End);
             Assert.Equal("01:00:09:23", rc.m_label_CurrentTimeCode.Text);
-            rc.MoveTop();
-            rc.Play();
+            key(Keys.F1);
+            Assert.Equal("01:00:09:22", rc.m_label_CurrentTimeCode.Text);
+            key(Keys.Home);
+            Assert.Equal("0", rc.m_label_CurrentFrame.Text);
+            key(Keys.Control | Keys.P);
             Assert.True(ModalWatcher.WaitFor(() => rc.m_label_CurrentTimeCode.Text != "01:00:00:00"));
-            rc.Play();
+            key(Keys.Control | Keys.P);
             Assert.Equal(CDCHEUnifiedDecodersLib.CDCDecStatusEnum.Pause, rc.m_GetDecoderStatus);
 
             // The graph read the stream: an I picture every 15 frames.
@@ -265,6 +269,120 @@ namespace Encode.Tests
             {
                 try { Process.GetProcessById(id).Kill(); } catch (Exception) { }
             }
+        }
+
+        [Fact]
+        public void CheckPoint_Latest_ThenLatestFileAndOriginalFile()
+        {
+            CustomizeReview cr;
+            string venc = OpenedProject(out cr, "Check");
+            string inter = new FileInfo(CustFile(venc)).DirectoryName;
+            File.WriteAllText(Path.Combine(inter, "CSInfo_00101.bin"), "weights 1");
+            ModalWatcher.Run(() => Click(cr, "checkPointToolStripMenuItem_Click"), f =>
+            {
+                ((CheckPoint)f).m_iMode = 0;
+                Call(f, "button_OK_Click", f, EventArgs.Empty);
+                return DialogResult.None;
+            });
+            Assert.Equal("weights 1", File.ReadAllText(Path.Combine(inter, "CSInfo_prev.bin")));
+            Assert.True(Get<ToolStripMenuItem>(cr, "latestFileToolStripMenuItem").Enabled);
+
+            File.WriteAllText(Path.Combine(inter, "CSInfo_00101.bin"), "weights 2");
+            ModalWatcher.Run(() => Click(cr, "latestFileToolStripMenuItem_Click"));
+            Assert.Equal("weights 1", File.ReadAllText(Path.Combine(inter, "CSInfo_00101.bin")));
+            ModalWatcher.Run(() => Click(cr, "originalFileToolStripMenuItem_Click"));
+            Assert.False(File.Exists(Path.Combine(inter, "CSInfo_00101.bin")));
+        }
+
+        [Fact]
+        public void AutoCustomize_SavesTheBlocksSettingsInEncParam()
+        {
+            CustomizeReview cr;
+            string venc = OpenedProject(out cr, "Auto");
+            ModalWatcher.Run(() => Click(cr, "autoCustomizeToolStripMenuItem_Click"), f =>
+            {
+                Get<CheckBox>(f, "checkBox_Enable").Checked = true;
+                Get<NumericUpDown>(f, "numericUpDown_Num").Value = 7;
+                Call(f, "button_OK_Click", f, EventArgs.Empty);
+                return DialogResult.None;
+            });
+            ParseEncParamXml encparam = new ParseEncParamXml();
+            Assert.True(encparam.ReadEncParamXml(Path.Combine(new FileInfo(CustFile(venc)).DirectoryName, "EncParam.xml")));
+            Assert.Equal(1, encparam.VideoBlock[0].Common.AutoCustomize.m_AutoCustomizeFlag);
+            Assert.Equal(7, encparam.VideoBlock[0].Common.AutoCustomize.m_AutoCustomizeNum);
+        }
+
+        [Fact]
+        public void Retake_SetsTheRangeOnTheGraph()
+        {
+            CustomizeReview cr;
+            OpenedProject(out cr, "Retake");
+            ModalWatcher.Run(() => Click(cr, "retakeToolStripMenuItem_Click"), f =>
+            {
+                if (!(f is InputRetakeInformation)) return DialogResult.OK;
+                Get<MaskedTextBox>(f, "maskedTextBox_Start").Text = "01:00:02:00";
+                Get<MaskedTextBox>(f, "maskedTextBox_End").Text = "01:00:04:00";
+                Call(f, "button_OK_Click", f, EventArgs.Empty);
+                return DialogResult.None;
+            });
+            CustomizeGraph graph = Get<CustomizeGraph>(cr, "customizeGraph1");
+            Assert.Equal("01:00:02:00", graph.m_StartTimeCode);
+            Assert.Equal("01:00:04:00", graph.m_EndTimeCode);
+        }
+
+        [Fact]
+        public void JumpListSetting_HidesAClassificationForTheContent()
+        {
+            CustomizeReview cr;
+            string venc = OpenedProject(out cr, "Setting");
+            ModalWatcher.Run(() => Click(cr, "jumpListSettingToolStripMenuItem_Click"), f =>
+            {
+                Get<CheckBox[]>(f, "checkBox_Class")[0].Checked = false;
+                Call(f, "button_OK_Click", f, EventArgs.Empty);
+                return DialogResult.None;
+            });
+            ParseJumpListSetting setting = new ParseJumpListSetting();
+            Assert.True(setting.Read(Path.Combine(new FileInfo(CustFile(venc)).DirectoryName, "Setting.lst")));
+            Assert.Equal("01111111111111111111", setting.m_JumpList);
+            Assert.Empty(Get<ListView>(cr, "listView_JumpList").Items);
+        }
+
+        [Fact]
+        public void EncodeLog_ShowsTheAngleUnitsEncodedFile()
+        {
+            CustomizeReview cr;
+            OpenedProject(out cr, "Log");
+            List<string> shown = ModalWatcher.Run(() => Click(cr, "encodeLogToolStripMenuItem_Click"));
+            Assert.Contains(shown, s => s.Contains("Encode Log - [Log]"));
+        }
+
+        [Fact]
+        public void SourceData_SwitchesToTheSourceDecoderAndBack()
+        {
+            CustomizeReview cr;
+            OpenedProject(out cr, "Source");
+            ReviewControl rc = Review(cr);
+            DecodeManager dm = cr.CDecodeManager;
+            Assert.Empty(ModalWatcher.Run(() => rc.comboBox_SelectSource.SelectedIndex = 1));
+            Assert.True(rc.bdecMode);
+            Assert.True(dm.m_bDecInit);
+            Assert.False(Get<ToolStripMenuItem>(cr, "setupToolStripMenuItem").Enabled);
+            ModalWatcher.Run(() => rc.comboBox_SelectSource.SelectedIndex = 0);
+            Assert.False(rc.bdecMode);
+            Assert.False(dm.m_bDecInit);
+            Assert.True(Get<ToolStripMenuItem>(cr, "setupToolStripMenuItem").Enabled);
+        }
+
+        [Fact]
+        public void FullScreen_ShowsThePictureAlone_F5Returns()
+        {
+            CustomizeReview cr;
+            OpenedProject(out cr, "Full");
+            ReviewControl rc = Review(cr);
+            Click(cr, "toolStripButton1_Click");
+            Assert.NotSame(rc, rc.m_Panel_View.Parent);
+            Call(cr, "CustomizeReview_KeyDown", cr, new KeyEventArgs(Keys.F5));
+            Assert.Same(rc, rc.m_Panel_View.Parent);
         }
 
         // ---- rules ----
