@@ -114,6 +114,7 @@ namespace HybridEncoder
             }
             button_New_Click(sender, e);
             SetJobLoaded("");
+            SetTreeView();
             SetDataCountCheck(usrCtrl_JobList1.GetVENCFile(m_bSerachModeFolder, m_SerachName, true, null, false, textBox_Search.Text));
         }
 
@@ -176,6 +177,7 @@ namespace HybridEncoder
                 return false;
             }
             SetJobLoaded(sencFile);
+            SetTreeView();
             SetDataCountCheck(usrCtrl_JobList1.GetVENCFile(m_bSerachModeFolder, m_SerachName, true, null, false, textBox_Search.Text));
             return true;
         }

@@ -152,6 +152,11 @@ namespace SlideShow.Tests
             Assert.Equal(1, param.VideoBlock[0].Initial.m_Slideshowmode);
             Assert.True(File.Exists(Path.Combine(made.Project, "show", "QMatrix001.bin")));
 
+            // The folder tree shows the job with its pictures
+            TreeNode job = Made.Get<TreeView>(form, "treeView_StillImage").Nodes[0].Nodes[0];
+            Assert.Equal("show", job.Text);
+            Assert.Equal(read.SourceData[1].m_SourceFilename, job.Nodes[1].ToolTipText);
+
             // Time based, Single BS: one index of the durations, the last one shown for 1 frame
             Assert.Equal(new[] { "TS", "48", "1" }, Made.Lines(Path.Combine(made.Stream, "show", "ss.bsf.spi")));
             form.Close();
