@@ -7,8 +7,7 @@ namespace CommonCtrlLibForm
 {
     /// <summary>
     /// A button drawn with one image per state: normal, mouse over, pressed, focused and inactive
-    /// (disabled). A state without an image falls back to ImageNormal; with no image at all the
-    /// button paints as a plain button.
+    /// (disabled), over the plain button. A state without an image falls back to ImageNormal.
     /// </summary>
     public class CustomButton : Button
     {
@@ -55,13 +54,13 @@ namespace CommonCtrlLibForm
 
         protected override void OnPaint(PaintEventArgs pevent)
         {
+            // The plain button is drawn first; the state's image is drawn over it.
+            base.OnPaint(pevent);
             Image img = CurrentImage;
             if (img == null)
             {
-                base.OnPaint(pevent);
                 return;
             }
-            pevent.Graphics.Clear(Parent != null ? Parent.BackColor : BackColor);
             if (m_bStretchImage)
             {
                 pevent.Graphics.DrawImage(img, ClientRectangle);
@@ -69,11 +68,6 @@ namespace CommonCtrlLibForm
             else
             {
                 pevent.Graphics.DrawImage(img, (Width - img.Width) / 2, (Height - img.Height) / 2, img.Width, img.Height);
-            }
-            if (!String.IsNullOrEmpty(Text))
-            {
-                TextRenderer.DrawText(pevent.Graphics, Text, Font, ClientRectangle, ForeColor,
-                    TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
             }
         }
     }
