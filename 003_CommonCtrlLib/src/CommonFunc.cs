@@ -24,6 +24,14 @@ namespace CommonCtrlLib
 		public extern static bool GetDiskFreeSpaceEx(string directory, ref ulong lpFreeBytesAvailableToCaller, ref ulong lpTotalNumberOfBytes, ref ulong lpTotalNumberOfFreeBytes);	
 
 
+        // The lowered name of a process; "" for one that exited while the list was walked
+        // (reading its name then throws).
+        private static string ProcessNameOf(System.Diagnostics.Process p)
+        {
+            try { return p.ProcessName.ToLower(); }
+            catch (InvalidOperationException) { return ""; }
+        }
+
         public static void ShowProjectMonitorWindow(String Mode)
         {
 			bool bNotExist = true;
@@ -33,7 +41,7 @@ namespace CommonCtrlLib
 			{
                 // ProcessName has no ".exe" and is lowered here, so this literal must stay
                 // lower-case.
-                if (p.ProcessName.ToLower().CompareTo("projectmonitor") == 0)
+                if (ProcessNameOf(p).CompareTo("projectmonitor") == 0)
 				{
 					// FindWindow matches by title only. It returns the first top-level window with
 					// that title, which may not belong to p.
@@ -59,7 +67,7 @@ namespace CommonCtrlLib
                 String sPath = System.Windows.Forms.Application.StartupPath + "\\" + "ProjectMonitor.exe";
 				if (System.IO.File.Exists(sPath))
 				{
-                    System.Diagnostics.Process.Start(sPath, Mode);
+                    System.Diagnostics.Process.Start(sPath.Replace('\\', System.IO.Path.DirectorySeparatorChar), Mode);
 				}
                 else System.Windows.Forms.MessageBox.Show("File not found.", "RALNEREL-VX1000", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
 
@@ -75,7 +83,7 @@ namespace CommonCtrlLib
             foreach (System.Diagnostics.Process p in Processes)
             {
                 // process_name must be lower-case to ever match.
-                if (p.ProcessName.ToLower().CompareTo(process_name) == 0)
+                if (ProcessNameOf(p).CompareTo(process_name) == 0)
                 {
                     IntPtr hWnd = FindWindow(null, p.MainWindowTitle);
                     check = true;
@@ -97,7 +105,7 @@ namespace CommonCtrlLib
                 {
                     // WindowName is compared with the lowered process name, so it must be
                     // lower-case.
-                    if (p.ProcessName.ToLower().CompareTo(WindowName) == 0)
+                    if (ProcessNameOf(p).CompareTo(WindowName) == 0)
                     {
                         IntPtr hWnd = FindWindow(null, p.MainWindowTitle);
 
@@ -116,7 +124,7 @@ namespace CommonCtrlLib
                 String sPath = System.Windows.Forms.Application.StartupPath + "\\" + ExeName;
                 if (System.IO.File.Exists(sPath))
                 {
-                    System.Diagnostics.Process.Start(sPath, arg);
+                    System.Diagnostics.Process.Start(sPath.Replace('\\', System.IO.Path.DirectorySeparatorChar), arg);
                 }
                 else System.Windows.Forms.MessageBox.Show("File not found.", "RALNEREL-VX1000", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
             }
