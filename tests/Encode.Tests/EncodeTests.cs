@@ -141,6 +141,45 @@ namespace Encode.Tests
         }
 
         [Fact]
+        public void Jumps_ByTimeCode_ByJumpListRow_ToTheNextIFrame()
+        {
+            CustomizeReview cr;
+            OpenedProject(out cr, "Jumps");
+            ReviewControl rc = Review(cr);
+            JumpControl jump = Get<JumpControl>(cr, "jumpControl1");
+            jump.SetJumpTimeCode("01:00:03:12");
+            jump.m_Button_Jump.PerformClick();
+            Assert.Equal("84", rc.m_label_CurrentFrame.Text);
+
+            ListView list = Get<ListView>(cr, "listView_JumpList");
+            list.SelectedItems.Clear();
+            list.Items.Cast<ListViewItem>().Single(i => i.Text == "01:00:05:00").Selected = true;
+            Click(cr, "listView_JumpList_DoubleClick");
+            Assert.Equal("01:00:05:00", rc.m_label_CurrentTimeCode.Text);
+
+            CustomizeGraph graph = Get<CustomizeGraph>(cr, "customizeGraph1");
+            Call(cr, "CustomizeReview_KeyDown", cr, new KeyEventArgs(Keys.Control | Keys.Right));
+            Assert.Equal("01:00:05:15", graph.m_CurrentTimeCode);   // frame 135
+        }
+
+        [Fact]
+        public void ResultView_SwitchesTheRendererToTheWindow_BackWhenTheViewerHasEnded()
+        {
+            CustomizeReview cr;
+            OpenedProject(out cr, "Result");
+            ReviewControl.SettingData setting = new ReviewControl.SettingData();
+            ToolStripMenuItem renderer = Get<ToolStripMenuItem>(cr, "settingRendererToolStripMenuItem");
+            ModalWatcher.Run(() => Click(cr, "toolStripButtonVisultView_Click"));
+            EndStartedPrograms();
+            Review(cr).GetRendererInfo(ref setting);
+            Assert.Equal(CDCHEUnifiedDecodersLib.CDCDecAssembleDeviceEnum.DEC_WINDOW, setting.m_iAssembedDevice);
+            Assert.False(renderer.Enabled);
+
+            // The decoder stands paused, so the output stays on the window; the menu comes back.
+            Assert.True(ModalWatcher.WaitFor(() => { Click(cr, "CustomizeReview_Activated"); return renderer.Enabled; }));
+        }
+
+        [Fact]
         public void JumpList_MarkIsSavedEditedAndDeleted()
         {
             CustomizeReview cr;
@@ -216,7 +255,6 @@ namespace Encode.Tests
         {
             CustomizeReview cr;
             string venc = OpenedProject(out cr, "EntryJob");
-            int[] before = Monitors();
             ModalWatcher.Run(() => Click(cr, "entry_Encode_ToolStripMenuItem_Click"));
             try
             {
@@ -229,7 +267,7 @@ namespace Encode.Tests
             }
             finally
             {
-                EndStartedMonitors(before);
+                EndStartedPrograms();
             }
         }
 
@@ -252,23 +290,30 @@ namespace Encode.Tests
             Assert.True(Tree(cr).Enabled);
         }
 
-        private static int[] Monitors()
+        /// <summary>
+        /// Ends the programs this test process started (Project Monitor, Result View) and waits
+        /// until they are gone, so that no later process lookup meets one that is exiting.
+        /// </summary>
+        private static void EndStartedPrograms()
         {
-            List<int> ids = new List<int>();
-            foreach (Process p in Process.GetProcesses())
+            int me = Process.GetCurrentProcess().Id;
+            ModalWatcher.WaitFor(() =>
             {
-                try { if (p.ProcessName.ToLower() == "projectmonitor") ids.Add(p.Id); } catch (InvalidOperationException) { }
-            }
-            return ids.ToArray();
-        }
-
-        /// <summary>Ends the Project Monitors that the test started (those not running before).</summary>
-        private static void EndStartedMonitors(int[] before)
-        {
-            foreach (int id in Monitors().Where(i => !before.Contains(i)))
-            {
-                try { Process.GetProcessById(id).Kill(); } catch (Exception) { }
-            }
+                bool any = false;
+                foreach (string dir in Directory.GetDirectories("/proc"))
+                {
+                    int pid;
+                    string stat;
+                    if (!int.TryParse(Path.GetFileName(dir), out pid)) continue;
+                    try { stat = File.ReadAllText(Path.Combine(dir, "stat")); } catch (Exception) { continue; }
+                    string[] f = stat.Substring(stat.LastIndexOf(')') + 2).Split(' ');
+                    if (f[1] != me.ToString() || f[0] == "Z") continue;
+                    any = true;
+                    try { Process.GetProcessById(pid).Kill(); } catch (Exception) { }
+                }
+                return !any;
+            }, 5000);
+            System.Threading.Thread.Sleep(200);
         }
 
         [Fact]
@@ -444,9 +489,8 @@ namespace Encode.Tests
             }
             jobs.WritejobListFile(jobFile);
             int count = jobs.JobListDataListEncode.Count;
-            int[] before = Monitors();
             ModalWatcher.Run(() => Click(cr, "entry_Encode_ToolStripMenuItem_Click"));
-            EndStartedMonitors(before);
+            EndStartedPrograms();
 
             ParseJobList after = new ParseJobList();
             after.ReadjobListFile(jobFile);
