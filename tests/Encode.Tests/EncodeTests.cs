@@ -256,19 +256,14 @@ namespace Encode.Tests
             CustomizeReview cr;
             string venc = OpenedProject(out cr, "EntryJob");
             ModalWatcher.Run(() => Click(cr, "entry_Encode_ToolStripMenuItem_Click"));
-            try
-            {
-                ParseJobList jobs = new ParseJobList();
-                Assert.True(jobs.ReadjobListFile(Main.CParseIni.m_Job_List_filename));
-                ParseJobList.JobListData job = jobs.JobListDataList.Single(j => j.m_VENC_filename == venc);
-                Assert.Equal("1", job.m_Process_id);
-                Assert.Equal("0", job.m_Status);
-                Assert.True(ModalWatcher.WaitFor(() => cr.IsDisposed));
-            }
-            finally
-            {
-                EndStartedPrograms();
-            }
+            List<string> started = EndStartedPrograms();
+            Assert.Contains(started, c => c.Contains("ProjectMonitor.exe Encode"));
+            ParseJobList jobs = new ParseJobList();
+            Assert.True(jobs.ReadjobListFile(Main.CParseIni.m_Job_List_filename));
+            ParseJobList.JobListData job = jobs.JobListDataList.Single(j => j.m_VENC_filename == venc);
+            Assert.Equal("1", job.m_Process_id);
+            Assert.Equal("0", job.m_Status);
+            Assert.True(ModalWatcher.WaitFor(() => cr.IsDisposed));
         }
 
         [Fact]
@@ -294,8 +289,9 @@ namespace Encode.Tests
         /// Ends the programs this test process started (Project Monitor, Result View) and waits
         /// until they are gone, so that no later process lookup meets one that is exiting.
         /// </summary>
-        private static void EndStartedPrograms()
+        private static List<string> EndStartedPrograms()
         {
+            List<string> started = new List<string>();
             int me = Process.GetCurrentProcess().Id;
             ModalWatcher.WaitFor(() =>
             {
@@ -309,11 +305,13 @@ namespace Encode.Tests
                     string[] f = stat.Substring(stat.LastIndexOf(')') + 2).Split(' ');
                     if (f[1] != me.ToString() || f[0] == "Z") continue;
                     any = true;
+                    try { started.Add(File.ReadAllText(Path.Combine(dir, "cmdline")).Replace('\0', ' ')); } catch (Exception) { }
                     try { Process.GetProcessById(pid).Kill(); } catch (Exception) { }
                 }
                 return !any;
             }, 5000);
             System.Threading.Thread.Sleep(200);
+            return started;
         }
 
         [Fact]
