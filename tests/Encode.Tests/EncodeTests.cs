@@ -315,6 +315,28 @@ namespace Encode.Tests
         }
 
         [Fact]
+        public void CustomizeGraph_WeightAdjustOfTheRange_IsListedAndAllowsEntry()
+        {
+            CustomizeReview cr;
+            string venc = OpenedProject(out cr, "Weight");
+            CustomizeGraph graph = Get<CustomizeGraph>(cr, "customizeGraph1");
+            ToolStripMenuItem entry = Get<ToolStripMenuItem>(cr, "entry_Encode_ToolStripMenuItem");
+            entry.Enabled = false;
+            graph.m_StartTimeCode = "01:00:02:00";
+            graph.m_EndTimeCode = "01:00:04:00";
+            ModalWatcher.Run(() => Call(graph, "OpenWeightSetting"), f =>
+            {
+                f.Controls.OfType<NumericUpDown>().Single().Value = 3;
+                return DialogResult.OK;
+            });
+            var item = CustItems(venc).Single();
+            Assert.Equal(new object[] { 1, 48, "3", "01:00:02:00 - 01:00:04:00" }, new object[] { item.m_iClassification, item.m_iOffset_frame, item.m_Value, item.m_Memo });
+            ListViewItem row = Get<ListView>(cr, "listView_JumpList").Items.Cast<ListViewItem>().Single(i => i.Text == "01:00:02:00");
+            Assert.Equal(new[] { "Weight Adjust", "+3" }, new[] { row.SubItems[1].Text, row.SubItems[2].Text });
+            Assert.True(entry.Enabled);
+        }
+
+        [Fact]
         public void CheckPoint_Latest_ThenLatestFileAndOriginalFile()
         {
             CustomizeReview cr;
