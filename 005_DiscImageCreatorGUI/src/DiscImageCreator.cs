@@ -135,6 +135,8 @@ namespace DiscImageCreatorGUI
             DIC.DICProject proj = new DIC.DICProject();
             proj.authoring_dir = m_path.m_proj_path;
             proj.mux_dir = m_path.m_proj_path;
+            // The indexes are written there before the authoring stage makes the folder
+            if (m_path.m_proj_path != "") Directory.CreateDirectory(m_path.m_proj_path);
 
             for (int i = 0; i < m_path.m_venc_list.Count; i++)
             {
