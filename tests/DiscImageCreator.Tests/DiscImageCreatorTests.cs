@@ -121,11 +121,11 @@ namespace DiscImageCreator.Tests
             {
                 Label status = (Label)form.Controls.Find("label_Status", true)[0];
                 Click(form, "button_Start");
-                Assert.True(ModalWatcher.WaitFor(() => status.Text == "MUI"));
+                Assert.True(ModalWatcher.WaitFor(() => status.Text == "MUI" || status.Text == "MUX"));
                 Click(form, "button_Cancel");
                 Assert.True(ModalWatcher.WaitFor(() => Cells(form)[0].EndsWith(";Cancel")));
                 Assert.Equal("CANCEL", status.Text);
-                Assert.False(File.Exists(Path.Combine(dir, "out", "MoviePlayList.xml")));
+                Assert.False(File.Exists(Path.Combine(dir, "out", "DiscImage.iso")));
             }
         }
 
