@@ -638,8 +638,8 @@ namespace CaptureMain
                 // Exactly eight counted setup elements are required across the whole file:
                 // Video_Format, Video_BitSize, both audio values and the four CapNow elements.
                 // Field_Order, Cropping_Lines and Aspect_ratio are optional and not counted. A
-                // second ItemSetUp block pushes the count past eight.
-                if (nInputItem != 8)
+                // second ItemSetUp block pushes the count past eight. A wrong version keeps its own message.
+                if (nInputItem != 8 && !bError)
                 {
                     bErrorStage = "Invarid parameter in Setup Param.";
                     bStatus = false;

@@ -171,17 +171,14 @@ namespace CaptureMain
         /// <summary>
         /// Registers a captured file as a Source Manager source: its .sinf (ParseSinfXml) from the
         /// capture information, and its entry in the source list (ParseSourceList, folder "Capture").
-        /// 0 = done, -1 = no capture file or information, -2 = the source could not be entered.
+        /// Easy Encode registers the source before its capture, so the file's meta key is filled in
+        /// once the file exists. 0 = done, -1 = no capture information, -2 = the source could not be entered.
         /// </summary>
         private int LinkSrcMng(string stVideoFile, string stDir, string stSrcId)
         {
             XmlDocument info = new XmlDocument();
             try
             {
-                if (!File.Exists(stVideoFile))
-                {
-                    return -1;
-                }
                 info.Load(GetCaptureInfoFile(stDir, stSrcId));
             }
             catch (Exception)

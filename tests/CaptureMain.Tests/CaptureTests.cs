@@ -74,6 +74,20 @@ namespace CaptureMain.Tests
             return (T)o.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
         }
 
+        /// <summary>ModalWatcher.Run, then disposes the windows it answered (Mono must not finalize a shown dialog).</summary>
+        private static List<string> Answer(Action action, Func<Form, DialogResult> answer)
+        {
+            List<Form> forms = new List<Form>();
+            try
+            {
+                return ModalWatcher.Run(action, f => { forms.Add(f); return answer(f); });
+            }
+            finally
+            {
+                foreach (Form f in forms) if (!f.IsDisposed) f.Dispose();
+            }
+        }
+
         /// <summary>Opens Form_StartUp(1, 1), picks a format row, presses New and drives the capture window;
         /// the other windows are answered by 'other' (default OK). Returns the texts of the windows that opened.</summary>
         private List<string> WithCaptureWindow(Action<Form_CaptureMain> drive, Func<Form, DialogResult> other = null, int formatRow = 0)
@@ -82,7 +96,7 @@ namespace CaptureMain.Tests
             start.Show();
             start.comboBox_VideoFormat_Startup.SelectedIndex = formatRow;
             Exception failure = null;
-            List<string> seen = ModalWatcher.Run(() => Call(start, "button_NewListFile_Startup_Click"), f =>
+            List<string> seen = Answer(() => Call(start, "button_NewListFile_Startup_Click"), f =>
             {
                 Form_CaptureMain cm = f as Form_CaptureMain;
                 if (cm == null) return other == null ? DialogResult.OK : other(f);
@@ -234,6 +248,143 @@ namespace CaptureMain.Tests
             uint frames;
             Assert.Equal(0, CommonCapture.CorrectAVI(Dir("cap") + "\\now.avi", out frames));
             Assert.InRange(frames, 10u, 40u);
+        }
+        [Fact]
+        public void StartUp_CaptureSetupSavedThenRecentProjectOpens()
+        {
+            string file = Dir("recent.xml");
+            WithCaptureWindow(cm =>
+            {
+                AddRow(cm, "r1", "00:00:01:00", "00:00:02:00");
+                cm.m_SelectFileName = file;
+                Call(cm, "SaveToolStripMenuItem_Click");
+            });
+            Form_StartUp start = new Form_StartUp(1, 1);
+            Answer(() => Call(start, "setupToolStripMenuItem_Click"), f =>
+            {
+                Get<NumericUpDown>(f, "numericUpDown_Preroll").Value = 7;
+                Get<ComboBox>(f, "comboBox_DefaultMode").SelectedIndex = 1;
+                Call(f, "button_OK_Click");
+                return DialogResult.None;
+            });
+            start.Dispose();
+            Form_StartUp.CSetUpdaData = new Form_SystemSetup.SetUpdaData();
+            start = new Form_StartUp(1, 1);
+            Assert.Equal(7, Form_StartUp.CSetUpdaData.m_Preroll_time);
+            Assert.Equal(1, Form_StartUp.CSetUpdaData.m_Default_Mode);
+            start.Show();
+            Assert.True(Get<LinkLabel>(start, "linkLabel_ListFile1_Startup").Visible);
+            int rows = -1;
+            bool now = false;
+            Answer(() => Call(start, "linkLabel_ListFile1_Startup_LinkClicked", null, null), f =>
+            {
+                Form_CaptureMain cm = f as Form_CaptureMain;
+                if (cm != null) { rows = List(cm).Items.Count; now = Get<RadioButton>(cm, "radioButton_Now").Checked; }
+                return DialogResult.Cancel;
+            });
+            start.Close();
+            Assert.Equal(1, rows);
+            Assert.True(now);
+        }
+
+        [Fact]
+        public void EasyEncode_ProjectMadeAndJobEntered()
+        {
+            List<string> seen = WithCaptureWindow(cm =>
+            {
+                Get<RadioButton>(cm, "radioButton_EasyEncode").Checked = true;
+                AddRow(cm, "easy", "00:00:01:00", "00:00:01:15");
+                Call(cm, "button_CaptureStart_BatchCap_Click");
+                Assert.True(ModalWatcher.WaitFor(() => cm.m_nCaptureStatus == 0, 30000));
+                Assert.Equal("Done", List(cm).Items[0].SubItems[1].Text);
+            }, f =>
+            {
+                if (f is ProjectEditor) { Call(f, "button_OK_Click"); return DialogResult.None; }
+                return DialogResult.OK;
+            });
+            Assert.Contains(seen, s => s.Contains("The encode job is entered in the job list."));
+            string venc = Dir("proj") + "\\easy\\Multi_Venc.xml";
+            ParseVencXml project = new ParseVencXml();
+            Assert.True(project.ReadVencXml(venc));
+            Assert.Equal(Dir("sinf") + "\\easy\\easy.sinf", project.VideoBlock[0].AngleUnitData[0].SourceData[0].m_SourceInfoFileName);
+            ParseJobList jobs = new ParseJobList();
+            Assert.True(jobs.ReadjobListFile(Dir("JobList.xml")));
+            Assert.Contains(jobs.JobListDataList, j => j.m_VENC_filename == venc && j.m_Process_id == "0");
+        }
+
+        [Fact]
+        public void BatchStart_RefusesSourceAlreadyInSourceManager()
+        {
+            ParseSourceList list = new ParseSourceList();
+            ParseSourceList.SourceFolder folder = new ParseSourceList.SourceFolder();
+            folder.m_Name = "Old";
+            folder.m_FileList.Add(new ParseSourceList.SourceFile { m_ContentName = "Taken", m_SourceFileName = "x.avi" });
+            list.m_FolderList.Add(folder);
+            list.Write(Dir("SourceList.xml"));
+            List<string> seen = WithCaptureWindow(cm =>
+            {
+                AddRow(cm, "taken", "00:00:01:00", "00:00:02:00");
+                Call(cm, "button_CaptureStart_BatchCap_Click");
+                Assert.Equal(0, cm.m_nCaptureStatus);
+            });
+            Assert.Contains(seen, s => s.Contains("A source with the same filename already exist Source Manager."));
+            Assert.False(File.Exists(Dir("cap") + "\\taken.avi"));
+        }
+
+        [Fact]
+        public void TimeCodeRules_DurationEndAndDropFrameCorrection()
+        {
+            // Row 10 of the 10-bit table: SD 720x486 59.94i drop frame.
+            WithCaptureWindow(cm =>
+            {
+                TimeCode start = Get<TimeCode>(cm, "timeCode_Start_BatchCap"), end = Get<TimeCode>(cm, "timeCode_End_BatchCap");
+                TimeCode duration = Get<TimeCode>(cm, "timeCode_Duration_BatchCap");
+                start.m_TimeCode = "00:00:50:00";
+                end.m_TimeCode = "00:01:10:00";
+                Assert.Equal("00:00:19:28", duration.m_TimeCode);
+                duration.m_TimeCode = "00:00:10:00";
+                Assert.Equal("00:01:00:02", end.m_TimeCode);
+                // A frame that drop-frame numbering skips is moved to the first valid one.
+                end.m_Minute = "02"; end.m_Second = "00"; end.m_Frame = "1";
+                Call(cm, "timeCode_CheckEndTimeCode");
+                Assert.Equal("00:02:00:02", end.m_TimeCode);
+                Assert.Equal("00:01:10:00", duration.m_TimeCode);
+                start.m_TimeCode = "00:03:00:00";
+                Call(cm, "timeCode_CheckStartTimeCode");
+                Assert.Equal("00:03:00:02", start.m_TimeCode);
+            }, null, 10);
+        }
+
+        [Fact]
+        public void ListFileRead_RefusesOldVersionAndMissingSetup()
+        {
+            File.WriteAllText(Dir("old.xml"), "<List_information><ItemSetUp><Capture_Version>0.5</Capture_Version></ItemSetUp></List_information>");
+            File.WriteAllText(Dir("part.xml"), "<List_information><ItemSetUp><Capture_Version>1.000</Capture_Version><Video_Format>0</Video_Format></ItemSetUp></List_information>");
+            List<string> seen = WithCaptureWindow(cm =>
+            {
+                foreach (string name in new[] { "old.xml", "part.xml" })
+                {
+                    cm.m_SelectFileName = Dir(name);
+                    cm.Init();
+                    Assert.Equal("", cm.m_SelectFileName);
+                    Assert.False(Get<ToolStripMenuItem>(cm, "SaveToolStripMenuItem").Enabled);
+                }
+            });
+            Assert.Contains(seen, s => s.Contains("Project File version is wrong."));
+            Assert.Contains(seen, s => s.Contains("Invarid parameter in Setup Param."));
+        }
+
+        [Fact]
+        public void Closing_AsksToSaveChangedList()
+        {
+            string file = Dir("closing.xml");
+            List<string> seen = WithCaptureWindow(cm =>
+            {
+                cm.m_SelectFileName = file;
+                AddRow(cm, "unsaved", "00:00:01:00", "00:00:02:00");
+            }, f => DialogResult.Yes);
+            Assert.Contains(seen, s => s.Contains("The project list has changed. Save it?"));
+            Assert.Contains("unsaved.avi", File.ReadAllText(file));
         }
     }
 }
