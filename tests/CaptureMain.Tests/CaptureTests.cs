@@ -179,6 +179,11 @@ namespace CaptureMain.Tests
                 Call(cm, "button_FastForward_Click");
                 Assert.True(ModalWatcher.WaitFor(() => string.Compare(Deck(cm), "00:10:02:00") > 0));
                 Assert.Equal(" VTR FastForward.", Get<ToolStripStatusLabel>(cm, "toolStripStatusLabel_Capture").Text);
+                // The shortcuts of the tool tips: Ctrl+Q stops, F1 steps back one frame.
+                Call(cm, "ProcessCmdKey", new Message(), Keys.Control | Keys.Q);
+                Assert.Equal(" VTR Stop.", Get<ToolStripStatusLabel>(cm, "toolStripStatusLabel_Capture").Text);
+                Call(cm, "ProcessCmdKey", new Message(), Keys.F1);
+                Assert.Equal(" VTR StepBackward.", Get<ToolStripStatusLabel>(cm, "toolStripStatusLabel_Capture").Text);
             });
         }
 
@@ -189,11 +194,14 @@ namespace CaptureMain.Tests
             {
                 AddRow(cm, "take1", "00:00:02:00", "00:00:03:00");
                 AddRow(cm, "take2", "00:00:05:00", "00:00:05:20");
+                Get<CheckBox>(cm, "checkBox_AutoEject_BatchCap").Checked = true;
                 Call(cm, "button_CaptureStart_BatchCap_Click");
                 Assert.Equal(1, cm.m_nCaptureStatus);
                 Assert.True(ModalWatcher.WaitFor(() => cm.m_nCaptureStatus == 0, 30000));
                 Assert.Equal("Done", List(cm).Items[0].SubItems[1].Text);
                 Assert.Equal("Done", List(cm).Items[1].SubItems[1].Text);
+                // Auto eject: the deck rewinds, then ejects the tape.
+                Assert.Equal("VTR Eject.", Get<ToolStripStatusLabel>(cm, "toolStripStatusLabel_Capture").Text);
             });
             Assert.Contains(seen, s => s.Contains("Batch Capture Finished."));
             uint frames;
