@@ -266,6 +266,11 @@ namespace CommonCtrlLibForm
                 }
                 folder.Expand();
             }
+            // The folder's file list is shown again with the new files.
+            if (folder == m_treeView_Structure.SelectedNode && OnSelectFolderHandler != null)
+            {
+                OnSelectFolderHandler(this, new SelectFolderEventArgs(folder));
+            }
         }
 
         public void DeleteSourceFile()
