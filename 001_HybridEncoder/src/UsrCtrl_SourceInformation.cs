@@ -84,16 +84,16 @@ namespace HybridEncoder
             for (int i = 0; i < fields.Length; i++)
             {
                 int col = i / 6, row = i % 6;
-                this.Controls.Add(new Label { Text = labels[i], Location = new Point(8 + col * 330, 10 + row * 30), Size = new Size(115, 20) });
-                fields[i].Location = new Point(125 + col * 330, 7 + row * 30);
+                this.Controls.Add(new Label { Text = labels[i], Location = new Point(8 + col * 330, 8 + row * 26), Size = new Size(115, 20) });
+                fields[i].Location = new Point(125 + col * 330, 5 + row * 26);
                 fields[i].Width = 195;
                 this.Controls.Add(fields[i]);
             }
-            this.Controls.Add(new Label { Text = "Access Points", Location = new Point(670, 10), AutoSize = true });
-            listBox_AccessPoint = new ListBox { Name = "listBox_AccessPoint", Location = new Point(670, 30), Size = new Size(150, 130) };
+            this.Controls.Add(new Label { Text = "Access Points", Location = new Point(670, 8), AutoSize = true });
+            listBox_AccessPoint = new ListBox { Name = "listBox_AccessPoint", Location = new Point(670, 26), Size = new Size(150, 100) };
             listBox_AccessPoint.SelectedIndexChanged += new EventHandler(listBox_AccessPoint_SelectedIndexChanged);
             this.Controls.Add(listBox_AccessPoint);
-            button_Save = new Button { Name = "button_Save", Text = "&Save", Location = new Point(745, 185), Size = new Size(75, 26) };
+            button_Save = new Button { Name = "button_Save", Text = "&Save", Location = new Point(670, 133), Size = new Size(75, 26) };
             button_Save.Click += new EventHandler(button_Save_Click);
             this.Controls.Add(button_Save);
 
