@@ -167,11 +167,16 @@ namespace HybridEncoder
             CPPMParameter.m_iForceFieldOrderMode = checkBox_ForceFieldOrder.Checked ? 1 : 0;
             CPPMParameter.m_iLimit = (int)numericUpDown_Limit.Value;
             CPPMParameter.m_iRate = (int)numericUpDown_Rate.Value;
-            if (CPPMParameter.m_iAccesspoint == null)
+            // The access points of the source (at most 15) from its .sinf.
+            ParseSinfXml sinf = new ParseSinfXml();
+            int[] points = new int[0];
+            if (sinf.ReadSinfXml(BAEVX1000.GetSourceInfoFileName(CPPMParameter.m_ContentName, ".sinf")) && sinf.m_AccessPoint != null)
             {
-                CPPMParameter.m_iAccseccPointNum = 0;
-                CPPMParameter.m_iAccesspoint = new int[0];
+                points = new int[Math.Min(15, sinf.m_AccessPoint.Length)];
+                Array.Copy(sinf.m_AccessPoint, points, points.Length);
             }
+            CPPMParameter.m_iAccseccPointNum = points.Length;
+            CPPMParameter.m_iAccesspoint = points;
         }
 
         private void button_Run_Click(object sender, EventArgs e)

@@ -74,13 +74,20 @@ namespace SourceManager.Tests
         {
             SM sm = ManagerWithSavedSource("ClipSD");
             Assert.False(Field<CustomTabControl>(sm, "tabControl_Preprocess").TabPages[1].Enabled);
+            // An access point of the source (from its capture) goes to the run.
+            ParseSinfXml sinf = new ParseSinfXml();
+            sinf.ReadSinfXml(SourceFile("ClipSD", ".sinf"));
+            sinf.m_NumOfAccessPoint = 1;
+            sinf.m_WriteAccessPoint = new[] { 60 };
+            sinf.WriteSinfXml(SourceFile("ClipSD", ".sinf"));
             Assert.Empty(RunPreprocess(sm));
             Assert.True(File.Exists(SourceFile("ClipSD", ".psc")) && File.Exists(SourceFile("ClipSD", ".pdp")));
             CustomTabControl tabs = Field<CustomTabControl>(sm, "tabControl_Preprocess");
             Assert.True(tabs.TabPages[1].Enabled);
             Assert.Equal(1, tabs.SelectedIndex);
             UsrCtrl_PreprocessInformation pi = Custom(sm);
-            Assert.Equal("1", Field<TextBox>(pi, "textBox_NumOfDetectedPoints").Text);
+            Assert.Equal("2", Field<TextBox>(pi, "textBox_NumOfDetectedPoints").Text);
+            Assert.Equal(new uint[] { 1, 0x2000 }, new[] { ReadPsc(SourceFile("ClipSD", ".psc"))[60] }.SelectMany(r => new[] { r.DivisionPointFlag, r.DetectionPoint }));
             Assert.True(Field<Button>(pi, "button_Pulldown").Enabled && Field<Button>(pi, "button_SceneChange").Enabled);
             Cursor(pi, 7);
             Assert.Equal("BC", Field<TextBox>(pi, "textBox_PulldownPattern").Text);
