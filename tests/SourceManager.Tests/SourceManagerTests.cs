@@ -195,17 +195,21 @@ namespace SourceManager.Tests
         [Fact]
         public void Close_SavesListAndBackup_RefusedWhilePreprocessRuns()
         {
-            WriteList("Trial", "ClipSD", m_AviSD);
-            SM sm = OpenManager();
+            SM sm = ManagerWithSavedSource("ClipSD");
             Select(sm, "Trial");
             ModalWatcher.Run(() => Click(sm, "modifyToolStripMenuItem_Click"), NameDialog("Reel 1"));
+            Select(sm, "ClipSD");
+            Click(sm, "toolStripButton_Preprocess_Click");
 
-            Call(sm, "preprocessControl1_OnStartProcess", null, new UsrCtrl_Preprocess.StartEventArgs(false));
-            List<string> seen = ModalWatcher.Run(() => sm.Close());
+            List<string> seen = ModalWatcher.Run(() =>
+            {
+                Prep(sm).button_Run.PerformClick();
+                sm.Close();
+                Assert.True(ModalWatcher.WaitFor(() => Prep(sm).button_Run.Enabled));
+            });
             Assert.Contains("ER_14001", seen.Single());
             Assert.True(sm.Visible);
 
-            Call(sm, "preprocessControl1_OnStartProcess", null, new UsrCtrl_Preprocess.StartEventArgs(true));
             bool closed = false;
             sm.WindowCloseEvent += delegate { closed = true; };
             Assert.Single(ModalWatcher.Run(() => sm.Close()));
