@@ -1,8 +1,8 @@
 /* Stand-in for CallUnManageEx.dll, the preview decoder of 001's CallUnManagedLib and 003's
- * DecodeManager, plain: nothing is decoded or drawn. SetParamDecoder (or the clip list of
- * CreateCLParam/SetCLParam) sets the frame range; the position starts at the range start, is
- * kept as JumpPlay sets it (inside the range) and moves by one frame per step; play and pause
- * only change the status GetDecStatus reports (0 stopped, 1 playing, 2 paused).
+ * DecodeManager, plain: nothing is decoded or drawn. SetParamDecoder (or, for mixed decoding,
+ * the clip list of CreateCLParam/SetCLParam) sets the frame range; the position starts at the
+ * range start, is kept as JumpPlay sets it (inside the range) and moves by one frame per step;
+ * play and pause only change the status GetDecStatus reports (0 stopped, 1 playing, 2 paused).
  * BOOL results: 1 success, 0 failure. */
 #include <stdint.h>
 #include <stdio.h>
@@ -11,6 +11,8 @@
 static int64_t g_start, g_end = -1, g_pos;
 static int g_init, g_status;
 static int g_clips;
+
+enum { CDC_TYPE_NORMAL, DEC_COMMON, DEC_MIXED };   /* DecodeManager.CDC_TYPE */
 
 static int64_t clamp(int64_t p)
 {
@@ -23,13 +25,17 @@ int CheckClusteringFile(int videoBlock, int encodeUnit) { (void)videoBlock; (voi
 
 int SetParamDecoder(int64_t sPos, int64_t ePos, const char *file, int render, int type, int previewNum)
 {
-    (void)render; (void)type; (void)previewNum;
+    (void)render; (void)previewNum;
     FILE *f = file ? fopen(file, "rb") : NULL;
     if (!f) return 0;
     fclose(f);
-    g_start = sPos;
-    g_end = ePos;
-    g_pos = sPos;
+    /* Mixed decoding runs over the clip list (from 0); any other over sPos..ePos. */
+    if (type != DEC_MIXED || g_clips == 0)
+    {
+        g_start = sPos;
+        g_end = ePos;
+    }
+    g_pos = g_start;
     g_status = 0;
     return 1;
 }
