@@ -30,12 +30,18 @@ namespace TestShared
                     if (!form.Modal || handled.Contains(form) || !form.Visible) continue;
                     handled.Add(form);
                     seen.Add(TextsOf(form));
-                    DialogResult result = answer == null ? DialogResult.OK : answer(form);
-                    if (result != DialogResult.None)
+                    // Answered from the message loop, not from the tick: an answer that opens a
+                    // further window (a file dialog's message box) is then answered as well.
+                    Form current = form;
+                    current.BeginInvoke((MethodInvoker)delegate
                     {
-                        form.DialogResult = result;
-                        form.Close();
-                    }
+                        DialogResult result = answer == null ? DialogResult.OK : answer(current);
+                        if (result != DialogResult.None)
+                        {
+                            current.DialogResult = result;
+                            current.Close();
+                        }
+                    });
                 }
             };
             timer.Start();
