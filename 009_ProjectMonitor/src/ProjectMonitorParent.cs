@@ -43,8 +43,9 @@ namespace ProjectMonitor
         }
 
         /// <summary>
-        /// True when no job of the job list is waiting, running or being aborted, so that the
-        /// program may end. The finalize bit is masked off; ERROR (0xFFFF) is a finished job.
+        /// True when no job of the job list is new (not yet processed), waiting, running or being
+        /// aborted, so that the program may end. The finalize bit is masked off; ERROR (0xFFFF) is
+        /// a finished job.
         /// </summary>
         public bool GetEncodeJobStatus()
         {
@@ -53,7 +54,7 @@ namespace ProjectMonitor
             {
                 uint uStatus;
                 if (uint.TryParse(JobData.m_Status, out uStatus) && uStatus != ParseJobList.ERROR &&
-                    (uStatus & ParseJobList.PROGRESS_MASK & uActive) != 0)
+                    ((uStatus & ParseJobList.PROGRESS_MASK) == ParseJobList.PROGRESS_NEW || (uStatus & ParseJobList.PROGRESS_MASK & uActive) != 0))
                 {
                     return false;
                 }
@@ -92,7 +93,7 @@ namespace ProjectMonitor
                     return m_StatusText[i];
                 }
             }
-            return "New";
+            return "Entry";
         }
 
         private void RefreshJobList()

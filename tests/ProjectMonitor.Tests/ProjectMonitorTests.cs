@@ -94,12 +94,15 @@ namespace ProjectMonitor.Tests
         }
 
         [Fact]
-        public void GetEncodeJobStatus_MasksTheFinalizeBitAndTakesErrorAsFinished()
+        public void GetEncodeJobStatus_MasksTheFinalizeBit_ErrorIsFinished_NewWaits()
         {
             ProjectMonitorParent form = new ProjectMonitorParent("Encode");
             // ERROR (0xFFFF) has every progress bit set but is not a running job.
-            WriteJobs(Job(ParseJobList.ERROR.ToString()), Job("0"));
+            WriteJobs(Job(ParseJobList.ERROR.ToString()), Job("1"));
             Assert.True(form.GetEncodeJobStatus());
+            // A new job, as Entry writes it (status 0), waits to be processed.
+            WriteJobs(Job("0"));
+            Assert.False(form.GetEncodeJobStatus());
             // A finalize in progress carries the finalize bit beside IN_PROGRESS.
             WriteJobs(Job((ParseJobList.PROGRESS_FINALIZE_MASK | ParseJobList.PROGRESS_IN_PROGRESS).ToString(), "2"));
             Assert.False(form.GetEncodeJobStatus());
