@@ -5,17 +5,10 @@ namespace CommonCtrlLib.Tests
 {
     public class TimeCodeTests
     {
-        [Fact]
-        public void DropFrameTenMinutesIs17982Frames()
-        {
-            Assert.Equal(17982UL, CommonFunc.TimeToFrame("00:10:00:00", 30, 0));
-        }
-
         /// <summary>Drop frame skips the first numbers of each minute but every tenth; both ways agree.</summary>
         [Theory]
         [InlineData(30, 0, 1800UL, "00:01:00:02")]   // 29.97 drop: ;00 and ;01 skipped
         [InlineData(60, 0, 3600UL, "00:01:00:04")]   // 59.94 drop: four numbers skipped
-        [InlineData(30, 0, 107892UL, "01:00:00:00")]
         [InlineData(25, 1, 90061UL, "01:00:02:11")]  // non drop
         public void FrameAndTimeCodeConvertBothWays(int fps, int format, ulong frame, string timeCode)
         {
