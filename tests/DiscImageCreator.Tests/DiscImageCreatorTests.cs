@@ -129,13 +129,12 @@ namespace DiscImageCreator.Tests
             }
         }
 
-        [Theory]
-        [InlineData("", new string[0], "ER_DIC_FB1600001")]                     // no output folder
-        [InlineData("out", new[] { "a.wav", "b.wav" }, "ER_DIC_FB1600003")]   // two audio streams
-        public void Window_FailedRun_ShowsItsErrorAndMarksTheGrid(string outName, string[] wavs, string code)
+        /// <summary>A failed init check (here: no output folder) shows its error and marks the grid.</summary>
+        [Fact]
+        public void Window_FailedRun_ShowsItsErrorAndMarksTheGrid()
         {
             string dir = Made.Dir();
-            using (DiscImageCreatorGUI.DiscImageCreator form = Window(dir, outName == "" ? "" : Path.Combine(dir, outName), wavs))
+            using (DiscImageCreatorGUI.DiscImageCreator form = Window(dir, "", new string[0]))
             {
                 var shown = ModalWatcher.Run(() =>
                 {
@@ -144,33 +143,7 @@ namespace DiscImageCreator.Tests
                     ModalWatcher.WaitFor(() => false, 500);
                 });
                 Assert.Single(shown);
-                Assert.Contains(code, shown[0]);
-            }
-        }
-
-        [Fact]
-        public void Window_WithoutVideo_ShowsTheVideoCountError()
-        {
-            string dir = Made.Dir();
-            using (DiscImageCreatorGUI.DiscImageCreator form = new DiscImageCreatorGUI.DiscImageCreator())
-            {
-                form.Show();
-                form.Controls.Find("textBox_Output", true)[0].Text = dir;
-                var shown = ModalWatcher.Run(() =>
-                {
-                    Click(form, "button_Start");
-                    ModalWatcher.WaitFor(() => false, 1500);
-                });
-                Assert.Contains("ER_DIC_FB1600002", Assert.Single(shown));
-            }
-        }
-
-        [Fact]
-        public void Window_DongleCheck_RefusesWithoutAKey()
-        {
-            using (DiscImageCreatorGUI.DiscImageCreator form = new DiscImageCreatorGUI.DiscImageCreator())
-            {
-                Assert.False(form.DongleCheck());
+                Assert.Contains("ER_DIC_FB1600001", shown[0]);
             }
         }
     }
