@@ -212,6 +212,12 @@ namespace CaptureMain
                 {
                     return -2;
                 }
+                // Before the capture (Easy Encode's project) only the .sinf is written: the source
+                // joins the list once its file exists, so a cancelled start leaves no entry.
+                if (!File.Exists(stVideoFile))
+                {
+                    return 0;
+                }
 
                 ParseSourceList list = new ParseSourceList();
                 string stListFile = CSystemInfo_Class.m_Source_List_filename;
