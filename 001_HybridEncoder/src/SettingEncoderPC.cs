@@ -71,7 +71,6 @@ namespace HybridEncoder
             listView_EncoderPC.Columns.AddRange(new ColumnHeader[] { columnHeader_EncoderPC, columnHeader_Priority, columnHeader_Processes, columnHeader_Processor });
             listView_EncoderPC.SetBounds(12, 12, 500, 220);
             listView_EncoderPC.SelectedIndexChanged += new EventHandler(listView_EncoderPC_SelectedIndexChanged);
-            listView_EncoderPC.DoubleClick += new EventHandler(button_Edit_Click);
 
             SetButton(button_Add, "button_Add", "&Add", 12, new EventHandler(button_Add_Click));
             SetButton(button_Edit, "button_Edit", "&Edit", 92, new EventHandler(button_Edit_Click));

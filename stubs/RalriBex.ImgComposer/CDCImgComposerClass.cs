@@ -9,7 +9,6 @@ namespace RalriBex
     {
         // One service behind every instance: the main window and each Customize Review share it.
         private static int s_iNumOfTasks = 0;
-        private static bool s_bShow = false;
 
         /// <summary>Tasks registered and not yet done.</summary>
         public int NumOfTasks
@@ -20,8 +19,7 @@ namespace RalriBex
         /// <summary>Shows or hides the service's own window (it has none here).</summary>
         public bool Show
         {
-            get { return s_bShow; }
-            set { s_bShow = value; }
+            set { }
         }
 
         /// <summary>Registers one clip task (the serialized composer source); returns its id.</summary>

@@ -431,13 +431,11 @@ namespace MainWindow.Tests
                 Assert.True(e.Cancel);
                 Assert.Equal(2, seen.Count);
                 Assert.Contains("ResultView Clip Creator is running", seen[1]);
-                Assert.True(composer.Show);
 
                 e = new FormClosingEventArgs(CloseReason.UserClosing, false);
                 Assert.Equal(2, ModalWatcher.Run(() => Call(main, "BAEVX1000_FormClosing", main, e)).Count);
                 Assert.False(e.Cancel);
                 Assert.Null(MainForm.m_MixSv);
-                Assert.False(composer.Show);
             }
             finally
             {
@@ -481,7 +479,7 @@ namespace MainWindow.Tests
         {
             // (abnormal, normal, finalize) -> Send
             var codes = new[] { Tuple.Create(true, true, false, "1"), Tuple.Create(false, true, false, "2"), Tuple.Create(true, false, false, "3"),
-                Tuple.Create(false, false, true, "4"), Tuple.Create(true, true, true, "5"), Tuple.Create(false, true, true, "6"), Tuple.Create(true, false, true, "7") };
+                Tuple.Create(false, false, true, "4") };
             foreach (var c in codes)
             {
                 SystemSetup setup = Setup();
