@@ -32,11 +32,6 @@ namespace HybridEncoder
             this.Controls.Add(listView_Monitor);
         }
 
-        public ListView.ListViewItemCollection m_Items
-        {
-            get { return listView_Monitor.Items; }
-        }
-
         /// <summary>Reads the job list again; returns the number of jobs shown.</summary>
         public int RefreshList(string jobListFile)
         {

@@ -50,12 +50,6 @@ namespace HybridEncoder
             get { return SelectFileName; }
         }
 
-        /// <summary>The list's rows (for the window and its tests).</summary>
-        public ListView.ListViewItemCollection m_Items
-        {
-            get { return listView_Job.Items; }
-        }
-
         /// <summary>
         /// Refills the list and returns the number of jobs found. bFolderMode lists the jobs of the
         /// folder SearchName; otherwise SearchName is one .senc file, or empty for the jobs of
@@ -147,13 +141,7 @@ namespace HybridEncoder
             {
                 foreach (ParseJobList.JobListDataList_List job in jobList.JobListDataListStillPictureEncode)
                 {
-                    try
-                    {
-                        entries[FullName(job.m_JobListData.m_SENC_filename)] = GetStatusString(job.m_JobListData.m_Status);
-                    }
-                    catch (ArgumentException)
-                    {
-                    }
+                    entries[FullName(job.m_JobListData.m_SENC_filename)] = GetStatusString(job.m_JobListData.m_Status);
                 }
             }
             return entries;

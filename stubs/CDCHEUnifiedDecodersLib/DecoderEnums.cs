@@ -10,11 +10,7 @@ namespace CDCHEUnifiedDecodersLib
         Pause = 2,
         Wait = 3,
         Jump = 4,
-        PLAYER_STATUS_STOP = Stop,
-        PLAYER_STATUS_PLAY = Play,
-        PLAYER_STATUS_PAUSE = Pause,
-        PLAYER_STATUS_WAIT = Wait,
-        PLAYER_STATUS_JUMP = Jump
+        PLAYER_STATUS_PLAY = Play
     }
 
     /// <summary>How the decoder output is assembled: a window alone, or a window and a board.</summary>
@@ -35,7 +31,6 @@ namespace CDCHEUnifiedDecodersLib
 
     public enum CDCVenderSpecEnum
     {
-        VENDER_SPECIFIC_NONE = 0,
         VENDER_SPECIFIC_GV_1394_KA = 1,
         VENDER_SPECIFIC_GV_IP = 2,
         DEC_DECKLINK = 3,
@@ -50,7 +45,6 @@ namespace CDCHEUnifiedDecodersLib
 
     public enum CDCDecRestartEnum
     {
-        RESTART_REQUEST_DEC = 0,
         RESTART_REQUEST_DEC_AND_OSD = 1
     }
 

@@ -95,6 +95,12 @@ namespace SlideShow.Tests
             return method.Invoke(form, args);
         }
 
+        /// <summary>The rows of a control's private list view.</summary>
+        public static ListView.ListViewItemCollection Rows(Control control, string list)
+        {
+            return ((ListView)control.GetType().GetField(list, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(control)).Items;
+        }
+
         /// <summary>Clicks a handler (sender, EventArgs.Empty).</summary>
         public static void Click(SlideShowEncoder form, string handler)
         {

@@ -171,11 +171,11 @@ namespace SlideShow.Tests
 
             SlideShowEncoder form = new SlideShowEncoder();
             form.Show();
-            UsrCtrl_JobList jobs = Made.Get<UsrCtrl_JobList>(form, "usrCtrl_JobList1");
-            Assert.Equal("show", Assert.Single(jobs.m_Items.Cast<ListViewItem>()).SubItems[1].Text);
+            ListView.ListViewItemCollection jobs = Made.Rows(Made.Get<UsrCtrl_JobList>(form, "usrCtrl_JobList1"), "listView_Job");
+            Assert.Equal("show", Assert.Single(jobs.Cast<ListViewItem>()).SubItems[1].Text);
             // The search keeps only jobs whose content name or ID holds the text
             Made.Text(form, "textBox_Search").Text = "other";
-            Assert.Empty(jobs.m_Items);
+            Assert.Empty(jobs);
             Assert.Equal("Number of Display  : 0", form.Controls.Find("statusStrip1", true).Cast<StatusStrip>().Single().Items[1].Text);
             Made.Text(form, "textBox_Search").Text = "";
 
@@ -211,12 +211,59 @@ namespace SlideShow.Tests
             Assert.Equal(Path.Combine(made.Senc, "show.senc"), job.m_SENC_filename.Replace('\\', '/'));
             Assert.Equal("4", job.m_Process_id);
             Assert.Equal("0", job.m_Status);
-            Assert.Equal("Entry", Made.Get<UsrCtrl_JobList>(form, "usrCtrl_JobList1").m_Items[0].SubItems[5].Text);
+            Assert.Equal("Entry", Made.Rows(Made.Get<UsrCtrl_JobList>(form, "usrCtrl_JobList1"), "listView_Job")[0].SubItems[5].Text);
             // The monitor shows it among the still-picture jobs
             Made.Click(form, "monitorToolStripMenuItem_Click");
-            Assert.Single(Made.Get<MonitorControl>(form, "monitorControl_Still").m_Items);
-            Assert.Empty(Made.Get<MonitorControl>(form, "monitorControl_Movie").m_Items);
+            Assert.Single(Made.Rows(Made.Get<MonitorControl>(form, "monitorControl_Still"), "listView_Monitor"));
+            Assert.Empty(Made.Rows(Made.Get<MonitorControl>(form, "monitorControl_Movie"), "listView_Monitor"));
             form.Close();
+        }
+
+        [Fact]
+        public void Review_LoadsTheSelectedRowsStreamIntoTheDecoder()
+        {
+            Made made = new Made();
+            List<string> messages;
+            SlideShowEncoder form = SavedStillJob(made, out messages);
+            string streams = Path.Combine(made.Stream, "show");
+            File.WriteAllBytes(Path.Combine(streams, "ss.bsf"), new byte[1]);
+            File.WriteAllBytes(Path.Combine(streams, "ss.stp"), new byte[1]);
+            Made.Get<TabControl>(form, "tabControl_StillImage").SelectedIndex = 1;
+            ListView review = Made.Get<ListView>(form, "listView_ReviewData");
+
+            Assert.Empty(ModalWatcher.Run(() =>
+            {
+                review.Items[1].Selected = true;
+                Made.Click(form, "listView_ReviewData_SelectedIndexChanged");
+                Assert.True(ModalWatcher.WaitFor(() => review.Enabled));
+            }));
+
+            CDCHEUnifiedDecodersLib.CDCDecoderClass decoder = Made.Get<CDCHEUnifiedDecodersLib.CDCDecoderClass>(form, "Decoder");
+            Assert.Equal(CDCHEUnifiedDecodersLib.CDCDecStatusEnum.Pause, decoder.Status);
+            Assert.Equal(1, decoder.Position); // time based, Single BS: the row is the picture's place in the one stream
+            form.Close();
+        }
+
+        [Fact]
+        public void DeleteJob_RemovesTheSencOnlyAfterOK_AndCloseRaisesWindowCloseEvent()
+        {
+            Made made = new Made();
+            List<string> messages;
+            SlideShowEncoder form = SavedStillJob(made, out messages);
+            string senc = Path.Combine(made.Senc, "show.senc");
+
+            ModalWatcher.Run(() => Made.Click(form, "deleteToolStripMenuItem_Click"), f => DialogResult.Cancel);
+            Assert.True(File.Exists(senc));
+            Assert.Contains("Are you sure?", Assert.Single(ModalWatcher.Run(() => Made.Click(form, "deleteToolStripMenuItem_Click"))));
+            Assert.False(File.Exists(senc));
+            Assert.Empty(Made.Rows(Made.Get<UsrCtrl_JobList>(form, "usrCtrl_JobList1"), "listView_Job"));
+            Assert.Equal("Slide Show Encoder", form.Text); // no job open
+
+            bool closed = false;
+            form.WindowCloseEvent += (s, e) => closed = true;
+            Made.Click(form, "closeToolStripMenuItem_Click");
+            Assert.True(closed);
+            Assert.True(form.IsDisposed);
         }
 
         [Fact]
