@@ -5,16 +5,14 @@ using System.Windows.Forms;
 namespace HybridEncoder
 {
     /// <summary>
-    /// Orders ListView rows by the text of one column, compared as the column's mode says.
-    /// Clicking the same column again reverses the order.
+    /// Orders ListView rows by the text of one column. Clicking the same column again reverses
+    /// the order.
     /// </summary>
     public class ListViewSorter_Class : IComparer
     {
         public enum ComparerMode
         {
-            String,
-            Integer,
-            DateTime
+            String
         }
 
         private int iColumn = 0;
@@ -38,31 +36,9 @@ namespace HybridEncoder
             }
         }
 
-        public SortOrder m_SortOrder
-        {
-            get { return Order; }
-        }
-
         public int Compare(object x, object y)
         {
-            string sx = GetText(x as ListViewItem);
-            string sy = GetText(y as ListViewItem);
-            ComparerMode mode = (iColumn < ColumnModes.Length) ? ColumnModes[iColumn] : ComparerMode.String;
-            int result;
-            long lx, ly;
-            DateTime dx, dy;
-            if (mode == ComparerMode.Integer && long.TryParse(sx, out lx) && long.TryParse(sy, out ly))
-            {
-                result = lx.CompareTo(ly);
-            }
-            else if (mode == ComparerMode.DateTime && DateTime.TryParse(sx, out dx) && DateTime.TryParse(sy, out dy))
-            {
-                result = dx.CompareTo(dy);
-            }
-            else
-            {
-                result = string.Compare(sx, sy, StringComparison.Ordinal);
-            }
+            int result = string.Compare(GetText(x as ListViewItem), GetText(y as ListViewItem), StringComparison.Ordinal);
             return (Order == SortOrder.Descending) ? -result : result;
         }
 

@@ -19,10 +19,9 @@ namespace HybridEncoder
 
         private static CommonCtrlLibForm.ErrorMessage CErrorMessage = new CommonCtrlLibForm.ErrorMessage();
         private List<string> m_VencFileList = new List<string>();
-        private ListViewSorter_Class CListViewSorter = new ListViewSorter_Class();
 
         private ListView listView_Project;
-        private Button button_New, button_Edit, button_Customize, button_Refresh, button_Close;
+        private Button button_New, button_Edit, button_Customize, button_Close;
         private OpenFileDialog openFileDialog1;
         private StatusStrip statusStrip1;
         private ToolStripStatusLabel toolStripStatusLabel1;
@@ -30,13 +29,6 @@ namespace HybridEncoder
         public ProjectManager()
         {
             InitializeComponent();
-            CListViewSorter.ColumnModes = new ListViewSorter_Class.ComparerMode[] {
-                ListViewSorter_Class.ComparerMode.String,
-                ListViewSorter_Class.ComparerMode.Integer,
-                ListViewSorter_Class.ComparerMode.Integer,
-                ListViewSorter_Class.ComparerMode.String,
-                ListViewSorter_Class.ComparerMode.DateTime,
-            };
         }
 
         private void InitializeComponent()
@@ -59,13 +51,11 @@ namespace HybridEncoder
             listView_Project.Columns.Add("Updated", 130);
             listView_Project.SelectedIndexChanged += delegate { SetButtonState(); };
             listView_Project.DoubleClick += new EventHandler(button_Customize_Click);
-            listView_Project.ColumnClick += new ColumnClickEventHandler(listView_Project_ColumnClick);
             this.Controls.Add(listView_Project);
 
             button_New = AddButton("&New", 12, button_New_Click);
             button_Edit = AddButton("&Edit", 104, button_Edit_Click);
             button_Customize = AddButton("&Customize", 196, button_Customize_Click);
-            button_Refresh = AddButton("&Refresh", 288, delegate { ListProjects(); });
             button_Close = AddButton("Close", 604, delegate { this.Close(); });
             button_Close.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
 
@@ -137,15 +127,7 @@ namespace HybridEncoder
                 {
                     continue;
                 }
-                string[] found;
-                try
-                {
-                    found = Directory.GetFiles(folder, CommonCtrlLib.ParseVencXml.MultiVencFileName, SearchOption.AllDirectories);
-                }
-                catch (Exception)
-                {
-                    continue;
-                }
+                string[] found = Directory.GetFiles(folder, CommonCtrlLib.ParseVencXml.MultiVencFileName, SearchOption.AllDirectories);
                 Array.Sort(found, StringComparer.Ordinal);
                 foreach (string f in found)
                 {
@@ -183,11 +165,6 @@ namespace HybridEncoder
             }
             toolStripStatusLabel1.Text = listView_Project.Items.Count.ToString() + " project(s)";
             SetButtonState();
-        }
-
-        public ListView m_ListView
-        {
-            get { return listView_Project; }
         }
 
         private void SetButtonState()
@@ -258,13 +235,6 @@ namespace HybridEncoder
             CustomizeReview CustomizeReviewFrm = new CustomizeReview(venc, sVencFile);
             CustomizeReviewFrm.FormClosed += delegate { if (this.IsDisposed == false) ListProjects(); };
             CustomizeReviewFrm.Show(this);
-        }
-
-        void listView_Project_ColumnClick(object sender, ColumnClickEventArgs e)
-        {
-            listView_Project.ListViewItemSorter = CListViewSorter;
-            CListViewSorter.Column = e.Column;
-            listView_Project.Sort();
         }
     }
 }

@@ -201,19 +201,11 @@ namespace HybridEncoder
             timer_Progress.Start();
             Thread worker = new Thread(delegate ()
             {
-                int iResult;
-                try
-                {
-                    iResult = CallPPMController.PPMC_Run(p.m_InputMediaFileName, p.m_iWidth, p.m_iHeight,
-                        p.m_lAbsStartFramePos, p.m_lAbsEndFramePos, p.m_iPulldownMode, p.m_iSceneChangeMode,
-                        p.m_iTargetFramePos, p.m_iOutputImageMode, p.m_PulldownFileName, p.m_SceneChangeFileName,
-                        p.m_ContentName, p.m_iFrameType, p.m_iCroppingLines, p.m_iAccseccPointNum, p.m_iAccesspoint,
-                        p.m_iForceFieldOrderMode, p.m_iLimit, p.m_iRate, p.m_iCode);
-                }
-                catch (Exception)
-                {
-                    iResult = -1;
-                }
+                int iResult = CallPPMController.PPMC_Run(p.m_InputMediaFileName, p.m_iWidth, p.m_iHeight,
+                    p.m_lAbsStartFramePos, p.m_lAbsEndFramePos, p.m_iPulldownMode, p.m_iSceneChangeMode,
+                    p.m_iTargetFramePos, p.m_iOutputImageMode, p.m_PulldownFileName, p.m_SceneChangeFileName,
+                    p.m_ContentName, p.m_iFrameType, p.m_iCroppingLines, p.m_iAccseccPointNum, p.m_iAccesspoint,
+                    p.m_iForceFieldOrderMode, p.m_iLimit, p.m_iRate, p.m_iCode);
                 BeginInvoke((MethodInvoker)delegate { EndProcess(iResult); });
             });
             worker.IsBackground = true;
@@ -292,11 +284,6 @@ namespace HybridEncoder
                 string jobList = BAEVX1000.CParseIni.m_Preprocess_Job_List_filename;
                 ParsePreprocessJobList list = new ParsePreprocessJobList();
                 list.ReadjobListFile(jobList);
-                // A job of this content still waiting is replaced.
-                list.JobListDataList.RemoveAll(delegate (ParsePreprocessJobList.PreprocessJobListData d)
-                {
-                    return d.m_ContentName == p.m_ContentName && d.m_Status == ParsePreprocessJobList.PROGRESS_NEW.ToString();
-                });
                 ParsePreprocessJobList.PreprocessJobListData job = new ParsePreprocessJobList.PreprocessJobListData();
                 job.m_Status = ParsePreprocessJobList.PROGRESS_NEW.ToString();
                 job.m_Registration_time = DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss");

@@ -66,17 +66,7 @@ namespace CommonCtrlLib
         /// <summary>Frames from the start to the end time code (the end is exclusive).</summary>
         public long m_TotalFrame
         {
-            get
-            {
-                try
-                {
-                    return (long)CommonFunc.DiffFrame(m_StartTC, m_EndTC, m_FrameRateValue, m_TimeCodeFormat);
-                }
-                catch
-                {
-                    return 0;
-                }
-            }
+            get { return (long)CommonFunc.DiffFrame(m_StartTC, m_EndTC, m_FrameRateValue, m_TimeCodeFormat); }
         }
 
         /// <summary>The decoder is set up: called between SetPreviewInfo and InitDecoder.</summary>

@@ -342,19 +342,14 @@ namespace CommonCtrlLibForm
             {
                 trackBar_Seek.Value = (int)lFrame;
             }
-            // Bytes of this frame from the owner's data-size list (-1 = no list).
-            if (m_CVideoConfigManage_Class.m_iCS_DataSize != -1)
+            // Bytes of this frame from the owner's data-size list (-1 = no list), which holds one
+            // entry per frame of the clip (m_iDuration entries, as Customize Review reads it).
+            if (m_CVideoConfigManage_Class.m_iCS_DataSize != -1 && lFrame < m_CVideoConfigManage_Class.m_iDuration)
             {
-                try
-                {
-                    m_CVideoConfigManage_Class.SetDataSizeFromList((int)lFrame);
-                    int iSize = m_CVideoConfigManage_Class.m_iCS_DataSize;
-                    label_CurrentBitRate_Value.Text = ((double)iSize * 8 * m_CVideoConfigManage_Class.m_iFrameRateValue / 1000000).ToString("#0.00");
-                    label_CurrentDataSize_Value.Text = iSize.ToString("###,##0");
-                }
-                catch (ArgumentOutOfRangeException)
-                {
-                }
+                m_CVideoConfigManage_Class.SetDataSizeFromList((int)lFrame);
+                int iSize = m_CVideoConfigManage_Class.m_iCS_DataSize;
+                label_CurrentBitRate_Value.Text = ((double)iSize * 8 * m_CVideoConfigManage_Class.m_iFrameRateValue / 1000000).ToString("#0.00");
+                label_CurrentDataSize_Value.Text = iSize.ToString("###,##0");
             }
             if (OnTimeCodeChange != null)
             {

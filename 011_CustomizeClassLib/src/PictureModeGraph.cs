@@ -119,12 +119,6 @@ namespace CustomizeClassLib
             }
         }
 
-        /// <summary>The mode set for a frame offset (-1 when none).</summary>
-        public int GetPictureModeData(long frame)
-        {
-            return (frame >= 0 && frame < m_Modes.Length) ? m_Modes[frame] : -1;
-        }
-
         public void DrawGraph()
         {
             Invalidate();

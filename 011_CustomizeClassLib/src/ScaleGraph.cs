@@ -169,14 +169,7 @@ namespace CustomizeClassLib
             {
                 return frameOffset.ToString();
             }
-            try
-            {
-                return CommonFunc.FrameToTime((ulong)(m_lStartFrame + frameOffset), m_iFrameRate, m_iTCFormat);
-            }
-            catch
-            {
-                return frameOffset.ToString();
-            }
+            return CommonFunc.FrameToTime((ulong)(m_lStartFrame + frameOffset), m_iFrameRate, m_iTCFormat);
         }
     }
 }

@@ -37,6 +37,18 @@ namespace Encode.Tests
             Main.CSystemInfo_Class.m_Projectdata_pathname = ini.m_Projectdata_pathname;
             Main.CSystemInfo_Class.m_OutputStream_pathname = ini.m_OutputStream_pathname;
             File.WriteAllText(ini.m_Job_List_filename, "");
+            // The other files the main window's setup check asks for before it opens a manager.
+            ini.m_Source_List_filename = Path.Combine(Root, "SourceList.xml");
+            ini.m_Preprocess_Job_List_filename = Path.Combine(Root, "PreprocessJobList.xml");
+            ini.m_SlideShow_Job_List_filename = Path.Combine(Root, "SlideShowJobList.xml");
+            ini.m_UserScalingList_filename = Path.Combine(Root, "ScalingList.txt");
+            ini.m_UserQMatrix_filename = Path.Combine(Root, "QMatrix.txt");
+            ini.m_Bitmap_1920_pathname = Path.Combine(Root, "id1920.bmp");
+            ini.m_Bitmap_1280_pathname = Path.Combine(Root, "id1280.bmp");
+            ini.m_Bitmap_SD_pathname = Path.Combine(Root, "idSD.bmp");
+            foreach (string f in new[] { ini.m_Source_List_filename, ini.m_Preprocess_Job_List_filename, ini.m_SlideShow_Job_List_filename,
+                ini.m_UserScalingList_filename, ini.m_UserQMatrix_filename, ini.m_Bitmap_1920_pathname, ini.m_Bitmap_1280_pathname, ini.m_Bitmap_SD_pathname })
+                File.WriteAllText(f, "");
             new ParseJobList().WritejobListFile(ini.m_Job_List_filename);
         }
 

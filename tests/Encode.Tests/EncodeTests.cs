@@ -85,29 +85,80 @@ namespace Encode.Tests
             return list.m_VideoBlockDataList[0].m_AngleUnitDataList[0].m_JumpItemDataList;
         }
 
+        /// <summary>Opens the encoding manager as the user does: the main window's Encode button.</summary>
+        private static ProjectManager OpenManager(Main main)
+        {
+            Assert.Empty(ModalWatcher.Run(() => Click(main, "button_Movie_Click")));
+            return Application.OpenForms.OfType<ProjectManager>().Single();
+        }
+
+        private static List<ListViewItem> Projects(ProjectManager pm)
+        {
+            return Get<ListView>(pm, "listView_Project").Items.Cast<ListViewItem>().ToList();
+        }
+
+        /// <summary>Answers Mono's Open dialog with a path and the Project Editor with OK (content renamed if given).</summary>
+        private static Func<Form, DialogResult> NewProject(string path, string content = null)
+        {
+            return f =>
+            {
+                if (f is ProjectEditor)
+                {
+                    if (content != null) Get<TextBox>(f, "textBox_ContentName").Text = content;
+                    Call(f, "button_OK_Click", f, EventArgs.Empty);
+                    return DialogResult.None;
+                }
+                if (f.Text != "Open") return DialogResult.OK;
+                ComboBox name = AllControls(f).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+                name.Text = path;
+                Button open = AllControls(f).OfType<Button>().First(b => b.Text == "Open");
+                f.BeginInvoke((MethodInvoker)delegate { open.PerformClick(); });
+                return DialogResult.None;
+            };
+        }
+
+        private static IEnumerable<Control> AllControls(Control c)
+        {
+            return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(AllControls(x)));
+        }
+
         [Fact]
         public void EncodingManager_NewListsTheProject_CustomizeOpensReview_CloseRaisesEvent()
         {
-            ProjectManager pm = new ProjectManager();
-            bool closed = false;
-            pm.WindowCloseEvent += delegate { closed = true; };
-            pm.Show();
-            string sinf = fx.MakeSinf("NewMovie");
-            ModalWatcher.Run(() => Call(pm, "OpenProjectEditor", 0, sinf), f =>
+            using (Main main = new Main())
             {
-                if (f is ProjectEditor) { Call(f, "button_OK_Click", f, EventArgs.Empty); return DialogResult.None; }
-                return DialogResult.OK;
-            });
-            ListViewItem item = pm.m_ListView.Items.Cast<ListViewItem>().Single(i => i.Text == "NewMovie");
-            Assert.True(item.Selected);
+                ProjectManager pm = OpenManager(main);
+                Assert.False(Get<Button>(main, "button_Movie").Enabled);
+                string sinf = fx.MakeSinf("NewMovie");
+                ModalWatcher.Run(() => Click(pm, "button_New_Click"), NewProject(sinf));
+                Assert.True(Projects(pm).Single(i => i.Text == "NewMovie").Selected);
 
-            Click(pm, "button_Customize_Click");
-            CustomizeReview cr = Application.OpenForms.OfType<CustomizeReview>().Single();
-            Assert.Contains("[NewMovie]", cr.Text);
-            Assert.True(ModalWatcher.WaitFor(() => Tree(cr).Nodes.Count > 0));
+                Click(pm, "button_Customize_Click");
+                CustomizeReview cr = Application.OpenForms.OfType<CustomizeReview>().Single();
+                Assert.Contains("[NewMovie]", cr.Text);
+                Assert.True(ModalWatcher.WaitFor(() => Tree(cr).Nodes.Count > 0));
 
-            pm.Close();
-            Assert.True(closed);
+                pm.Close();
+                Assert.True(Get<Button>(main, "button_Movie").Enabled);
+            }
+        }
+
+        [Fact]
+        public void EncodingManager_Edit_MakesTheProjectAgainFromItsSource()
+        {
+            string venc = fx.MakeProject("EditMovie");
+            using (Main main = new Main())
+            {
+                ProjectManager pm = OpenManager(main);
+                Projects(pm).Single(i => i.Text == "EditMovie").Selected = true;
+                ModalWatcher.Run(() => Click(pm, "button_Edit_Click"), NewProject(null, "EditMovie2"));
+                ListViewItem item = Projects(pm).Single(i => i.Text == "EditMovie2");
+                Assert.True(item.Selected);
+                ParseVencXml made = new ParseVencXml(), old = new ParseVencXml();
+                Assert.True(made.ReadVencXml((string)item.Tag) && old.ReadVencXml(venc));
+                Assert.Equal(old.VideoBlock[0].AngleUnitData[0].SourceData[0].m_SourceInfoFileName,
+                    made.VideoBlock[0].AngleUnitData[0].SourceData[0].m_SourceInfoFileName);
+            }
         }
 
         [Fact]

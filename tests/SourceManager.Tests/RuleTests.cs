@@ -36,7 +36,8 @@ namespace SourceManager.Tests
 
         private static int[] Modes(PictureModeGraph graph, int from, int count)
         {
-            return Enumerable.Range(from, count).Select(f => graph.GetPictureModeData(f)).ToArray();
+            int[] modes = Field<int[]>(graph, "m_Modes");
+            return Enumerable.Range(from, count).Select(f => f < modes.Length ? modes[f] : -1).ToArray();
         }
 
         [Fact]
@@ -62,7 +63,7 @@ namespace SourceManager.Tests
 
             Click(Custom(sm), "button_Overview_Click");
             PictureModeGraph sc = Field<PictureModeGraph>(Field<UsrCtrl_Overview>(sm, "overviewControl1"), "pictureModeGraph_SC");
-            Assert.Equal(new[] { 4, 4, 2, 1, 10, 20, 3, -1, -1, -1 }, new[] { 0, 5, 10, 15, 20, 25, 30, 35, 7, 1 }.Select(f => sc.GetPictureModeData(f)));
+            Assert.Equal(new[] { 4, 4, 2, 1, 10, 20, 3, -1, -1, -1 }, new[] { 0, 5, 10, 15, 20, 25, 30, 35, 7, 1 }.Select(f => Modes(sc, f, 1)[0]));
             // The Customize tab counts the detected points of the same codes: 1, 2, 4 and 10.
             Custom(sm).Initialize();
             Assert.Equal("5", Field<TextBox>(Custom(sm), "textBox_NumOfDetectedPoints").Text);

@@ -153,10 +153,19 @@ namespace SourceManager.Tests
         }
 
         [Fact]
-        public void Transport_StepsTopEndAndTrackBar_MoveThePreview()
+        public void Transport_PlayPauseFastForwardStepsTopEndAndTrackBar_MoveThePreview()
         {
             SM sm = ManagerWithSavedSource("ClipSD", "01:00:00:00", "01:00:10:00");
             Assert.True(sm.CDecodeManager.m_bDecInit);
+            // Play plays at speed 10, a second click pauses; fast forward plays at 20.
+            Click(sm, "button_Play_Click");
+            Assert.True(Field<bool>(sm, "bPlay"));
+            Assert.Equal(10, sm.CDecodeManager.m_PlaySpeed);
+            Click(sm, "button_Play_Click");
+            Assert.False(Field<bool>(sm, "bPlay"));
+            Click(sm, "button_FF_Click");
+            Assert.True(Field<bool>(sm, "bPlay"));
+            Assert.Equal(20, sm.CDecodeManager.m_PlaySpeed);
             Click(sm, "button_StepForward_Click");
             Click(sm, "button_StepForward_Click");
             Click(sm, "timer1_Tick");

@@ -2,14 +2,13 @@
  * DecodeManager, plain: nothing is decoded or drawn. SetParamDecoder (or, for mixed decoding,
  * the clip list of CreateCLParam/SetCLParam) sets the frame range; the position starts at the
  * range start, is kept as JumpPlay sets it (inside the range) and moves by one frame per step;
- * play and pause only change the status GetDecStatus reports (0 stopped, 1 playing, 2 paused).
- * BOOL results: 1 success, 0 failure. */
+ * play and pause succeed once the decoder is initialised. BOOL results: 1 success, 0 failure. */
 #include <stdint.h>
 #include <stdio.h>
 #include <string.h>
 
 static int64_t g_start, g_end = -1, g_pos;
-static int g_init, g_status;
+static int g_init;
 static int g_clips;
 
 enum { CDC_TYPE_NORMAL, DEC_COMMON, DEC_MIXED };   /* DecodeManager.CDC_TYPE */
@@ -20,8 +19,6 @@ static int64_t clamp(int64_t p)
     if (p < g_start) p = g_start;
     return p;
 }
-
-int CheckClusteringFile(int videoBlock, int encodeUnit) { (void)videoBlock; (void)encodeUnit; return 1; }
 
 int SetParamDecoder(int64_t sPos, int64_t ePos, const char *file, int render, int type, int previewNum)
 {
@@ -36,7 +33,6 @@ int SetParamDecoder(int64_t sPos, int64_t ePos, const char *file, int render, in
         g_end = ePos;
     }
     g_pos = g_start;
-    g_status = 0;
     return 1;
 }
 
@@ -51,14 +47,11 @@ void SetCLParam(int index, uint64_t sPos, uint64_t ePos, const char *file)
 }
 
 int SetPreviewInfo(void *initCtrl, int type, int previewNum) { (void)initCtrl; (void)type; (void)previewNum; return 1; }
-int UpdatePreviewInfo(void *initCtrl, int previewId) { (void)initCtrl; (void)previewId; return 1; }
-int InitDecoder(void) { g_init = 1; g_pos = g_start; g_status = 0; return 1; }
-int StartPlay(int speed) { (void)speed; if (!g_init) return 0; g_status = 1; return 1; }
-int StopPlay(void) { g_status = 0; return 1; }
-int PausePlay(void) { if (!g_init) return 0; g_status = 2; return 1; }
-int StepPlayFoword(void) { if (!g_init) return 0; g_status = 2; g_pos = clamp(g_pos + 1); return 1; }
-int StepPlayReverse(void) { if (!g_init) return 0; g_status = 2; g_pos = clamp(g_pos - 1); return 1; }
+int InitDecoder(void) { g_init = 1; g_pos = g_start; return 1; }
+int StartPlay(int speed) { (void)speed; return g_init; }
+int PausePlay(void) { return g_init; }
+int StepPlayFoword(void) { if (!g_init) return 0; g_pos = clamp(g_pos + 1); return 1; }
+int StepPlayReverse(void) { if (!g_init) return 0; g_pos = clamp(g_pos - 1); return 1; }
 int JumpPlay(int64_t pos) { if (!g_init) return 0; g_pos = clamp(pos); return 1; }
 int64_t GetPositionCurrent(void) { return g_pos; }
-void TermDecoder(void) { g_init = 0; g_status = 0; }
-int GetDecStatus(void) { return g_status; }
+void TermDecoder(void) { g_init = 0; }

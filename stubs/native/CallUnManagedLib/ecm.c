@@ -1,7 +1,7 @@
-/* Stand-in for the encode-manager (ECM) calls of CallUnManagedLib.dll: the encode manager's
- * Init/Close calls, its encoder-PC and job-list calls, the decode information of an encoded
- * angle unit, and the customize information (CSInfo) import/export and check point.
- * Plain: Init answers non-zero, the job calls keep a job table, the decode information gives
+/* Stand-in for the encode-manager (ECM) calls of CallUnManagedLib.dll that Customize Review
+ * makes: the encode manager's Init/Close calls, the decode information of an encoded angle
+ * unit, and the customize information (CSInfo) import/export and check point.
+ * Plain: Init answers non-zero, the decode information gives
  * one clip per angle unit: the encoded file the project names
  * (<Destination_pathname>\<Content_name>\<prefix><block:000><angle unit:00>.bsf/.m2v) over the
  * frames between its start and end time codes, when that file exists. CSInfo import and export
@@ -180,89 +180,10 @@ static long long tc_frames(const char *tc, int rate, int format)
 }
 
 /* ---- encode manager ---- */
-static int g_init = 0, g_cust = 0, g_seginfo = 0, g_pc_num = 0, g_pc_count = 0;
-
-void CallUnManagedInit(void) { g_init = 1; }
-int InitEncodeManager(void) { g_init = 1; return 1; }
-void CloseEncodeManager(void) { g_init = 0; }
-int InitEncodeManager_Cust(void) { g_cust = 1; return 1; }
-void CloseEncodeManager_Cust(void) { g_cust = 0; }
-int InitEncodeManager_SegInfo(void) { g_seginfo = 1; return 1; }
-void CloseEncodeManager_SegInfo(void) { g_seginfo = 0; }
-int ECMGetEncodeStartStatus(void) { return 0; }
-int ECMSetEncoderPCInfo(void) { return 0; }
-void ECMPassBandInfo(int chroma, int over, int under) { (void)chroma; (void)over; (void)under; }
-void ECMLustiaInfo(int mode, int chroma, int over, int under, int b10, int b8) { (void)mode; (void)chroma; (void)over; (void)under; (void)b10; (void)b8; }
-
-typedef struct { uint32_t PerformanceWeight, ProcessNum, TotalVisibleMemory, TotalClock; int32_t iProcessorNum; int32_t HT; } ECM_Encode_Process_Info;
-typedef struct { uint64_t TotalSize, FinishedSize; int64_t ElapsedTime, RemainingTime; uint32_t Status, ProcessStatus; } ECM_ProjectProgress_Info;
-
-int ECMInitEncoderPCInfo(int num) { g_pc_num = num; g_pc_count = 0; return 0; }
-
-int ECMAddEncoderPCInfo(int index, const uint16_t *server, const uint16_t *processor, ECM_Encode_Process_Info *info)
-{
-    (void)server; (void)processor; (void)info;
-    if (index < 0 || index >= g_pc_num) return -1;
-    g_pc_count++;
-    return 0;
-}
-
-/* The job table: system ID, type and status (0 waiting). */
-#define MAX_JOBS 256
-static struct { uint32_t id; int type; uint32_t status; } g_jobs[MAX_JOBS];
-static int g_job_count = 0;
-static uint32_t g_next_id = 1;
-
-int ECMAddJobList(int type, const uint16_t *venc, const uint16_t *encparam, uint32_t *id, uint32_t *status)
-{
-    (void)venc; (void)encparam;
-    if (g_job_count >= MAX_JOBS) return -1;
-    g_jobs[g_job_count].id = g_next_id++;
-    g_jobs[g_job_count].type = type;
-    g_jobs[g_job_count].status = 0;
-    if (id) *id = g_jobs[g_job_count].id;
-    if (status) *status = 0;
-    g_job_count++;
-    return 0;
-}
-
-int ECMStartFinalize(void) { return 0; }
-void ECMStartEncodeThread(void) { }
-
-int ECMGetProjectProgressInfo(uint32_t id, int type, ECM_ProjectProgress_Info *info)
-{
-    int i;
-    for (i = 0; i < g_job_count; i++) {
-        if (g_jobs[i].id == id && g_jobs[i].type == type) {
-            if (info) { memset(info, 0, sizeof *info); info->Status = g_jobs[i].status; }
-            return 0;
-        }
-    }
-    return -1;
-}
-
-void ECMClearJobList(int type)
-{
-    int i, j = 0;
-    for (i = 0; i < g_job_count; i++) if (g_jobs[i].type != type) g_jobs[j++] = g_jobs[i];
-    g_job_count = j;
-}
-
-int ECMDeleteJob(uint32_t id)
-{
-    int i;
-    for (i = 0; i < g_job_count; i++) {
-        if (g_jobs[i].id == id) { g_jobs[i] = g_jobs[--g_job_count]; return 0; }
-    }
-    return -1;
-}
-
-int ECMAbortJob(uint32_t id, int type)
-{
-    int i;
-    for (i = 0; i < g_job_count; i++) if (g_jobs[i].id == id && g_jobs[i].type == type) { g_jobs[i].status = 3; return 0; }
-    return -1;
-}
+int InitEncodeManager_Cust(void) { return 1; }
+void CloseEncodeManager_Cust(void) { }
+int InitEncodeManager_SegInfo(void) { return 1; }
+void CloseEncodeManager_SegInfo(void) { }
 
 /* ---- decode information ---- */
 typedef struct { uint32_t StartFrameOffset; uint32_t FrameNum; } ECM_DECODE_INFO;
