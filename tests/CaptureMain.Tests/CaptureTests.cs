@@ -21,17 +21,10 @@ namespace CaptureMain.Tests
     public class CaptureTests : IDisposable
     {
         private readonly string m_dir = Path.Combine(Path.GetTempPath(), "cap_" + Guid.NewGuid().ToString("N"));
-        private readonly Dictionary<string, byte[]> m_saved = new Dictionary<string, byte[]>();
-        private readonly string[] m_binFiles = { "BAEVX1000.ini", "CaptureSetup.xml" };
+        private readonly BinFiles m_binFiles = new BinFiles("BAEVX1000.ini", "CaptureSetup.xml");
 
         public CaptureTests()
         {
-            foreach (string name in m_binFiles)
-            {
-                string path = Path.Combine(Application.StartupPath, name);
-                m_saved[name] = File.Exists(path) ? File.ReadAllBytes(path) : null;
-                if (File.Exists(path)) File.Delete(path);
-            }
             foreach (string sub in new[] { "cap", "sinf", "proj", "out" }) Directory.CreateDirectory(Path.Combine(m_dir, sub));
             ParseIni ini = new ParseIni();
             ini.m_InitFilename = Path.Combine(Application.StartupPath, "BAEVX1000.ini");
@@ -51,12 +44,7 @@ namespace CaptureMain.Tests
 
         public void Dispose()
         {
-            foreach (KeyValuePair<string, byte[]> saved in m_saved)
-            {
-                string path = Path.Combine(Application.StartupPath, saved.Key);
-                if (saved.Value == null) { if (File.Exists(path)) File.Delete(path); }
-                else File.WriteAllBytes(path, saved.Value);
-            }
+            m_binFiles.Restore();
             Directory.Delete(m_dir, true);
         }
 

@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using TestShared;
 using Xunit;
 
 namespace CommonCtrlLib.Tests
@@ -157,8 +158,8 @@ namespace CommonCtrlLib.Tests
         [Fact]
         public void VencAndSencTakeTheBitmapOfTheirFormatFromTheIni()
         {
-            string iniFile = Path.Combine(Application.StartupPath, "BAEVX1000.ini");
-            byte[] saved = File.Exists(iniFile) ? File.ReadAllBytes(iniFile) : null;
+            string iniFile = BinFiles.Path("BAEVX1000.ini");
+            BinFiles saved = new BinFiles("BAEVX1000.ini");
             try
             {
                 ParseIni ini = new ParseIni();
@@ -195,7 +196,7 @@ namespace CommonCtrlLib.Tests
             }
             finally
             {
-                if (saved != null) File.WriteAllBytes(iniFile, saved); else File.Delete(iniFile);
+                saved.Restore();
             }
         }
 

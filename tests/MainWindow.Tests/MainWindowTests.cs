@@ -25,19 +25,12 @@ namespace MainWindow.Tests
     /// </summary>
     public class MainWindowTests : IDisposable
     {
-        private static readonly string[] SharedFiles = { "BAEVX1000.ini", "BAEVX1000.ml", "EncoderPC.xml", "CaptureSetup.xml" };
-        private readonly Dictionary<string, byte[]> m_saved = new Dictionary<string, byte[]>();
+        private readonly BinFiles m_binFiles = new BinFiles("BAEVX1000.ini", "BAEVX1000.ml", "EncoderPC.xml", "CaptureSetup.xml");
         private readonly string m_dir = Path.Combine(Path.GetTempPath(), "mw_" + Guid.NewGuid().ToString("N"));
         private readonly List<Form> m_forms = new List<Form>();
 
         public MainWindowTests()
         {
-            foreach (string name in SharedFiles)
-            {
-                string path = Bin(name);
-                m_saved[name] = File.Exists(path) ? File.ReadAllBytes(path) : null;
-                File.Delete(path);
-            }
             Directory.CreateDirectory(m_dir);
             RunWizard();
             MainForm.CParseIni.m_InitFilename = Bin("BAEVX1000.ini");
@@ -47,11 +40,7 @@ namespace MainWindow.Tests
         public void Dispose()
         {
             foreach (Form f in m_forms) f.Dispose();
-            foreach (KeyValuePair<string, byte[]> kv in m_saved)
-            {
-                if (kv.Value == null) File.Delete(Bin(kv.Key));
-                else File.WriteAllBytes(Bin(kv.Key), kv.Value);
-            }
+            m_binFiles.Restore();
             Directory.Delete(m_dir, true);
         }
 

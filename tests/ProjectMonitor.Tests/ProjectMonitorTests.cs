@@ -16,19 +16,18 @@ namespace ProjectMonitor.Tests
     /// </summary>
     public class ProjectMonitorTests : IDisposable
     {
-        private readonly string m_IniFile = Path.Combine(Application.StartupPath, "BAEVX1000.ini");
-        private readonly string m_SavedIni;
+        private readonly string m_IniFile = BinFiles.Path("BAEVX1000.ini");
+        private readonly BinFiles m_binFiles = new BinFiles("BAEVX1000.ini");
         private readonly string m_JobListFile = Path.Combine(Path.GetTempPath(), "pm_test_" + Guid.NewGuid().ToString("N") + ".xml");
 
         public ProjectMonitorTests()
         {
-            m_SavedIni = File.Exists(m_IniFile) ? File.ReadAllText(m_IniFile) : null;
             File.WriteAllText(m_IniFile, "<?xml version=\"1.0\"?><BAEVX1000><Setting><Job_List_filename>" + m_JobListFile + "</Job_List_filename></Setting></BAEVX1000>");
         }
 
         public void Dispose()
         {
-            if (m_SavedIni == null) File.Delete(m_IniFile); else File.WriteAllText(m_IniFile, m_SavedIni);
+            m_binFiles.Restore();
             File.Delete(m_JobListFile);
         }
 

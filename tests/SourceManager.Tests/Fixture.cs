@@ -22,8 +22,7 @@ namespace SourceManager.Tests
     /// </summary>
     public class Fixture : IDisposable
     {
-        private static readonly string[] SharedFiles = { "BAEVX1000.ini", "BAEVX1000.ml", "EncoderPC.xml", "CaptureSetup.xml" };
-        private readonly Dictionary<string, byte[]> m_saved = new Dictionary<string, byte[]>();
+        private readonly BinFiles m_binFiles = new BinFiles("BAEVX1000.ini", "BAEVX1000.ml", "EncoderPC.xml", "CaptureSetup.xml");
         protected readonly string m_dir = Path.Combine(Path.GetTempPath(), "sm_" + Guid.NewGuid().ToString("N"));
         private readonly List<Form> m_forms = new List<Form>();
         /// <summary>720x480 at 29.97 (59.94i: with pulldown) and 1920x1080 at 23.976, 300 frames each.</summary>
@@ -31,12 +30,6 @@ namespace SourceManager.Tests
 
         public Fixture()
         {
-            foreach (string name in SharedFiles)
-            {
-                string path = Bin(name);
-                m_saved[name] = File.Exists(path) ? File.ReadAllBytes(path) : null;
-                File.Delete(path);
-            }
             Directory.CreateDirectory(m_dir);
             // Mono's file dialog, reset by the window, starts in the desktop folder and refuses a
             // name while that folder is missing.
@@ -56,11 +49,7 @@ namespace SourceManager.Tests
             {
                 f.Dispose();
             }
-            foreach (KeyValuePair<string, byte[]> kv in m_saved)
-            {
-                if (kv.Value == null) File.Delete(Bin(kv.Key));
-                else File.WriteAllBytes(Bin(kv.Key), kv.Value);
-            }
+            m_binFiles.Restore();
             try { Directory.Delete(m_dir, true); } catch (Exception) { }
         }
 
