@@ -13,8 +13,13 @@ using Xunit;
 namespace DiscImageCreator.Tests
 {
     /// <summary>The rules the disc image job rests on: project checks, WAV header, playlist and clip, log, template fill.</summary>
-    public class DICRulesTests
+    public class DICRulesTests : IDisposable
     {
+        public void Dispose()
+        {
+            Made.RemoveDirs();
+        }
+
         [Fact]
         public void Add_PutsVideoAndLpcmInTheirListsAndRejectsOtherCodings()
         {

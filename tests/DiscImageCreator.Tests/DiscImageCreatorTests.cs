@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -9,8 +10,13 @@ using Xunit;
 namespace DiscImageCreator.Tests
 {
     /// <summary>The jobs: a disc image project run by DICManager, and the same through the window.</summary>
-    public class DiscImageCreatorTests
+    public class DiscImageCreatorTests : IDisposable
     {
+        public void Dispose()
+        {
+            Made.RemoveDirs();
+        }
+
         private static string Xml(string file, string xpath)
         {
             XmlDocument doc = new XmlDocument();

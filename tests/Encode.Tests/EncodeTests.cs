@@ -108,18 +108,8 @@ namespace Encode.Tests
                     Call(f, "button_OK_Click", f, EventArgs.Empty);
                     return DialogResult.None;
                 }
-                if (f.Text != "Open") return DialogResult.OK;
-                ComboBox name = AllControls(f).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown);
-                name.Text = path;
-                Button open = AllControls(f).OfType<Button>().First(b => b.Text == "Open");
-                f.BeginInvoke((MethodInvoker)delegate { open.PerformClick(); });
-                return DialogResult.None;
+                return ModalWatcher.FileDialog(path)(f);
             };
-        }
-
-        private static IEnumerable<Control> AllControls(Control c)
-        {
-            return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(AllControls(x)));
         }
 
         [Fact]
@@ -271,19 +261,11 @@ namespace Encode.Tests
             string exported = Path.Combine(fx.Root, "export.bin");
             string cs = Unix(new FileInfo(CustFile(venc)).DirectoryName) + "/CSInfo_00101.bin";
             File.WriteAllText(cs, "customized");
-            // Types the file name into the file dialog and presses its Save/Open button.
-            Func<Form, DialogResult> choose(string field, string file) => f =>
-            {
-                FileDialog dialog = Get<FileDialog>(cr, field);
-                Get<ComboBox>(dialog, "fileNameComboBox").Text = file;
-                Get<Button>(dialog, "openSaveButton").PerformClick();
-                return DialogResult.None;
-            };
-            ModalWatcher.Run(() => Click(cr, "exportFileToolStripMenuItem_Click"), choose("saveFileDialog1", exported));
+            ModalWatcher.Run(() => Click(cr, "exportFileToolStripMenuItem_Click"), ModalWatcher.FileDialog(exported));
             Assert.Equal("customized", File.ReadAllText(exported));
 
             File.WriteAllText(exported, "edited elsewhere");
-            List<string> shown = ModalWatcher.Run(() => Click(cr, "importFileToolStripMenuItem_Click"), choose("openFileDialog1", exported));
+            List<string> shown = ModalWatcher.Run(() => Click(cr, "importFileToolStripMenuItem_Click"), ModalWatcher.FileDialog(exported));
             Assert.Equal("edited elsewhere", File.ReadAllText(cs));
             Assert.DoesNotContain(shown, s => s.Contains("could not"));
         }

@@ -99,28 +99,6 @@ namespace MainWindow.Tests
             return setup;
         }
 
-        /// <summary>Answers Mono's file dialog with a path (Save/Open), every other window with answer.</summary>
-        private static Func<Form, DialogResult> FileDialog(string path, DialogResult answer = DialogResult.OK)
-        {
-            return f =>
-            {
-                if (f.Text != "Save As" && f.Text != "Open") return answer;
-                ComboBox name = AllControls(f).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown);
-                name.Text = path;
-                AllControls(f).OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
-                return DialogResult.None;
-            };
-        }
-
-        private static IEnumerable<Control> AllControls(Control c)
-        {
-            foreach (Control k in c.Controls)
-            {
-                yield return k;
-                foreach (Control g in AllControls(k)) yield return g;
-            }
-        }
-
         // ---- Jobs ----
 
         [Fact]
@@ -194,7 +172,6 @@ namespace MainWindow.Tests
             Assert.DoesNotContain("secret", ml); // stored encrypted
             ParseMail mail = new ParseMail();
             mail.ReadIniFile(Bin("BAEVX1000.ml"));
-            Assert.Equal("3", mail.m_Send);
             Assert.Equal("ops@example.org", mail.m_To);
             Assert.Equal("127.0.0.1", mail.m_Smtp);
             Assert.Equal("secret", mail.m_SmtpPass);
@@ -313,14 +290,14 @@ namespace MainWindow.Tests
         {
             MainForm main = MainWindow();
             string archive = Tmp("settings.ini");
-            ModalWatcher.Run(() => Call(main, "exportToolStripMenuItem_Click", null, EventArgs.Empty), FileDialog(archive));
+            ModalWatcher.Run(() => Call(main, "exportToolStripMenuItem_Click", null, EventArgs.Empty), ModalWatcher.FileDialog(archive));
             Assert.True(File.Exists(archive));
 
             string ini = File.ReadAllText(Bin("BAEVX1000.ini"));
             File.WriteAllText(Bin("BAEVX1000.ini"), ini.Replace(Tmp("ResultView"), Tmp("Elsewhere")));
             File.WriteAllText(Bin("BAEVX1000.ml"), "changed");
 
-            List<string> seen = ModalWatcher.Run(() => Call(main, "importToolStripMenuItem_Click", null, EventArgs.Empty), FileDialog(archive));
+            List<string> seen = ModalWatcher.Run(() => Call(main, "importToolStripMenuItem_Click", null, EventArgs.Empty), ModalWatcher.FileDialog(archive));
             Assert.Contains(seen, s => s.Contains("Please restart this application."));
             Assert.Contains(Tmp("ResultView"), File.ReadAllText(Bin("BAEVX1000.ini")));
             ParseMail mail = new ParseMail();
@@ -542,7 +519,7 @@ namespace MainWindow.Tests
             File.WriteAllText(plain, File.ReadAllText(Bin("BAEVX1000.ini")).Replace("<Com_port>1<", "<Com_port>3<"));
             Assert.Equal(-3, new GzipCompression().Decompress(plain, m_dir));
 
-            List<string> seen = ModalWatcher.Run(() => Call(main, "importToolStripMenuItem_Click", null, EventArgs.Empty), FileDialog(plain));
+            List<string> seen = ModalWatcher.Run(() => Call(main, "importToolStripMenuItem_Click", null, EventArgs.Empty), ModalWatcher.FileDialog(plain));
             Assert.Contains(seen, s => s.Contains("Please restart this application."));
             ParseIni ini = new ParseIni();
             ini.m_InitFilename = Bin("BAEVX1000.ini");

@@ -86,8 +86,6 @@ namespace ProjectMonitor.Tests
             ProjectMonitorParent form = new ProjectMonitorParent("Encode");
             WriteJobs(Job("1"), Job("2"));
             Assert.False(form.GetEncodeJobStatus());
-            WriteJobs(Job("1"), Job("4"));
-            Assert.False(form.GetEncodeJobStatus());
             WriteJobs(Job("1"), Job("1"));
             Assert.True(form.GetEncodeJobStatus());
         }

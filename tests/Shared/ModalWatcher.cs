@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 
@@ -55,6 +56,36 @@ namespace TestShared
                 timer.Dispose();
             }
             return seen;
+        }
+
+        /// <summary>
+        /// Answers Mono's file dialog (Open or Save As) with a path, every other window (a message box
+        /// of the dialog's own too) with answer. The dialog is first sent to the home folder, because
+        /// the folder that it remembers from an earlier run may be gone, and then it takes no path.
+        /// </summary>
+        public static Func<Form, DialogResult> FileDialog(string path, DialogResult answer = DialogResult.OK)
+        {
+            return f =>
+            {
+                Control home = AllControls(f).FirstOrDefault(c => c.GetType().Name == "PopupButton" && c.Text == "Personal");
+                if (home == null) return answer;
+                ComboBox name = AllControls(f).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+                Button button = AllControls(f).OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open");
+                typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(home, new object[] { EventArgs.Empty });
+                name.Text = path;
+                // Clicked after this answer returns, so that a question the dialog asks is answered too.
+                f.BeginInvoke((MethodInvoker)delegate { button.PerformClick(); });
+                return DialogResult.None;
+            };
+        }
+
+        public static IEnumerable<Control> AllControls(Control c)
+        {
+            foreach (Control k in c.Controls)
+            {
+                yield return k;
+                foreach (Control g in AllControls(k)) yield return g;
+            }
         }
 
         /// <summary>Pumps the UI thread until condition holds or the time runs out.</summary>

@@ -17,8 +17,13 @@ namespace SlideShow.Tests
     /// window closed in the main window, so it is created here directly), then the rules they
     /// rest on.
     /// </summary>
-    public class SlideShowEncoderTests
+    public class SlideShowEncoderTests : IDisposable
     {
+        public void Dispose()
+        {
+            Made.RemoveDirs();
+        }
+
         private static string Xml(string file, string xpath)
         {
             XmlDocument doc = new XmlDocument();

@@ -147,39 +147,15 @@ namespace SourceManager.Tests
             w.Write(Encoding.ASCII.GetBytes("LIST")); w.Write(body.Length + 4); w.Write(Encoding.ASCII.GetBytes(type)); w.Write(body);
         }
 
-        /// <summary>Answers Mono's file dialog with a path (Save/Open), every other window with answer.</summary>
-        protected static Func<Form, DialogResult> FileDialog(string path, DialogResult answer = DialogResult.OK)
-        {
-            return f =>
-            {
-                if (f.Text != "Save As" && f.Text != "Open") return answer;
-                ComboBox name = AllControls(f).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown);
-                name.Text = path;
-                Button button = AllControls(f).OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open");
-                // Clicked after this answer returns, so that a question the dialog asks is answered too.
-                f.BeginInvoke((MethodInvoker)delegate { button.PerformClick(); });
-                return DialogResult.None;
-            };
-        }
-
         /// <summary>Answers a name dialog (one text box) with text.</summary>
         protected static Func<Form, DialogResult> NameDialog(string text)
         {
             return f =>
             {
-                TextBox box = AllControls(f).OfType<TextBox>().FirstOrDefault();
+                TextBox box = ModalWatcher.AllControls(f).OfType<TextBox>().FirstOrDefault();
                 if (box != null) box.Text = text;
                 return DialogResult.OK;
             };
-        }
-
-        protected static IEnumerable<Control> AllControls(Control c)
-        {
-            foreach (Control k in c.Controls)
-            {
-                yield return k;
-                foreach (Control g in AllControls(k)) yield return g;
-            }
         }
 
         /// <summary>A source list file with one folder holding the given (content, media) files.</summary>

@@ -28,7 +28,7 @@ namespace SourceManager.Tests
             return f =>
             {
                 if (!(f is InputTC)) return DialogResult.OK;
-                AllControls(f).OfType<TextBox>().Single().Text = tcs.Dequeue();
+                ModalWatcher.AllControls(f).OfType<TextBox>().Single().Text = tcs.Dequeue();
                 Click(f, "button_OK_Click");
                 return DialogResult.None;
             };
@@ -159,7 +159,7 @@ namespace SourceManager.Tests
             Assert.Equal(m_AviHD, tree.Nodes[0].Nodes[1].ToolTipText);
 
             Select(sm, "Reel");
-            Assert.Contains("ER_8002", ModalWatcher.Run(() => Click(sm, "sourceFile_addToolStripMenuItem_Click"), FileDialog(m_AviSD)).Last());
+            Assert.Contains("ER_8002", ModalWatcher.Run(() => Click(sm, "sourceFile_addToolStripMenuItem_Click"), ModalWatcher.FileDialog(m_AviSD)).Last());
             ModalWatcher.Run(() => Click(sm, "newToolStripMenuItem_Click"), NameDialog("Second"));
             Assert.Contains("ER_8002", ModalWatcher.Run(() => Click(sm, "modifyToolStripMenuItem_Click"), NameDialog("Reel")).Last());
             ModalWatcher.Run(() => Click(sm, "modifyToolStripMenuItem_Click"), NameDialog("Reel 2"));
@@ -174,13 +174,13 @@ namespace SourceManager.Tests
             Assert.Equal(m_AviSD, list.m_FolderList[0].m_FileList[0].m_SourceFileName);
 
             string copy = Tmp("copy.xml");
-            ModalWatcher.Run(() => Click(sm, "saveAsToolStripMenuItem_Click"), FileDialog(copy));
+            ModalWatcher.Run(() => Click(sm, "saveAsToolStripMenuItem_Click"), ModalWatcher.FileDialog(copy));
             Assert.Equal(File.ReadAllText(MainForm.CSystemInfo_Class.m_Source_List_filename), File.ReadAllText(copy));
             // Open copies the chosen list over the current one and shows it.
             WriteList("Other", "ClipHD", m_AviHD);
             File.Copy(MainForm.CSystemInfo_Class.m_Source_List_filename, Tmp("other.xml"));
             File.Copy(copy, MainForm.CSystemInfo_Class.m_Source_List_filename, true);
-            ModalWatcher.Run(() => Click(sm, "openToolStripMenuItem_Click"), FileDialog(Tmp("other.xml"), DialogResult.Yes));
+            ModalWatcher.Run(() => Click(sm, "openToolStripMenuItem_Click"), ModalWatcher.FileDialog(Tmp("other.xml"), DialogResult.Yes));
             Assert.Equal("Other", tree.Nodes.Cast<TreeNode>().Single().Text);
         }
     }

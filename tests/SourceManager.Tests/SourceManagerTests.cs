@@ -27,8 +27,8 @@ namespace SourceManager.Tests
 
             Assert.Single(ModalWatcher.Run(() => Click(sm, "newToolStripMenuItem_Click"), NameDialog("Trial")));
             Assert.Equal("Trial", Tree(sm).SelectedNode.Text);
-            ModalWatcher.Run(() => Click(sm, "sourceFile_addToolStripMenuItem_Click"), FileDialog(m_AviSD));
-            ModalWatcher.Run(() => Click(sm, "sourceFile_addToolStripMenuItem_Click"), FileDialog(m_AviHD));
+            ModalWatcher.Run(() => Click(sm, "sourceFile_addToolStripMenuItem_Click"), ModalWatcher.FileDialog(m_AviSD));
+            ModalWatcher.Run(() => Click(sm, "sourceFile_addToolStripMenuItem_Click"), ModalWatcher.FileDialog(m_AviHD));
             Select(sm, "Trial");
             ListView list = Field<UsrCtrl_SourceListView>(sm, "usrCtrl_SourceListView1").listView_Source;
             Assert.Equal(new[] { "ClipSD", "ClipHD" }, list.Items.Cast<ListViewItem>().Select(i => i.Text));
@@ -136,20 +136,20 @@ namespace SourceManager.Tests
             Click(pi, "manualsetToolStripMenuItem_Click");
             ModalWatcher.Run(() => Click(pi, "button_Update_Click"));
             string psc = Tmp("export.psc"), pdp = Tmp("export.pdp");
-            ModalWatcher.Run(() => Click(sm, "SCexportToolStripMenuItem_Click"), FileDialog(psc));
-            ModalWatcher.Run(() => Click(sm, "PDexportToolStripMenuItem1_Click"), FileDialog(pdp));
+            ModalWatcher.Run(() => Click(sm, "SCexportToolStripMenuItem_Click"), ModalWatcher.FileDialog(psc));
+            ModalWatcher.Run(() => Click(sm, "PDexportToolStripMenuItem1_Click"), ModalWatcher.FileDialog(pdp));
 
             Select(sm, "ClipHD");
             Assert.Empty(ModalWatcher.Run(() => Info(sm).button_Save.PerformClick()));
-            Assert.Single(ModalWatcher.Run(() => Click(sm, "SCimportToolStripMenuItem_Click"), FileDialog(psc)));
+            Assert.Single(ModalWatcher.Run(() => Click(sm, "SCimportToolStripMenuItem_Click"), ModalWatcher.FileDialog(psc)));
             Assert.Equal(3u, ReadPsc(SourceFile("ClipHD", ".psc"))[30].DivisionPointFlag);
             Assert.Equal("1", Field<TextBox>(pi, "textBox_NumOfDetectedPoints").Text);
-            Assert.Single(ModalWatcher.Run(() => Click(sm, "PDimportToolStripMenuItem1_Click"), FileDialog(pdp)));
+            Assert.Single(ModalWatcher.Run(() => Click(sm, "PDimportToolStripMenuItem1_Click"), ModalWatcher.FileDialog(pdp)));
             Assert.Equal(new[] { 1, 2, 3, 4, 5, 1 }, ReadPdp(SourceFile("ClipHD", ".pdp"), 6));
             // With no scene-change data of its own, export has nothing to give.
             Select(sm, "ClipSD");
             File.Delete(SourceFile("ClipSD", ".psc"));
-            Assert.Contains("ER_14005", ModalWatcher.Run(() => Click(sm, "SCexportToolStripMenuItem_Click"), FileDialog(Tmp("none.psc"))).Last());
+            Assert.Contains("ER_14005", ModalWatcher.Run(() => Click(sm, "SCexportToolStripMenuItem_Click"), ModalWatcher.FileDialog(Tmp("none.psc"))).Last());
         }
 
         [Fact]
