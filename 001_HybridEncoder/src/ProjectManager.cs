@@ -9,8 +9,7 @@ namespace HybridEncoder
     /// <summary>
     /// Encoding manager: lists the encode projects (Multi_Venc.xml) found in the project data
     /// folder and the Venc folders of BAEVX1000.ini. New makes a project for a source (.sinf)
-    /// through the Project Editor, Edit makes it again from the selected project's source, and
-    /// Customize opens Customize Review on the selected project. WindowCloseEvent is raised when
+    /// through the Project Editor, and Customize opens Customize Review on the selected project. WindowCloseEvent is raised when
     /// the window has closed.
     /// </summary>
     public class ProjectManager : Form
@@ -18,10 +17,9 @@ namespace HybridEncoder
         public event EventHandler WindowCloseEvent;
 
         private static CommonCtrlLibForm.ErrorMessage CErrorMessage = new CommonCtrlLibForm.ErrorMessage();
-        private List<string> m_VencFileList = new List<string>();
 
         private ListView listView_Project;
-        private Button button_New, button_Edit, button_Customize, button_Close;
+        private Button button_New, button_Customize, button_Close;
         private OpenFileDialog openFileDialog1;
         private StatusStrip statusStrip1;
         private ToolStripStatusLabel toolStripStatusLabel1;
@@ -50,12 +48,10 @@ namespace HybridEncoder
             listView_Project.Columns.Add("Project File", 240);
             listView_Project.Columns.Add("Updated", 130);
             listView_Project.SelectedIndexChanged += delegate { SetButtonState(); };
-            listView_Project.DoubleClick += new EventHandler(button_Customize_Click);
             this.Controls.Add(listView_Project);
 
             button_New = AddButton("&New", 12, button_New_Click);
-            button_Edit = AddButton("&Edit", 104, button_Edit_Click);
-            button_Customize = AddButton("&Customize", 196, button_Customize_Click);
+            button_Customize = AddButton("&Customize", 104, button_Customize_Click);
             button_Close = AddButton("Close", 604, delegate { this.Close(); });
             button_Close.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
 
@@ -146,7 +142,6 @@ namespace HybridEncoder
         public void ListProjects()
         {
             listView_Project.Items.Clear();
-            m_VencFileList.Clear();
             foreach (string f in FindProjects(GetProjectFolders(BAEVX1000.CParseIni)))
             {
                 CommonCtrlLib.ParseVencXml venc = new CommonCtrlLib.ParseVencXml();
@@ -161,7 +156,6 @@ namespace HybridEncoder
                 item.SubItems.Add(File.GetLastWriteTime(f).ToString("yyyy/MM/dd HH:mm:ss"));
                 item.Tag = f;
                 listView_Project.Items.Add(item);
-                m_VencFileList.Add(f);
             }
             toolStripStatusLabel1.Text = listView_Project.Items.Count.ToString() + " project(s)";
             SetButtonState();
@@ -170,7 +164,6 @@ namespace HybridEncoder
         private void SetButtonState()
         {
             bool bSelected = listView_Project.SelectedItems.Count > 0;
-            button_Edit.Enabled = bSelected;
             button_Customize.Enabled = bSelected;
         }
 
@@ -207,20 +200,6 @@ namespace HybridEncoder
             {
                 OpenProjectEditor(0, openFileDialog1.FileName);
             }
-        }
-
-        /// <summary>Makes the selected project again from its first source.</summary>
-        private void button_Edit_Click(object sender, EventArgs e)
-        {
-            string sVencFile = GetSelectedVencFile();
-            CommonCtrlLib.ParseVencXml venc = new CommonCtrlLib.ParseVencXml();
-            if (sVencFile == null || venc.ReadVencXml(sVencFile) == false || venc.m_NumVideoBlock == 0 ||
-                venc.VideoBlock[0].m_NumOfAngleUnit == 0 || venc.VideoBlock[0].AngleUnitData[0].m_NumberOfSourceFiles == 0)
-            {
-                CErrorMessage.Show("ER_3008", sVencFile);
-                return;
-            }
-            OpenProjectEditor(0, venc.VideoBlock[0].AngleUnitData[0].SourceData[0].m_SourceInfoFileName);
         }
 
         private void button_Customize_Click(object sender, EventArgs e)

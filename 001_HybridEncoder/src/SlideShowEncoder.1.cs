@@ -911,7 +911,6 @@ namespace HybridEncoder
             this.usrCtrl_JobList1.Location = new System.Drawing.Point(14, 30);
             this.usrCtrl_JobList1.Name = "usrCtrl_JobList1";
             this.usrCtrl_JobList1.Size = new System.Drawing.Size(890, 220);
-            this.usrCtrl_JobList1.JobSelected += new System.EventHandler(this.usrCtrl_JobList1_JobSelected);
             this.statusStrip1.Dock = System.Windows.Forms.DockStyle.Bottom;
             // 
             // the monitor window shares the job window's place

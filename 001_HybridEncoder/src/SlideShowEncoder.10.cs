@@ -45,10 +45,6 @@ namespace HybridEncoder
 
         private void SlideShowEncoder_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.F5)
-            {
-                refreshToolStripMenuItem_Click(sender, e);
-            }
         }
 
         private void closeToolStripMenuItem_Click(object sender, EventArgs e)
@@ -85,11 +81,6 @@ namespace HybridEncoder
             {
                 LoadJob(dlg.FileName);
             }
-        }
-
-        private void usrCtrl_JobList1_JobSelected(object sender, EventArgs e)
-        {
-            LoadJob(usrCtrl_JobList1.m_SelectFileName);
         }
 
         /// <summary>Deletes the open job's .senc file after a confirmation.</summary>

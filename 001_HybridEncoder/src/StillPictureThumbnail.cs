@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 namespace HybridEncoder
 {
-    /// <summary>Shows the still pictures of a job as thumbnails in order; a double click opens the viewer.</summary>
+    /// <summary>Shows the still pictures of a job as thumbnails in order.</summary>
     public class StillPictureThumbnail : Form
     {
         private const int THUMBNAIL_WIDTH = 160;
@@ -25,7 +25,6 @@ namespace HybridEncoder
             listView_Thumbnail.View = View.LargeIcon;
             listView_Thumbnail.LargeImageList = imageList_Thumbnail;
             listView_Thumbnail.MultiSelect = false;
-            listView_Thumbnail.DoubleClick += new EventHandler(listView_Thumbnail_DoubleClick);
             this.Controls.Add(listView_Thumbnail);
             this.ClientSize = new Size(760, 520);
             this.StartPosition = FormStartPosition.CenterParent;
@@ -68,16 +67,6 @@ namespace HybridEncoder
                 }
             }
             return thumbnail;
-        }
-
-        private void listView_Thumbnail_DoubleClick(object sender, EventArgs e)
-        {
-            if (listView_Thumbnail.SelectedItems.Count > 0)
-            {
-                StillPictureViewer win = new StillPictureViewer();
-                win.m_Filename = (string)listView_Thumbnail.SelectedItems[0].Tag;
-                win.ShowDialog();
-            }
         }
     }
 }

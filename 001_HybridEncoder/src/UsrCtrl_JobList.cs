@@ -9,16 +9,12 @@ namespace HybridEncoder
 {
     /// <summary>
     /// The list of saved slide-show jobs (.senc files) in the SENC folders, with the state of
-    /// each in the slide-show job list. A double click on a job raises JobSelected.
+    /// each in the slide-show job list.
     /// </summary>
     public class UsrCtrl_JobList : UserControl
     {
         private ListView listView_Job = new ListView();
         private int iDisplayCount = 0;
-        private string SelectFileName = "";
-
-        /// <summary>A job was chosen (double click); m_SelectFileName names its .senc file.</summary>
-        public event EventHandler JobSelected;
 
         public UsrCtrl_JobList()
         {
@@ -35,7 +31,6 @@ namespace HybridEncoder
             listView_Job.Columns.Add("Sources", 60, HorizontalAlignment.Right);
             listView_Job.Columns.Add("Entry", 80);
             listView_Job.Columns.Add("SENC File", 320);
-            listView_Job.DoubleClick += new EventHandler(listView_Job_DoubleClick);
             this.Controls.Add(listView_Job);
         }
 
@@ -43,11 +38,6 @@ namespace HybridEncoder
         public int m_iDisplayCount
         {
             get { return iDisplayCount; }
-        }
-
-        public string m_SelectFileName
-        {
-            get { return SelectFileName; }
         }
 
         /// <summary>
@@ -123,10 +113,6 @@ namespace HybridEncoder
                 item.Selected = (file == selected);
             }
             listView_Job.EndUpdate();
-            if (bClearSelect)
-            {
-                SelectFileName = "";
-            }
             iDisplayCount = listView_Job.Items.Count;
             return files.Count;
         }
@@ -172,19 +158,6 @@ namespace HybridEncoder
                 case ParseJobList.PROGRESS_ERROR: return "Error";
                 case ParseJobList.PROGRESS_CANCEL: return "Cancel";
                 default: return status;
-            }
-        }
-
-        private void listView_Job_DoubleClick(object sender, EventArgs e)
-        {
-            if (listView_Job.SelectedItems.Count == 0)
-            {
-                return;
-            }
-            SelectFileName = (string)listView_Job.SelectedItems[0].Tag;
-            if (JobSelected != null)
-            {
-                JobSelected(this, EventArgs.Empty);
             }
         }
     }

@@ -12,7 +12,7 @@ namespace HybridEncoder
     /// <summary>
     /// The Preprocess tab: runs the preprocess (pulldown and scene-change analysis,
     /// PPMController's PPMC_Run) on the selected source, or enters it into the preprocess job
-    /// list. The Source Manager fills CPPMParameter from the source information; the options here
+    /// list (the Source Manager's Entry). The Source Manager fills CPPMParameter from the source information; the options here
     /// add the modes, limit and rate. A run writes the .psc and .pdp that the Customize tab reads.
     /// </summary>
     public class UsrCtrl_Preprocess : UserControl
@@ -27,7 +27,7 @@ namespace HybridEncoder
 
         public CheckBox checkBox_InversePulldown, checkBox_SceneChange, checkBox_ForceFieldOrder;
         public NumericUpDown numericUpDown_Limit, numericUpDown_Rate;
-        public Button button_Run, button_Stop, button_Entry, button_PulldownPattern, button_Delete;
+        public Button button_Run, button_Stop, button_PulldownPattern;
         public ProgressBar progressBar_Process;
         public Label label_Status;
 
@@ -82,20 +82,16 @@ namespace HybridEncoder
             this.Controls.Add(new Label { Text = "Detection Rate (%)", Location = new Point(260, 45), AutoSize = true });
             button_Run = NewButton("button_Run", "&Run", 16);
             button_Stop = NewButton("button_Stop", "&Stop", 112);
-            button_Entry = NewButton("button_Entry", "&Entry", 208);
-            button_Delete = NewButton("button_Delete", "&Delete Result", 304);
-            button_PulldownPattern = NewButton("button_PulldownPattern", "&Pulldown Pattern...", 430);
+            button_PulldownPattern = NewButton("button_PulldownPattern", "&Pulldown Pattern...", 208);
             button_PulldownPattern.Width = 150;
             button_Stop.Enabled = false;
             progressBar_Process = new ProgressBar { Name = "progressBar_Process", Location = new Point(16, 150), Size = new Size(560, 20) };
             label_Status = new Label { Name = "label_Status", Location = new Point(16, 178), Size = new Size(560, 40) };
             this.Controls.AddRange(new Control[] { checkBox_InversePulldown, checkBox_SceneChange, checkBox_ForceFieldOrder,
-                numericUpDown_Limit, numericUpDown_Rate, button_Run, button_Stop, button_Entry, button_Delete, button_PulldownPattern,
+                numericUpDown_Limit, numericUpDown_Rate, button_Run, button_Stop, button_PulldownPattern,
                 progressBar_Process, label_Status });
             button_Run.Click += new EventHandler(button_Run_Click);
             button_Stop.Click += delegate { CallPPMController.PPMC_Stop(); };
-            button_Entry.Click += delegate { EntryPreprocessJob(); };
-            button_Delete.Click += new EventHandler(button_Delete_Click);
             button_PulldownPattern.Click += new EventHandler(button_PulldownPattern_Click);
             timer_Progress = new System.Windows.Forms.Timer();
             timer_Progress.Interval = 200;
@@ -126,7 +122,6 @@ namespace HybridEncoder
             bool bPulldown = File.Exists(CPPMParameter.m_PulldownFileName);
             label_Status.Text = "Scene change : " + (bSceneChange ? "Done" : "Not processed")
                 + "    Pulldown : " + (!bInversePulldown ? "-" : (bPulldown ? "Done" : "Not processed"));
-            button_Delete.Enabled = bSceneChange || bPulldown;
             if (OnInformationTabEnabled != null)
             {
                 OnInformationTabEnabled(this, new InformationTabEnabledEventArgs(bSceneChange));
@@ -190,7 +185,7 @@ namespace HybridEncoder
             SetParameter();
             PPMParameter p = CPPMParameter;
             m_bRunning = true;
-            button_Run.Enabled = button_Entry.Enabled = button_Delete.Enabled = button_PulldownPattern.Enabled = false;
+            button_Run.Enabled = button_PulldownPattern.Enabled = false;
             button_Stop.Enabled = true;
             progressBar_Process.Value = 0;
             label_Status.Text = "Preprocessing : " + p.m_ContentName;
@@ -216,7 +211,7 @@ namespace HybridEncoder
         {
             timer_Progress.Stop();
             m_bRunning = false;
-            button_Run.Enabled = button_Entry.Enabled = true;
+            button_Run.Enabled = true;
             button_Stop.Enabled = false;
             SetPulldownState();
             if (OnStartProcess != null)
@@ -242,17 +237,6 @@ namespace HybridEncoder
             if (total == 0) return;
             int done = CallPPMController.PPMC_GetFrameInCount();
             progressBar_Process.Value = (int)Math.Min(100, Math.Max(0, (long)done * 100 / (long)total));
-        }
-
-        private void button_Delete_Click(object sender, EventArgs e)
-        {
-            if (MessageBox.Show("Delete the result of the preprocess?", "BAE-VX1000", MessageBoxButtons.YesNo,
-                    MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
-            {
-                return;
-            }
-            DeleteFile(true, true);
-            Init();
         }
 
         /// <summary>The pulldown pattern window: makes or edits the source's .pdp by hand.</summary>

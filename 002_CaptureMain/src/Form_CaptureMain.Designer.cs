@@ -74,7 +74,6 @@ namespace CaptureMain
             this.menuStrip_Capture = new MenuStrip();
             this.fileToolStripMenuItem = new ToolStripMenuItem("&File");
             this.SaveToolStripMenuItem = new ToolStripMenuItem("&Save", null, new EventHandler(this.SaveToolStripMenuItem_Click));
-            this.SaveToolStripMenuItem.ShortcutKeys = Keys.Control | Keys.S;
             this.SaveAnotherFileToolStripMenuItem = new ToolStripMenuItem("Save &As...", null, new EventHandler(this.SaveAnotherFileToolStripMenuItem_Click));
             this.LoadToolStripMenuItem = new ToolStripMenuItem("&Load...", null, new EventHandler(this.LoadToolStripMenuItem_Click));
             this.SaveAndExitToolStripMenuItem = new ToolStripMenuItem("Save and E&xit", null, new EventHandler(this.SaveAndExitToolStripMenuItem_Click));

@@ -8,9 +8,8 @@ namespace CommonCtrlLibForm
 {
     /// <summary>
     /// Makes the encode project (Multi_Venc.xml) for one source: mode 1 starts from the source's
-    /// .sinf (Easy Encode after a capture). The project takes its settings from a Venc template
-    /// of the system settings when one is chosen, and its source, time codes and format from the
-    /// .sinf. OK writes it under Projectdata_pathname\content name\ and reports the file through
+    /// .sinf (Easy Encode after a capture). The project takes the defaults, and its source, time
+    /// codes and format from the .sinf. OK writes it under Projectdata_pathname\content name\ and reports the file through
     /// OnSetVencXml.
     /// </summary>
     public class ProjectEditor : Form
@@ -32,8 +31,6 @@ namespace CommonCtrlLibForm
         private TextBox textBox_Source;
         private Label label_ContentName;
         private TextBox textBox_ContentName;
-        private Label label_Template;
-        private ComboBox comboBox_Template;
         private Button button_OK;
         private Button button_Cancel;
 
@@ -53,21 +50,7 @@ namespace CommonCtrlLibForm
             }
         }
 
-        private void ProjectEditor_Load(object sender, EventArgs e)
-        {
-            // "(none)" keeps the project's defaults; the templates are the system setting's Venc files.
-            comboBox_Template.Items.Add("(none)");
-            foreach (string venc in m_SystemInfo_Class.m_Venc_file_pathname_List)
-            {
-                if (venc != null && venc.Trim().Length > 0)
-                {
-                    comboBox_Template.Items.Add(venc);
-                }
-            }
-            comboBox_Template.SelectedIndex = 0;
-        }
-
-        /// <summary>Builds the project from the template (if any) and the source, and writes it; the file name, or null.</summary>
+        /// <summary>Builds the project from the defaults and the source, and writes it; the file name, or null.</summary>
         public string WriteProject()
         {
             string content = textBox_ContentName.Text.Trim();
@@ -76,15 +59,10 @@ namespace CommonCtrlLibForm
                 return null;
             }
             ParseVencXml venc = new ParseVencXml();
-            string template = comboBox_Template.SelectedIndex > 0 ? comboBox_Template.SelectedItem.ToString() : "";
-            if (template.Length == 0 || !venc.ReadVencXml(template) || venc.m_NumVideoBlock == 0)
-            {
-                venc = new ParseVencXml();
-                venc.m_NumOfSet = 1;
-                venc.Set[0].Init(1);
-                venc.m_NumVideoBlock = 1;
-                venc.VideoBlock[0].m_SetID = 1;
-            }
+            venc.m_NumOfSet = 1;
+            venc.Set[0].Init(1);
+            venc.m_NumVideoBlock = 1;
+            venc.VideoBlock[0].m_SetID = 1;
             ParseVencXml.VideoBlockData block = venc.VideoBlock[0];
             block.m_VideoFormat = m_Sinf.m_VideoFormat;
             block.m_FrameRate = m_Sinf.m_FrameRate;
@@ -146,8 +124,6 @@ namespace CommonCtrlLibForm
             this.textBox_Source = new TextBox();
             this.label_ContentName = new Label();
             this.textBox_ContentName = new TextBox();
-            this.label_Template = new Label();
-            this.comboBox_Template = new ComboBox();
             this.button_OK = new Button();
             this.button_Cancel = new Button();
             this.SuspendLayout();
@@ -162,31 +138,24 @@ namespace CommonCtrlLibForm
             this.label_ContentName.Size = new Size(100, 20);
             this.textBox_ContentName.Location = new Point(115, 42);
             this.textBox_ContentName.Size = new Size(360, 20);
-            this.label_Template.Text = "Template";
-            this.label_Template.Location = new Point(12, 75);
-            this.label_Template.Size = new Size(100, 20);
-            this.comboBox_Template.DropDownStyle = ComboBoxStyle.DropDownList;
-            this.comboBox_Template.Location = new Point(115, 72);
-            this.comboBox_Template.Size = new Size(360, 21);
             this.button_OK.Text = "OK";
-            this.button_OK.Location = new Point(319, 110);
+            this.button_OK.Location = new Point(319, 80);
             this.button_OK.Size = new Size(75, 25);
             this.button_OK.Click += new EventHandler(this.button_OK_Click);
             this.button_Cancel.Text = "Cancel";
-            this.button_Cancel.Location = new Point(400, 110);
+            this.button_Cancel.Location = new Point(400, 80);
             this.button_Cancel.Size = new Size(75, 25);
             this.button_Cancel.DialogResult = DialogResult.Cancel;
             this.AcceptButton = this.button_OK;
             this.CancelButton = this.button_Cancel;
-            this.ClientSize = new Size(490, 150);
-            this.Controls.AddRange(new Control[] { label_Source, textBox_Source, label_ContentName, textBox_ContentName, label_Template, comboBox_Template, button_OK, button_Cancel });
+            this.ClientSize = new Size(490, 120);
+            this.Controls.AddRange(new Control[] { label_Source, textBox_Source, label_ContentName, textBox_ContentName, button_OK, button_Cancel });
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.ShowInTaskbar = false;
             this.StartPosition = FormStartPosition.CenterParent;
             this.Text = "Project Editor";
-            this.Load += new EventHandler(this.ProjectEditor_Load);
             this.ResumeLayout(false);
         }
     }

@@ -311,11 +311,6 @@ namespace CommonCtrlLibForm
             return (long)CommonCtrlLib.CommonFunc.TimeToFrame(m_CVideoConfigManage_Class.m_sStartTimeCode, m_CVideoConfigManage_Class.m_iFrameRateValue, m_CVideoConfigManage_Class.m_iTimeCodeFormat);
         }
 
-        public string m_CurrentTimeCode
-        {
-            get { return m_label_CurrentTimeCode.Text; }
-        }
-
         private void SetStatus(CDCDecStatusEnum status)
         {
             if (m_GetDecoderStatus != status)

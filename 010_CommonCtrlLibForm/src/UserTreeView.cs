@@ -47,11 +47,6 @@ namespace CommonCtrlLibForm
             this.Controls.Add(label_Header);
         }
 
-        public TreeView m_TreeView
-        {
-            get { return treeView_Project; }
-        }
-
         public bool m_Enabled
         {
             get { return treeView_Project.Enabled; }

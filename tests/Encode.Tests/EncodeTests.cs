@@ -47,7 +47,7 @@ namespace Encode.Tests
 
         private static TreeView Tree(CustomizeReview cr)
         {
-            return Get<UserTreeView>(cr, "userTreeView1").m_TreeView;
+            return Get<TreeView>(Get<UserTreeView>(cr, "userTreeView1"), "treeView_Project");
         }
 
         private static ReviewControl Review(CustomizeReview cr)
@@ -97,14 +97,13 @@ namespace Encode.Tests
             return Get<ListView>(pm, "listView_Project").Items.Cast<ListViewItem>().ToList();
         }
 
-        /// <summary>Answers Mono's Open dialog with a path and the Project Editor with OK (content renamed if given).</summary>
-        private static Func<Form, DialogResult> NewProject(string path, string content = null)
+        /// <summary>Answers Mono's Open dialog with a path and the Project Editor with OK.</summary>
+        private static Func<Form, DialogResult> NewProject(string path)
         {
             return f =>
             {
                 if (f is ProjectEditor)
                 {
-                    if (content != null) Get<TextBox>(f, "textBox_ContentName").Text = content;
                     Call(f, "button_OK_Click", f, EventArgs.Empty);
                     return DialogResult.None;
                 }
@@ -130,24 +129,6 @@ namespace Encode.Tests
 
                 pm.Close();
                 Assert.True(Get<Button>(main, "button_Movie").Enabled);
-            }
-        }
-
-        [Fact]
-        public void EncodingManager_Edit_MakesTheProjectAgainFromItsSource()
-        {
-            string venc = fx.MakeProject("EditMovie");
-            using (Main main = new Main())
-            {
-                ProjectManager pm = OpenManager(main);
-                Projects(pm).Single(i => i.Text == "EditMovie").Selected = true;
-                ModalWatcher.Run(() => Click(pm, "button_Edit_Click"), NewProject(null, "EditMovie2"));
-                ListViewItem item = Projects(pm).Single(i => i.Text == "EditMovie2");
-                Assert.True(item.Selected);
-                ParseVencXml made = new ParseVencXml(), old = new ParseVencXml();
-                Assert.True(made.ReadVencXml((string)item.Tag) && old.ReadVencXml(venc));
-                Assert.Equal(old.VideoBlock[0].AngleUnitData[0].SourceData[0].m_SourceInfoFileName,
-                    made.VideoBlock[0].AngleUnitData[0].SourceData[0].m_SourceInfoFileName);
             }
         }
 
