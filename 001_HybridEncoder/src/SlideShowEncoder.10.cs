@@ -232,6 +232,9 @@ namespace HybridEncoder
                 comboBox_ProfileLevel.SelectedIndex = read.m_iMPEG2ProfileLevel;
             }
             button_Update_Project_Click(this, EventArgs.Empty);
+            // Update Project clears the Stream ID Generator; the job's own setting goes back.
+            checkBox_Bitmap_Display_Picture.Checked = (read.m_BitmapDisplay == 1);
+            checkBox_Bitmap_Display_Movie.Checked = (read.m_BitmapDisplay == 1);
             int mode = comboBox_EncodeMode.Items.IndexOf(read.m_iEncodeMode == 0 ? "Single BS" : "Multi BS");
             if (mode >= 0)
             {
@@ -294,6 +297,7 @@ namespace HybridEncoder
             }
             ReadParseSencXml = read;
             WriteParseSencXml.m_iJobStatus = read.m_iJobStatus;
+            WriteParseSencXml.m_BitmapDisplay = read.m_BitmapDisplay;
             tabControl_StillImageJob.SelectedIndex = 3;
             SetJobLoaded(sencFile);
             return true;

@@ -351,7 +351,7 @@ namespace HybridEncoder
 				}
 
 				//VUI
-				CEncParamData.CEncParamVideoBlockData.Common.Vui.m_VideoFormat = EncParam_VideoFormat.get_data(comboBox_VideoFormat.SelectedIndex);
+				CEncParamData.CEncParamVideoBlockData.Common.Vui.m_VideoFormat = EncParam_VideoFormat.get_data(comboBox_VideoFormat_Movie.SelectedIndex);
 
 
 				//VUI
@@ -563,7 +563,7 @@ namespace HybridEncoder
 					CEncParamData.m_EncParamVideoBlockData.H264AVC.Encoder.m_MPattern = EncParam_MPattern.get_data(comboBox_MPattern_Still.SelectedIndex);
 
 					//VUI
-					if(checkBox_VideoSignal_Movie.Checked){
+					if(checkBox_VideoSignal_Still.Checked){
 						CEncParamData.m_EncParamVideoBlockData.Common.Vui.m_VideoSignalType = 1;  		   
 					}else{
 						CEncParamData.m_EncParamVideoBlockData.Common.Vui.m_VideoSignalType = 0;

@@ -884,6 +884,7 @@ namespace HybridEncoder
 
         private void ForceSDiToolStripMenuItem1_Click(object sender, EventArgs e)
         {
+            InitializePreview();
             if ( this.ForceSDiToolStripMenuItem1.Checked )
             {
                 this.ForceSDiToolStripMenuItem1.Checked = false;

@@ -440,11 +440,11 @@ namespace HybridEncoder
             this.comboBox_MPattern_Still.SelectedIndex = CommonCtrlLib.EncParam_MPattern.get_ind(EncParam.m_EncParamVideoBlockData.H264AVC.Encoder.m_MPattern);
             if (EncParam.m_EncParamVideoBlockData.Common.Vui.m_VideoSignalType == 1)
             {
-                this.checkBox_VideoSignal_Movie.Checked = true;
+                this.checkBox_VideoSignal_Still.Checked = true;
             }
             else
             {
-                this.checkBox_VideoSignal_Movie.Checked = false;
+                this.checkBox_VideoSignal_Still.Checked = false;
             }
             // Any exception from setting the slice selection is swallowed, so the load carries on.
             // A max slice number of 4 selects index 1 and every other value selects index 0.

@@ -287,6 +287,7 @@ namespace SlideShow.Tests
             UsrCtrl_SlideShow_MovieSetting setting = Made.Get<UsrCtrl_SlideShow_MovieSetting>(form, "usrCtrl_SlideShow_MovieSetting1");
             setting.m_MaxBitRate = 300;
             setting.m_AvrBitRate = 200;
+            Made.Combo(form, "comboBox_VideoFormat_Movie").SelectedIndex = 1; // PAL
             Assert.Contains("All parameters are updated", Assert.Single(ModalWatcher.Run(() => Made.Click(form, "button_Update_Movie_Click"))));
             Assert.Equal("200", Made.Get<ListView>(form, "listView_SourceData").Items[0].SubItems[3].Text);
             Made.Click(form, "button_Update_Click");
@@ -301,6 +302,9 @@ namespace SlideShow.Tests
             Assert.Equal("01:00:05:00", read.SourceData[0].m_SourceEndTimeCode);
             Assert.EndsWith("movie.sinf", read.SourceData[0].m_SourceInfoFilename);
             Assert.Equal(new[] { "BS", "1" }, Made.Lines(Path.Combine(made.Stream, "show", "ss00101.bsf.spi")));
+            ParseEncParamXml param = new ParseEncParamXml();
+            Assert.True(param.ReadEncParamXml(Path.Combine(made.Project, "show", "EncParam.xml")));
+            Assert.Equal(1, param.VideoBlock[0].Common.Vui.m_VideoFormat); // the movie tab's VUI format
 
             // A range past the end of the source is refused with its reasons
             movie.m_EndTimeCode.m_TimeCode = "01:00:20:00";
@@ -329,6 +333,72 @@ namespace SlideShow.Tests
             Assert.Contains("Finalize process ended.", Assert.Single(shown));
             byte[] final = File.ReadAllBytes(Path.Combine(streams, "ss_final.bsf"));
             Assert.Equal(Enumerable.Range(0, 1500).Select(i => (byte)i).Concat(new byte[] { 7, 8, 9 }).ToArray(), final);
+            form.Close();
+        }
+
+        /// <summary>The still tab's Update with one of its boxes checked, Save (overwriting), then the job reopened.</summary>
+        private static void ResaveCheckedAndReopen(SlideShowEncoder form, Made made, string checkBox)
+        {
+            Made.Get<CheckBox>(form, checkBox).Checked = true;
+            ModalWatcher.Run(() => Made.Click(form, "button_Update_Still_Click"));
+            ModalWatcher.Run(() => Made.Click(form, "saveToolStripMenuItem_Click"));
+            Assert.Empty(ModalWatcher.Run(() => Made.Call(form, "LoadJob", Path.Combine(made.Senc, "show.senc"))));
+        }
+
+        [Fact]
+        public void StillTab_VideoSignalType_IsSavedAndReopened()
+        {
+            Made made = new Made();
+            List<string> messages;
+            SlideShowEncoder form = SavedStillJob(made, out messages);
+            Made.Combo(form, "comboBox_VideoFormat_Still").SelectedIndex = 1; // PAL
+            ResaveCheckedAndReopen(form, made, "checkBox_VideoSignal_Still");
+
+            ParseEncParamXml param = new ParseEncParamXml();
+            Assert.True(param.ReadEncParamXml(Path.Combine(made.Project, "show", "EncParam.xml")));
+            Assert.Equal(1, param.VideoBlock[0].Common.Vui.m_VideoSignalType);
+            Assert.Equal(1, param.VideoBlock[0].Common.Vui.m_VideoFormat);
+            Assert.True(Made.Get<CheckBox>(form, "checkBox_VideoSignal_Still").Checked);
+            form.Close();
+        }
+
+        [Fact]
+        public void StreamIdGenerator_StaysCheckedWhenTheJobIsReopenedAndSavedAgain()
+        {
+            // The saved job takes the bitmap position from the settings beside the program.
+            BinFiles settings = new BinFiles("BAEVX1000.ini");
+            File.WriteAllText(BinFiles.Path("BAEVX1000.ini"), "<?xml version=\"1.0\"?><BAEVX1000><Bitmap_Position>0</Bitmap_Position></BAEVX1000>");
+            try
+            {
+                Made made = new Made();
+                List<string> messages;
+                SlideShowEncoder form = SavedStillJob(made, out messages);
+                ResaveCheckedAndReopen(form, made, "checkBox_Bitmap_Display_Picture");
+
+                Assert.True(Made.Get<CheckBox>(form, "checkBox_Bitmap_Display_Picture").Checked);
+                ModalWatcher.Run(() => Made.Click(form, "saveToolStripMenuItem_Click"));
+                ParseSencXml read = new ParseSencXml();
+                Assert.True(read.ReadSencXml(Path.Combine(made.Senc, "show.senc")));
+                Assert.Equal(1, read.m_BitmapDisplay);
+                form.Close();
+            }
+            finally
+            {
+                settings.Restore();
+            }
+        }
+
+        [Fact]
+        public void ForceSdiFieldMode_BeforeAnyReview_SetsTheDecodersMode()
+        {
+            new Made();
+            SlideShowEncoder form = new SlideShowEncoder();
+            form.Show();
+
+            Made.Click(form, "ForceSDiToolStripMenuItem1_Click");
+
+            Assert.True(Made.Get<ToolStripMenuItem>(form, "ForceSDiToolStripMenuItem1").Checked);
+            Assert.True(Made.Get<CDCHEUnifiedDecodersLib.CDCDecoderClass>(form, "Decoder").RenderingDevice.ForceSDIFieldMode);
             form.Close();
         }
 
