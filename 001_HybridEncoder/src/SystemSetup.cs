@@ -1058,7 +1058,7 @@ namespace HybridEncoder
         {
             foreach (string path in DroppedPaths(e))
             {
-                if (System.IO.Directory.Exists(path) && List.FindItemWithText(path, false, 0, false) == null)
+                if (System.IO.Directory.Exists(path) && (List.Items.Count == 0 || List.FindItemWithText(path, false, 0, false) == null))
                 {
                     List.Items.Add(path);
                 }
@@ -1092,7 +1092,7 @@ namespace HybridEncoder
             ListView List = GetSelectedList();
             folderBrowserDialog1.SelectedPath = "";
             if (folderBrowserDialog1.ShowDialog() == DialogResult.OK && folderBrowserDialog1.SelectedPath.Length > 0
-                && List.FindItemWithText(folderBrowserDialog1.SelectedPath, false, 0, false) == null)
+                && (List.Items.Count == 0 || List.FindItemWithText(folderBrowserDialog1.SelectedPath, false, 0, false) == null))
             {
                 List.Items.Add(folderBrowserDialog1.SelectedPath);
             }

@@ -24,12 +24,25 @@ namespace CommonCtrlLib
 		public extern static bool GetDiskFreeSpaceEx(string directory, ref ulong lpFreeBytesAvailableToCaller, ref ulong lpTotalNumberOfBytes, ref ulong lpTotalNumberOfFreeBytes);	
 
 
-        // The lowered name of a process; "" for one that exited while the list was walked
+        // The lowered name of the program that a process runs (for a Mono process, the .exe on its
+        // command line, without ".exe"); "" for one that exited while the list was walked
         // (reading its name then throws).
         private static string ProcessNameOf(System.Diagnostics.Process p)
         {
-            try { return p.ProcessName.ToLower(); }
+            try
+            {
+                string name = p.ProcessName.ToLower();
+                if (name.StartsWith("mono"))
+                {
+                    foreach (string arg in File.ReadAllText("/proc/" + p.Id + "/cmdline").Split('\0'))
+                    {
+                        if (arg.ToLower().EndsWith(".exe")) return Path.GetFileNameWithoutExtension(arg).ToLower();
+                    }
+                }
+                return name;
+            }
             catch (InvalidOperationException) { return ""; }
+            catch (IOException) { return ""; }
         }
 
         public static void ShowProjectMonitorWindow(String Mode)

@@ -111,7 +111,7 @@ namespace CommonCtrlLibForm
             TextBox textBox = new TextBox();
             textBox.Name = "textBox_" + caption.Replace(" ", "");
             textBox.Tag = caption;
-            textBox.Text = String.IsNullOrEmpty(value) ? Application.StartupPath + "\\" + defaultName : value;
+            textBox.Text = String.IsNullOrEmpty(value) ? Application.StartupPath.Replace('/', '\\') + "\\" + defaultName : value;
             textBox.SetBounds(185, m_iTop, 380, 21);
             Button button = new Button();
             button.Text = "...";

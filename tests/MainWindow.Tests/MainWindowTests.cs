@@ -336,7 +336,7 @@ namespace MainWindow.Tests
         /// <summary>Runs the handler and waits for the program it starts; ends that program again.
         /// Under Mono a managed program's process name is the runtime's, so the program is found by
         /// its command line.</summary>
-        private static void AssertStarts(Action handler, string exeName)
+        private static void AssertStarts(Action handler, string exeName, Action whileRunning = null)
         {
             HashSet<int> before = new HashSet<int>(Process.GetProcesses().Select(p => p.Id));
             List<int> started = new List<int>();
@@ -355,6 +355,7 @@ namespace MainWindow.Tests
                 return started.Count > 0;
             }), exeName + " did not start");
             Thread.Sleep(1000);
+            whileRunning?.Invoke();
             foreach (int id in started)
             {
                 Process p = Process.GetProcessById(id);
@@ -364,10 +365,11 @@ namespace MainWindow.Tests
         }
 
         [Fact]
-        public void ResultView_StartsTheViewer()
+        public void ResultView_StartsTheViewer_WhichSourceThenFindsRunning()
         {
             MainForm main = MainWindow();
-            AssertStarts(() => Call(main, "visultViewToolStripMenuItem_Click", null, EventArgs.Empty), "ResultViewApp.exe");
+            AssertStarts(() => Call(main, "visultViewToolStripMenuItem_Click", null, EventArgs.Empty), "ResultViewApp.exe",
+                () => Assert.Contains("Result View Application in running", Assert.Single(ModalWatcher.Run(() => Call(main, "button_Source_Click", null, EventArgs.Empty)))));
         }
 
         [Fact]
@@ -410,6 +412,27 @@ namespace MainWindow.Tests
         }
 
         // ---- Rules ----
+
+        [Fact]
+        public void SystemSetup_DroppedFolder_IsTheFirstOfAnEmptyList_AndIsNotAddedTwice()
+        {
+            SystemSetup setup = Setup();
+            ListView senc = Field<ListView>(setup, "listView_SENC");
+            Assert.Empty(senc.Items);
+            DataObject data = new DataObject(DataFormats.FileDrop, new[] { m_dir, m_dir });
+            Call(setup, "SENC_FOLDERListView_DragDrop", senc, new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+            Assert.Equal(m_dir, Assert.Single(senc.Items.Cast<ListViewItem>()).Text);
+        }
+
+        [Fact]
+        public void SetupWizard_DefaultPaths_PassThePathCheck()
+        {
+            SystemSetupWizard wizard = Own(new SystemSetupWizard(false));
+            foreach (TextBox box in wizard.Controls.OfType<TextBox>())
+            {
+                Assert.True(CommonFunc.CheckEscape_Path(box.Text), box.Text);
+            }
+        }
 
         [Fact]
         public void MailSettings_InputCheckAndTheRequiredEventRefuseIncompleteSettings()
@@ -528,22 +551,24 @@ namespace MainWindow.Tests
         }
 
         [Fact]
-        public void EncoderPCConnect_RefusesDifferentPasswords_AndReportsAnUnreachablePC()
+        public void EncoderPCConnect_RefusesDifferentPasswords_AndSavesThisMachinesFigures()
         {
-            SettingEncoderPCInfo detail = Own(new SettingEncoderPCInfo(new ParseEncoderPC.EncoderPCInf()));
+            ParseEncoderPC.EncoderPCInf pc = new ParseEncoderPC.EncoderPCInf();
+            SettingEncoderPCInfo detail = Own(new SettingEncoderPCInfo(pc));
             detail.Show();
             Field<TextBox>(detail, "textBox_Password").Text = "one";
             Field<TextBox>(detail, "textBox_Confirm_Password").Text = "two";
             Assert.Contains("ER_12005", Assert.Single(ModalWatcher.Run(() => Call(detail, "button_Connect_Click", null, EventArgs.Empty))));
             Assert.True(Field<Button>(detail, "button_Connect").Enabled);
 
-            bool connected = true;
-            List<string> seen = ModalWatcher.Run(() => connected = (bool)Call(detail, "Connect_EncoderPC"));
-            Assert.False(connected);
-            Assert.Contains("ER_12004", Assert.Single(seen));
-            CheckBox auto = Field<CheckBox>(detail, "checkBox_Auto");
-            Assert.False(auto.Checked || auto.Enabled);
-            detail.Hide();
+            // This machine answers with its own figures, which OK saves.
+            Field<RadioButton>(detail, "radioButton_name").Checked = true;
+            Field<TextBox>(detail, "textBox_Host").Text = "127.0.0.1";
+            Field<TextBox>(detail, "textBox_Confirm_Password").Text = "one";
+            Field<NumTextBox>(detail, "numTextBox_Priority").Text = "100";
+            Assert.Empty(ModalWatcher.Run(() => Assert.True((bool)Call(detail, "Connect_EncoderPC"))));
+            Call(detail, "button_OK_Click", null, EventArgs.Empty);
+            Assert.True(int.Parse(pc.m_sProcessorNum) > 0 && double.Parse(pc.m_sMemorySize) > 0, pc.m_sProcessorNum + " " + pc.m_sMemorySize);
         }
     }
 }
