@@ -333,7 +333,7 @@ namespace MainWindow.Tests
             Assert.Equal(typeof(CaptureMain.Form_StartUp), opened[0]);
         }
 
-        /// <summary>Runs the handler and waits for the program it starts; ends that program again.
+        /// <summary>Runs the handler and waits for the program it starts; runs whileRunning, then ends that program again.
         /// Under Mono a managed program's process name is the runtime's, so the program is found by
         /// its command line.</summary>
         private static void AssertStarts(Action handler, string exeName, Action whileRunning = null)
