@@ -887,6 +887,8 @@ namespace HybridEncoder
                     CVideoConfigManage_Class.AddDataSizeList(iDataSize);
                 }
                 CVideoConfigManage_Class.SetDataSizeFromList(0);
+                // The review showed frame 0 before it had the list: shown again with its data
+                reviewControl1.JumpPositionScrub(0);
             }
 
             // In roll encode decoding the graph functions stay off, and customizeGraph1 and

@@ -69,13 +69,14 @@ namespace CommonCtrlLib
 
         /// <summary>
         /// Frames equal duration divided by time per frame. For example, 10 s at 0.04 s per frame
-        /// gives 250 frames. The result is truncated toward zero.
+        /// gives 250 frames. The result is rounded to the nearest frame: the duration holds whole
+        /// frames, which the floating-point division can put a hair below the count.
         /// </summary>
         public int m_iTotalFrameCount
         {
             get
             {
-                dTotalFrameCount = (1 / dAvgTimePerFrame) * dDuration;
+                dTotalFrameCount = Math.Round((1 / dAvgTimePerFrame) * dDuration);
                 return (int)dTotalFrameCount;
             }
         }

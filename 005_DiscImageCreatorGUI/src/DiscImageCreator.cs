@@ -136,7 +136,15 @@ namespace DiscImageCreatorGUI
             proj.authoring_dir = m_path.m_proj_path;
             proj.mux_dir = m_path.m_proj_path;
             // The indexes are written there before the authoring stage makes the folder
-            if (m_path.m_proj_path != "") Directory.CreateDirectory(m_path.m_proj_path);
+            try
+            {
+                if (m_path.m_proj_path != "") Directory.CreateDirectory(m_path.m_proj_path);
+            }
+            catch (IOException ex)
+            {
+                ShowError(DIC.DIC_RC.E_PROJ_FILE_PATH, ex.Message);
+                return;
+            }
 
             for (int i = 0; i < m_path.m_venc_list.Count; i++)
             {
@@ -162,6 +170,12 @@ namespace DiscImageCreatorGUI
                 data.strm_path = path;
                 data.ves_path = Path.Combine(m_path.m_proj_path, Path.GetFileName(path) + ".ves");
                 proj.Add(data);
+                // The clip takes its end time from the first stream: the video goes first
+                if (data is DIC.DICVideoData)
+                {
+                    proj.strm_list.Remove(data);
+                    proj.strm_list.Insert(0, data);
+                }
             }
 
             SetProgress(0, "Wait");

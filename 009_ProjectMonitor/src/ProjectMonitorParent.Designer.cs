@@ -69,6 +69,7 @@ namespace ProjectMonitor
             this.Name = "ProjectMonitorParent";
             this.Text = "BAE-VX1000 Project Monitor";
             this.Load += new System.EventHandler(this.ProjectMonitorParent_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.ProjectMonitorParent_FormClosing);
             this.ResumeLayout(false);
         }
 

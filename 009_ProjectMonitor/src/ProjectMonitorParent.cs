@@ -121,6 +121,16 @@ namespace ProjectMonitor
             timer_Refresh.Start();
         }
 
+        private void ProjectMonitorParent_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            // The close box hides the window into the tray; the tray's Exit ends the program.
+            if (e.CloseReason == CloseReason.UserClosing)
+            {
+                e.Cancel = true;
+                Hide();
+            }
+        }
+
         private void timer_Refresh_Tick(object sender, EventArgs e)
         {
             // 001 adds jobs to the file and only brings this window to the front, so the list is

@@ -135,6 +135,43 @@ namespace DiscImageCreator.Tests
             }
         }
 
+        [Fact]
+        public void Window_WavAddedFirst_GivesTheClipAndPlaylistTheVideoTimes()
+        {
+            string dir = Made.Dir();
+            string outDir = Path.Combine(dir, "out");
+            string wav = Path.Combine(dir, "audio.wav");
+            File.WriteAllBytes(wav, Made.Wav(1, 2, 48000, 16, 3 * 192000));
+            using (DiscImageCreatorGUI.DiscImageCreator form = new DiscImageCreatorGUI.DiscImageCreator())
+            {
+                form.Show();
+                form.AddStream(wav, false);
+                form.AddStream(Made.Avc(dir, 30), true);
+                form.Controls.Find("textBox_Output", true)[0].Text = outDir;
+                Label status = (Label)form.Controls.Find("label_Status", true)[0];
+                Assert.Empty(ModalWatcher.Run(() => { Click(form, "button_Start"); ModalWatcher.WaitFor(() => status.Text == "DONE", 30000); }));
+            }
+            // As with the video first: 30 pictures end 29 * 3003 ticks after the start
+            string end = ((270000 + 29 * 3003) / 2).ToString();
+            Assert.Equal(end, Xml(Path.Combine(outDir, "MoviePlayList.xml"), "//OUT_time"));
+            Assert.Equal(end, Xml(Path.Combine(outDir, "CLIPDescriptor.xml"), "//presentation_end_time"));
+        }
+
+        [Fact]
+        public void Window_AFileAsOutputFolder_ShowsItsErrorAndStaysUsable()
+        {
+            string dir = Made.Dir();
+            string file = Path.Combine(dir, "file");
+            File.WriteAllText(file, "");
+            using (DiscImageCreatorGUI.DiscImageCreator form = Window(dir, file))
+            {
+                var shown = ModalWatcher.Run(() => Click(form, "button_Start"));
+                Assert.Single(shown);
+                Assert.Contains("ER_DIC_FB1600001", shown[0]);
+                Assert.True(form.Controls.Find("button_Start", true)[0].Enabled);
+            }
+        }
+
         /// <summary>A failed init check (here: no output folder) shows its error and marks the grid.</summary>
         [Fact]
         public void Window_FailedRun_ShowsItsErrorAndMarksTheGrid()

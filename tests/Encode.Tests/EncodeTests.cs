@@ -182,6 +182,17 @@ namespace Encode.Tests
         }
 
         [Fact]
+        public void Review_AfterLoading_ShowsTheBitRateOfFrame0()
+        {
+            CustomizeReview cr;
+            OpenedProject(out cr, "Rate0");
+            // Frame 0, an I picture, as the graph read it from the stream; 24 frames a second
+            int size = (int)Get<CustomizeGraph>(cr, "customizeGraph1").customizeInfo1.DataSizeArrayData[0];
+            Assert.Equal((size * 8 * 24 / 1000000.0).ToString("#0.00"), Review(cr).label_CurrentBitRate_Value.Text);
+            Assert.Equal(size.ToString("###,##0"), Review(cr).label_CurrentDataSize_Value.Text);
+        }
+
+        [Fact]
         public void Jumps_ByTimeCode_ByJumpListRow_ToTheNextIFrame()
         {
             CustomizeReview cr;

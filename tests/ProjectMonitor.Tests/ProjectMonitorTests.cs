@@ -133,17 +133,22 @@ namespace ProjectMonitor.Tests
         }
 
         [Fact]
-        public void TrayExit_AfterStartUp_RefusesWhileAJobWaits()
+        public void CloseBox_HidesTheWindowIntoTheTray_TrayExitRefusesWhileAJobWaits()
         {
             WriteJobs(Job("2"));
             // Main ends at the licence check (the stand-in refuses) but keeps its form for the tray.
             Program.ProjectMonitorParentFrm = null;
             MethodInfo main = typeof(Program).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
             Assert.Empty(ModalWatcher.Run(() => main.Invoke(null, new object[] { new[] { "Encode" } })));
+            ProjectMonitorParent form = Program.ProjectMonitorParentFrm;
+            form.Show();
+            form.Close();
+            Assert.False(form.Visible || form.IsDisposed);
             Program tray = new Program();
             MethodInfo exit = typeof(Program).GetMethod("menuExit_Click", BindingFlags.NonPublic | BindingFlags.Instance);
             var seen = ModalWatcher.Run(() => exit.Invoke(tray, new object[] { null, EventArgs.Empty }));
             tray.Dispose();
+            form.Dispose();
             Assert.Single(seen);
             Assert.Contains("It cannot be finished so that there is a project carrying out.", seen[0]);
         }

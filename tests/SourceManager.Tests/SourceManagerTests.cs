@@ -41,6 +41,17 @@ namespace SourceManager.Tests
         }
 
         [Fact]
+        public void Select_A2997AviOf450Frames_ShowsItsLastFrame()
+        {
+            // 450 frames at 29.97 are 15.015 s: a frame period cut to whole 100 ns made them 449
+            WriteList("Trial", "Clip450", MakeAvi(Tmp("Clip450.avi"), 720, 480, 1001, 30000, 450));
+            SM sm = OpenManager();
+            Assert.Empty(Select(sm, "Clip450"));
+            Assert.Equal("00:00:15:00", Field<Label>(sm, "label_EndTimeCode").Text);
+            Assert.Equal("449", Field<Label>(sm, "label_TotalFrameCount").Text);
+        }
+
+        [Fact]
         public void SourceInformation_EditAndSave_WritesSinfAndShowsIt()
         {
             WriteList("Trial", "ClipSD", m_AviSD, "ClipHD", m_AviHD);

@@ -1,6 +1,7 @@
 /* Stand-in for FilterGraphControl.dll (003's CallFilterGraphControl): FGC_GetMediaInfo really
  * reads an AVI's headers: width, height and frame count from 'avih', the frame period from the
- * video stream's 'strh' (scale/rate; else avih's microseconds per frame). Times are in 100 ns.
+ * video stream's 'strh' (scale/rate; else avih's microseconds per frame), the duration from the
+ * strh's length, scale and rate. Times are in 100 ns.
  * 0 is success, -1 a file that is missing or not an AVI. */
 #include <stdint.h>
 #include <stdio.h>
@@ -57,6 +58,7 @@ int FGC_GetMediaInfo(const uint16_t *file, int *width, int *height, int64_t *dur
     *width = (int)w;
     *height = (int)h;
     *avgTimePerFrame = avg;
-    *duration = avg * count;
+    /* The stream's own length: count * scale / rate seconds, to the nearest 100 ns */
+    *duration = (scale && rate) ? (int64_t)(((unsigned __int128)count * scale * 10000000 + rate / 2) / rate) : avg * count;
     return 0;
 }

@@ -1,6 +1,7 @@
 /* Stand-in for MUIGenerator.dll, the stream index (VES) generator that 008_MUI wraps.
  * Plain: DoGenerate writes the VES as a text file of key=value lines (its own format): video units
- * are the pictures found by their start codes (3003 ticks each, 29.97 Hz), LPCM units are 1/200 s
+ * are the pictures found by their start codes, each of the ticks of the rate that the ES gives
+ * (MPEG-2 sequence header, AVC SPS timing; else 29.97 Hz), LPCM units are 1/200 s
  * frames of the WAV's samples. The VES info calls read that file back, StartRange writes a cut of it.
  * Strings handed to Mono are malloc'd; a key the VES doesn't hold gives "". */
 #include <stdio.h>
@@ -98,6 +99,65 @@ static long count_pictures(const unsigned char *b, long n, int type)
 	return type == ES_MPEG2 ? pics : (aud ? aud : slices);
 }
 
+/* A bit reader over an AVC NAL unit's payload (emulation prevention bytes already taken out). */
+typedef struct { const unsigned char *b; long n, pos; } Bits;
+static unsigned bit(Bits *r) { unsigned v = r->pos < r->n * 8 ? (r->b[r->pos >> 3] >> (7 - (r->pos & 7))) & 1 : 0; r->pos++; return v; }
+static unsigned bits(Bits *r, int k) { unsigned v = 0; while (k--) v = v << 1 | bit(r); return v; }
+static unsigned ue(Bits *r) { int z = 0; while (!bit(r) && z < 31) z++; return (1u << z) - 1 + bits(r, z); }
+static int se(Bits *r) { unsigned k = ue(r); return k & 1 ? (int)((k + 1) / 2) : -(int)(k / 2); }
+
+/* 90 kHz ticks per frame from an AVC SPS's VUI timing (time_scale / 2 num_units_in_tick frames a
+ * second), 0 if it has none. */
+static long sps_ticks(Bits *r)
+{
+	unsigned profile = bits(r, 8), cf = 1, i, j, num, scale;
+	int last, next;
+	bits(r, 16); ue(r);
+	if (profile == 100 || profile == 110 || profile == 122 || profile == 244 || profile == 44 || profile == 83 || profile == 86
+	    || profile == 118 || profile == 128 || profile == 138 || profile == 139 || profile == 134 || profile == 135) {
+		if ((cf = ue(r)) == 3) bit(r);
+		ue(r); ue(r); bit(r);
+		if (bit(r)) for (i = 0; i < (cf != 3 ? 8u : 12u); i++) if (bit(r))   /* scaling lists */
+			for (j = 0, last = next = 8; j < (i < 6 ? 16u : 64u); j++) { if (next) next = (last + se(r) + 256) % 256; if (next) last = next; }
+	}
+	ue(r);
+	if ((i = ue(r)) == 0) ue(r);   /* pic_order_cnt_type */
+	else if (i == 1) { bit(r); se(r); se(r); for (j = ue(r); j; j--) se(r); }
+	ue(r); bit(r); ue(r); ue(r);
+	if (!bit(r)) bit(r);           /* frame_mbs_only_flag */
+	bit(r);
+	if (bit(r)) { ue(r); ue(r); ue(r); ue(r); }   /* cropping */
+	if (!bit(r)) return 0;         /* no VUI */
+	if (bit(r) && bits(r, 8) == 255) bits(r, 32);
+	if (bit(r)) bit(r);
+	if (bit(r)) { bits(r, 4); if (bit(r)) bits(r, 24); }
+	if (bit(r)) { ue(r); ue(r); }
+	if (!bit(r)) return 0;         /* no timing info */
+	num = bits(r, 32); scale = bits(r, 32);
+	return scale ? (long)(180000.0 * num / scale + 0.5) : 0;
+}
+
+/* 90 kHz ticks per picture at the rate that the ES gives: the frame_rate_code of an MPEG-2 sequence
+ * header or the VUI timing of an AVC SPS (rounded to whole ticks); 3003 (29.97 Hz) if it gives none. */
+static long picture_ticks(const unsigned char *b, long n, int type)
+{
+	static const long mpeg2[16] = { 0, 3754, 3750, 3600, 3003, 3000, 1800, 1502, 1500 };
+	long i, k, t = 0;
+	for (i = 0; i + 8 < n && !t; i++) {
+		if (b[i] || b[i + 1] || b[i + 2] != 1) continue;
+		if (type == ES_MPEG2 && b[i + 3] == 0xB3) t = mpeg2[b[i + 7] & 0x0F];
+		else if (type == ES_AVC && (b[i + 3] & 0x1F) == 7) {
+			unsigned char *p = malloc(n - i);
+			Bits r = { p, 0, 0 };
+			for (k = i + 4; k < n && !(k + 2 < n && !b[k] && !b[k + 1] && b[k + 2] == 1); k++)
+				if (!(k >= i + 6 && b[k] == 3 && !b[k - 1] && !b[k - 2])) p[r.n++] = b[k];
+			t = sps_ticks(&r);
+			free(p);
+		}
+	}
+	return t ? t : 3003;
+}
+
 static int le16(const unsigned char *p) { return p[0] | p[1] << 8; }
 static long le32(const unsigned char *p) { return (long)((uint32_t)p[0] | (uint32_t)p[1] << 8 | (uint32_t)p[2] << 16 | (uint32_t)p[3] << 24); }
 
@@ -173,7 +233,7 @@ int DoGenerate(void)
 	if (!g_count) { set_error(E_INV_PARAM, "No ES item", g_vesPath); return 0; }
 	if (!(b = read_all(g_items[0], &len))) { set_error(E_IO, "The ES could not be read", g_items[0]); return 0; }
 	if (g_types[0] == ES_LPCM) { units = wav_units(b, len, &assign); ticks = 450; }
-	else if (g_types[0] == ES_MPEG2 || g_types[0] == ES_AVC) units = count_pictures(b, len, g_types[0]);
+	else if (g_types[0] == ES_MPEG2 || g_types[0] == ES_AVC) { units = count_pictures(b, len, g_types[0]); ticks = picture_ticks(b, len, g_types[0]); }
 	else units = -1;
 	free(b);
 	if (units <= 0) { set_error(E_INV_PARAM, "No units found in the ES", g_items[0]); return 0; }

@@ -121,7 +121,7 @@ static int walk(FILE *f, long pos, long end, int *stream, int bWrite)
 static int write_header(FILE *f, uint64_t dataSize)
 {
     uint8_t h[44];
-    memcpy(h, "RIFF", 4); put32(h + 4, (uint32_t)(36 + dataSize)); memcpy(h + 8, "WAVEfmt ", 8);
+    memcpy(h, "RIFF", 4); put32(h + 4, (uint32_t)(36 + dataSize + (dataSize & 1))); memcpy(h + 8, "WAVEfmt ", 8);
     put32(h + 16, 16); memcpy(h + 20, m_fmt, 16);
     memcpy(h + 36, "data", 4); put32(h + 40, (uint32_t)dataSize);
     return fseek(f, 0, SEEK_SET) == 0 && fwrite(h, 1, 44, f) == 44;
@@ -201,7 +201,7 @@ int MCC_CreateConverter(const uint16_t *inputFile, int inputType, const uint16_t
     else if (fread(riff, 1, 12, m_in) != 12 || memcmp(riff, "RIFF", 4) || memcmp(riff + 8, "AVI ", 4)
              || !walk(m_in, 12, m_fileSize = st.st_size, &stream, 0) || !m_fmt[0])
         ret = fail(MCC_ERR_UNKNOWN_AUDIODATA);
-    else if (m_total > 0xFFFFFFFFull - 36) ret = fail(MCC_ERR_OVER_WAV_SIZE);
+    else if (m_total > 0xFFFFFFFFull - 37) ret = fail(MCC_ERR_OVER_WAV_SIZE);   /* 36 + data + an odd size's pad */
     else {
         m_outPath = to_utf8(outputFile);
         char *slash = strrchr(m_outPath, '/');
@@ -211,6 +211,9 @@ int MCC_CreateConverter(const uint16_t *inputFile, int inputType, const uint16_t
             *slash = '/';
             if (!bDir) ret = fail(MCC_ERR_FILEPATH_OUTPUT);
         }
+        struct stat so;   /* the input itself can't be the output: "wb" would empty it */
+        if (ret == MCC_OK && stat(m_outPath, &so) == 0 && fstat(fileno(m_in), &st) == 0 && so.st_dev == st.st_dev && so.st_ino == st.st_ino)
+            ret = fail(MCC_ERR_SET_OUTPUTFILEPATH);
         if (ret == MCC_OK && !(m_out = fopen(m_outPath, "wb"))) ret = fail(MCC_ERR_SET_OUTPUTFILEPATH);
         m_bPrepared = ret == MCC_OK;
     }
