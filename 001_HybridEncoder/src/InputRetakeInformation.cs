@@ -43,8 +43,8 @@ namespace HybridEncoder
             AddLabel("Retake End", 12, 72, 100);
             maskedTextBox_End = AddTimeCode(120, 68);
             label_Size = AddLabel("", 12, 100, 300);
-            maskedTextBox_Start.TextChanged += delegate { ShowSize(); };
-            maskedTextBox_End.TextChanged += delegate { ShowSize(); };
+            maskedTextBox_Start.TextChanged += new EventHandler(maskedTextBox_TextChanged);
+            maskedTextBox_End.TextChanged += new EventHandler(maskedTextBox_TextChanged);
             button_OK = new Button();
             button_OK.Text = "OK";
             button_OK.Location = new Point(150, 132);
@@ -58,6 +58,11 @@ namespace HybridEncoder
             this.AcceptButton = button_OK;
             this.CancelButton = button_Cancel;
             this.Load += new EventHandler(InputRetakeInformation_Load);
+        }
+
+        private void maskedTextBox_TextChanged(object sender, EventArgs e)
+        {
+            ShowSize();
         }
 
         private Label AddLabel(string text, int x, int y, int w)

@@ -23,6 +23,8 @@ namespace HybridEncoder
         private OpenFileDialog openFileDialog1;
         private StatusStrip statusStrip1;
         private ToolStripStatusLabel toolStripStatusLabel1;
+        /// <summary>The project file the Project Editor reported it wrote.</summary>
+        private string m_sEditorVencFile;
 
         public ProjectManager()
         {
@@ -47,12 +49,12 @@ namespace HybridEncoder
             listView_Project.Columns.Add("Job Status", 70);
             listView_Project.Columns.Add("Project File", 240);
             listView_Project.Columns.Add("Updated", 130);
-            listView_Project.SelectedIndexChanged += delegate { SetButtonState(); };
+            listView_Project.SelectedIndexChanged += new EventHandler(listView_Project_SelectedIndexChanged);
             this.Controls.Add(listView_Project);
 
             button_New = AddButton("&New", 12, button_New_Click);
             button_Customize = AddButton("&Customize", 104, button_Customize_Click);
-            button_Close = AddButton("Close", 604, delegate { this.Close(); });
+            button_Close = AddButton("Close", 604, new EventHandler(button_Close_Click));
             button_Close.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
 
             openFileDialog1 = new OpenFileDialog();
@@ -84,6 +86,16 @@ namespace HybridEncoder
         void ProjectManager_Load(object sender, EventArgs e)
         {
             ListProjects();
+        }
+
+        private void listView_Project_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            SetButtonState();
+        }
+
+        private void button_Close_Click(object sender, EventArgs e)
+        {
+            this.Close();
         }
 
         void ProjectManager_FormClosed(object sender, FormClosedEventArgs e)
@@ -181,16 +193,22 @@ namespace HybridEncoder
         {
             CommonCtrlLibForm.ProjectEditor ProjectEditorFrm = new CommonCtrlLibForm.ProjectEditor(iMode, sSinfFile);
             ProjectEditorFrm.m_SystemInfo_Class = BAEVX1000.CSystemInfo_Class;
-            string sVencFile = null;
-            ProjectEditorFrm.OnSetVencXml += delegate(object s, CommonCtrlLibForm.ProjectEditor.SetVencXmlEventArgs args) { sVencFile = args.m_VencFileName; };
+            m_sEditorVencFile = null;
+            ProjectEditorFrm.OnSetVencXml += new CommonCtrlLibForm.ProjectEditor.SetVencXmlHandler(ProjectEditorFrm_OnSetVencXml);
             if (ProjectEditorFrm.ShowDialog(this) == DialogResult.OK)
             {
+                string sVencFile = m_sEditorVencFile;
                 ListProjects();
                 foreach (ListViewItem item in listView_Project.Items)
                 {
                     item.Selected = (sVencFile != null) && (Path.GetFullPath((string)item.Tag) == Path.GetFullPath(sVencFile));
                 }
             }
+        }
+
+        private void ProjectEditorFrm_OnSetVencXml(object sender, CommonCtrlLibForm.ProjectEditor.SetVencXmlEventArgs args)
+        {
+            m_sEditorVencFile = args.m_VencFileName;
         }
 
         private void button_New_Click(object sender, EventArgs e)
@@ -212,8 +230,16 @@ namespace HybridEncoder
                 return;
             }
             CustomizeReview CustomizeReviewFrm = new CustomizeReview(venc, sVencFile);
-            CustomizeReviewFrm.FormClosed += delegate { if (this.IsDisposed == false) ListProjects(); };
+            CustomizeReviewFrm.FormClosed += new FormClosedEventHandler(CustomizeReviewFrm_FormClosed);
             CustomizeReviewFrm.Show(this);
+        }
+
+        private void CustomizeReviewFrm_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            if (this.IsDisposed == false)
+            {
+                ListProjects();
+            }
         }
     }
 }

@@ -1039,7 +1039,11 @@ namespace HybridEncoder
         private static string[] DroppedPaths(DragEventArgs e)
         {
             string[] paths = e.Data.GetData(DataFormats.FileDrop) as string[];
-            return paths ?? new string[0];
+            if (paths == null)
+            {
+                paths = new string[0];
+            }
+            return paths;
         }
 
         private void VENC_FOLDER_DragDrop(object sender, DragEventArgs e)

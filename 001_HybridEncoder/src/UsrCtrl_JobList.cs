@@ -70,7 +70,12 @@ namespace HybridEncoder
                 }
                 else
                 {
-                    foreach (string folder in FolderList ?? BAEVX1000.CParseIni.m_Senc_file_pathname_List)
+                    List<string> folders = FolderList;
+                    if (folders == null)
+                    {
+                        folders = BAEVX1000.CParseIni.m_Senc_file_pathname_List;
+                    }
+                    foreach (string folder in folders)
                     {
                         if (Directory.Exists(folder))
                         {
@@ -86,7 +91,12 @@ namespace HybridEncoder
 
             Dictionary<string, string> entries = ReadEntries();
             string selected = (bClearSelect || listView_Job.SelectedItems.Count == 0) ? null : (string)listView_Job.SelectedItems[0].Tag;
-            string search = (SearchText ?? "").Trim();
+            string search = SearchText;
+            if (search == null)
+            {
+                search = "";
+            }
+            search = search.Trim();
             listView_Job.BeginUpdate();
             listView_Job.Items.Clear();
             foreach (string file in files)

@@ -24,6 +24,8 @@ namespace HybridEncoder
         private VideoConfigManage_Class CVideoConfigManage = new VideoConfigManage_Class();
         private System.Windows.Forms.Timer timer_Progress;
         private bool m_bRunning;
+        /// <summary>The parameters of the run in progress.</summary>
+        private PPMParameter m_RunParameter;
 
         public CheckBox checkBox_InversePulldown, checkBox_SceneChange, checkBox_ForceFieldOrder;
         public NumericUpDown numericUpDown_Limit, numericUpDown_Rate;
@@ -73,25 +75,62 @@ namespace HybridEncoder
         private void BuildControls()
         {
             this.SuspendLayout();
-            checkBox_InversePulldown = new CheckBox { Name = "checkBox_InversePulldown", Text = "Inverse 2:3 Pulldown", Location = new Point(16, 14), Size = new Size(220, 24) };
-            checkBox_SceneChange = new CheckBox { Name = "checkBox_SceneChange", Text = "Scene Change Adjustment", Location = new Point(16, 42), Size = new Size(220, 24), Checked = true };
-            checkBox_ForceFieldOrder = new CheckBox { Name = "checkBox_ForceFieldOrder", Text = "Force Field Order", Location = new Point(16, 70), Size = new Size(220, 24) };
-            numericUpDown_Limit = new NumericUpDown { Name = "numericUpDown_Limit", Location = new Point(380, 14), Width = 80, Maximum = 100, Value = 10 };
-            numericUpDown_Rate = new NumericUpDown { Name = "numericUpDown_Rate", Location = new Point(380, 42), Width = 80, Maximum = 100, Value = 50 };
-            this.Controls.Add(new Label { Text = "Detection Limit", Location = new Point(260, 17), AutoSize = true });
-            this.Controls.Add(new Label { Text = "Detection Rate (%)", Location = new Point(260, 45), AutoSize = true });
+            checkBox_InversePulldown = new CheckBox();
+            checkBox_InversePulldown.Name = "checkBox_InversePulldown";
+            checkBox_InversePulldown.Text = "Inverse 2:3 Pulldown";
+            checkBox_InversePulldown.Location = new Point(16, 14);
+            checkBox_InversePulldown.Size = new Size(220, 24);
+            checkBox_SceneChange = new CheckBox();
+            checkBox_SceneChange.Name = "checkBox_SceneChange";
+            checkBox_SceneChange.Text = "Scene Change Adjustment";
+            checkBox_SceneChange.Location = new Point(16, 42);
+            checkBox_SceneChange.Size = new Size(220, 24);
+            checkBox_SceneChange.Checked = true;
+            checkBox_ForceFieldOrder = new CheckBox();
+            checkBox_ForceFieldOrder.Name = "checkBox_ForceFieldOrder";
+            checkBox_ForceFieldOrder.Text = "Force Field Order";
+            checkBox_ForceFieldOrder.Location = new Point(16, 70);
+            checkBox_ForceFieldOrder.Size = new Size(220, 24);
+            numericUpDown_Limit = new NumericUpDown();
+            numericUpDown_Limit.Name = "numericUpDown_Limit";
+            numericUpDown_Limit.Location = new Point(380, 14);
+            numericUpDown_Limit.Width = 80;
+            numericUpDown_Limit.Maximum = 100;
+            numericUpDown_Limit.Value = 10;
+            numericUpDown_Rate = new NumericUpDown();
+            numericUpDown_Rate.Name = "numericUpDown_Rate";
+            numericUpDown_Rate.Location = new Point(380, 42);
+            numericUpDown_Rate.Width = 80;
+            numericUpDown_Rate.Maximum = 100;
+            numericUpDown_Rate.Value = 50;
+            Label label_Limit = new Label();
+            label_Limit.Text = "Detection Limit";
+            label_Limit.Location = new Point(260, 17);
+            label_Limit.AutoSize = true;
+            this.Controls.Add(label_Limit);
+            Label label_Rate = new Label();
+            label_Rate.Text = "Detection Rate (%)";
+            label_Rate.Location = new Point(260, 45);
+            label_Rate.AutoSize = true;
+            this.Controls.Add(label_Rate);
             button_Run = NewButton("button_Run", "&Run", 16);
             button_Stop = NewButton("button_Stop", "&Stop", 112);
             button_PulldownPattern = NewButton("button_PulldownPattern", "&Pulldown Pattern...", 208);
             button_PulldownPattern.Width = 150;
             button_Stop.Enabled = false;
-            progressBar_Process = new ProgressBar { Name = "progressBar_Process", Location = new Point(16, 150), Size = new Size(560, 20) };
-            label_Status = new Label { Name = "label_Status", Location = new Point(16, 178), Size = new Size(560, 40) };
+            progressBar_Process = new ProgressBar();
+            progressBar_Process.Name = "progressBar_Process";
+            progressBar_Process.Location = new Point(16, 150);
+            progressBar_Process.Size = new Size(560, 20);
+            label_Status = new Label();
+            label_Status.Name = "label_Status";
+            label_Status.Location = new Point(16, 178);
+            label_Status.Size = new Size(560, 40);
             this.Controls.AddRange(new Control[] { checkBox_InversePulldown, checkBox_SceneChange, checkBox_ForceFieldOrder,
                 numericUpDown_Limit, numericUpDown_Rate, button_Run, button_Stop, button_PulldownPattern,
                 progressBar_Process, label_Status });
             button_Run.Click += new EventHandler(button_Run_Click);
-            button_Stop.Click += delegate { CallPPMController.PPMC_Stop(); };
+            button_Stop.Click += new EventHandler(button_Stop_Click);
             button_PulldownPattern.Click += new EventHandler(button_PulldownPattern_Click);
             timer_Progress = new System.Windows.Forms.Timer();
             timer_Progress.Interval = 200;
@@ -103,7 +142,12 @@ namespace HybridEncoder
 
         private Button NewButton(string name, string text, int x)
         {
-            return new Button { Name = name, Text = text, Location = new Point(x, 110), Size = new Size(90, 28) };
+            Button button = new Button();
+            button.Name = name;
+            button.Text = text;
+            button.Location = new Point(x, 110);
+            button.Size = new Size(90, 28);
+            return button;
         }
 
         /// <summary>Inverse pulldown is offered only for a source that has pulldown (59.94i).</summary>
@@ -194,18 +238,30 @@ namespace HybridEncoder
                 OnStartProcess(this, new StartEventArgs(false));
             }
             timer_Progress.Start();
-            Thread worker = new Thread(delegate ()
-            {
-                int iResult = CallPPMController.PPMC_Run(p.m_InputMediaFileName, p.m_iWidth, p.m_iHeight,
-                    p.m_lAbsStartFramePos, p.m_lAbsEndFramePos, p.m_iPulldownMode, p.m_iSceneChangeMode,
-                    p.m_iTargetFramePos, p.m_iOutputImageMode, p.m_PulldownFileName, p.m_SceneChangeFileName,
-                    p.m_ContentName, p.m_iFrameType, p.m_iCroppingLines, p.m_iAccseccPointNum, p.m_iAccesspoint,
-                    p.m_iForceFieldOrderMode, p.m_iLimit, p.m_iRate, p.m_iCode);
-                BeginInvoke((MethodInvoker)delegate { EndProcess(iResult); });
-            });
+            m_RunParameter = p;
+            Thread worker = new Thread(new ThreadStart(this.RunProcess));
             worker.IsBackground = true;
             worker.Start();
         }
+
+        private void button_Stop_Click(object sender, EventArgs e)
+        {
+            CallPPMController.PPMC_Stop();
+        }
+
+        /// <summary>The worker thread of a run: PPMC_Run on m_RunParameter, then EndProcess on the window's thread.</summary>
+        private void RunProcess()
+        {
+            PPMParameter p = m_RunParameter;
+            int iResult = CallPPMController.PPMC_Run(p.m_InputMediaFileName, p.m_iWidth, p.m_iHeight,
+                p.m_lAbsStartFramePos, p.m_lAbsEndFramePos, p.m_iPulldownMode, p.m_iSceneChangeMode,
+                p.m_iTargetFramePos, p.m_iOutputImageMode, p.m_PulldownFileName, p.m_SceneChangeFileName,
+                p.m_ContentName, p.m_iFrameType, p.m_iCroppingLines, p.m_iAccseccPointNum, p.m_iAccesspoint,
+                p.m_iForceFieldOrderMode, p.m_iLimit, p.m_iRate, p.m_iCode);
+            BeginInvoke(new EndProcessHandler(EndProcess), iResult);
+        }
+
+        private delegate void EndProcessHandler(int iResult);
 
         private void EndProcess(int iResult)
         {

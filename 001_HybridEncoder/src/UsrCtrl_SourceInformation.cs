@@ -67,33 +67,57 @@ namespace HybridEncoder
             this.SuspendLayout();
             string[] labels = { "Content Name", "Source File", "Video Format", "Frame Rate", "Time Code Format",
                                 "Field Order", "Cropping Lines", "Aspect Ratio", "Start Time Code", "End Time Code", "Start Frame", "Memo" };
-            textBox_ContentName = new TextBox { Name = "textBox_ContentName", ReadOnly = true };
-            textBox_SourceFile = new TextBox { Name = "textBox_SourceFile", ReadOnly = true };
+            textBox_ContentName = new TextBox();
+            textBox_ContentName.Name = "textBox_ContentName";
+            textBox_ContentName.ReadOnly = true;
+            textBox_SourceFile = new TextBox();
+            textBox_SourceFile.Name = "textBox_SourceFile";
+            textBox_SourceFile.ReadOnly = true;
             comboBox_VideoFormat = NewCombo("comboBox_VideoFormat");
             comboBox_FrameRate = NewCombo("comboBox_FrameRate");
             comboBox_TimeCodeFormat = NewCombo("comboBox_TimeCodeFormat");
             comboBox_FieldOrder = NewCombo("comboBox_FieldOrder");
             comboBox_Cropping = NewCombo("comboBox_Cropping");
             comboBox_AspectRatio = NewCombo("comboBox_AspectRatio");
-            textBox_StartTC = new TextBox { Name = "textBox_StartTC" };
-            textBox_EndTC = new TextBox { Name = "textBox_EndTC" };
-            numericUpDown_StartFrame = new NumericUpDown { Name = "numericUpDown_StartFrame", Maximum = int.MaxValue };
-            textBox_Memo = new TextBox { Name = "textBox_Memo" };
+            textBox_StartTC = new TextBox();
+            textBox_StartTC.Name = "textBox_StartTC";
+            textBox_EndTC = new TextBox();
+            textBox_EndTC.Name = "textBox_EndTC";
+            numericUpDown_StartFrame = new NumericUpDown();
+            numericUpDown_StartFrame.Name = "numericUpDown_StartFrame";
+            numericUpDown_StartFrame.Maximum = int.MaxValue;
+            textBox_Memo = new TextBox();
+            textBox_Memo.Name = "textBox_Memo";
             Control[] fields = { textBox_ContentName, textBox_SourceFile, comboBox_VideoFormat, comboBox_FrameRate, comboBox_TimeCodeFormat,
                                  comboBox_FieldOrder, comboBox_Cropping, comboBox_AspectRatio, textBox_StartTC, textBox_EndTC, numericUpDown_StartFrame, textBox_Memo };
             for (int i = 0; i < fields.Length; i++)
             {
                 int col = i / 6, row = i % 6;
-                this.Controls.Add(new Label { Text = labels[i], Location = new Point(8 + col * 330, 8 + row * 26), Size = new Size(115, 20) });
+                Label label = new Label();
+                label.Text = labels[i];
+                label.Location = new Point(8 + col * 330, 8 + row * 26);
+                label.Size = new Size(115, 20);
+                this.Controls.Add(label);
                 fields[i].Location = new Point(125 + col * 330, 5 + row * 26);
                 fields[i].Width = 195;
                 this.Controls.Add(fields[i]);
             }
-            this.Controls.Add(new Label { Text = "Access Points", Location = new Point(670, 8), AutoSize = true });
-            listBox_AccessPoint = new ListBox { Name = "listBox_AccessPoint", Location = new Point(670, 26), Size = new Size(150, 100) };
+            Label label_AccessPoint = new Label();
+            label_AccessPoint.Text = "Access Points";
+            label_AccessPoint.Location = new Point(670, 8);
+            label_AccessPoint.AutoSize = true;
+            this.Controls.Add(label_AccessPoint);
+            listBox_AccessPoint = new ListBox();
+            listBox_AccessPoint.Name = "listBox_AccessPoint";
+            listBox_AccessPoint.Location = new Point(670, 26);
+            listBox_AccessPoint.Size = new Size(150, 100);
             listBox_AccessPoint.SelectedIndexChanged += new EventHandler(listBox_AccessPoint_SelectedIndexChanged);
             this.Controls.Add(listBox_AccessPoint);
-            button_Save = new Button { Name = "button_Save", Text = "&Save", Location = new Point(670, 133), Size = new Size(75, 26) };
+            button_Save = new Button();
+            button_Save.Name = "button_Save";
+            button_Save.Text = "&Save";
+            button_Save.Location = new Point(670, 133);
+            button_Save.Size = new Size(75, 26);
             button_Save.Click += new EventHandler(button_Save_Click);
             this.Controls.Add(button_Save);
 
@@ -106,7 +130,10 @@ namespace HybridEncoder
 
         private static ComboBox NewCombo(string name)
         {
-            return new ComboBox { Name = name, DropDownStyle = ComboBoxStyle.DropDownList };
+            ComboBox comboBox = new ComboBox();
+            comboBox.Name = name;
+            comboBox.DropDownStyle = ComboBoxStyle.DropDownList;
+            return comboBox;
         }
 
         /// <summary>Empties the panel (no source selected).</summary>

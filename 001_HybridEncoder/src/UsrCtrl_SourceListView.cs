@@ -82,7 +82,14 @@ namespace HybridEncoder
             if (m_bSetting || listView_Source.SelectedItems.Count == 0 || OnSelectListView == null) return;
             string content = listView_Source.SelectedItems[0].Text;
             // Raised after this event: the handler rebuilds the list.
-            BeginInvoke((MethodInvoker)delegate { OnSelectListView(this, new ChangeEventArgs(content)); });
+            BeginInvoke(new SelectContentHandler(RaiseSelectListView), content);
+        }
+
+        private delegate void SelectContentHandler(string content);
+
+        private void RaiseSelectListView(string content)
+        {
+            OnSelectListView(this, new ChangeEventArgs(content));
         }
     }
 }

@@ -71,13 +71,27 @@ namespace HybridEncoder
         public string m_SelectFileName
         {
             get { return textBox_File.Text; }
-            set { textBox_File.Text = value ?? ""; }
+            set
+            {
+                if (value == null)
+                {
+                    value = "";
+                }
+                textBox_File.Text = value;
+            }
         }
 
         public string m_SelectSinfFileName
         {
             get { return textBox_Sinf.Text; }
-            set { textBox_Sinf.Text = value ?? ""; }
+            set
+            {
+                if (value == null)
+                {
+                    value = "";
+                }
+                textBox_Sinf.Text = value;
+            }
         }
 
         public CommonCtrlLibForm.TimeCode m_StartTimeCode

@@ -38,7 +38,14 @@ namespace HybridEncoder
         public string m_SelectFileName
         {
             get { return textBox_File.Text; }
-            set { textBox_File.Text = value ?? ""; }
+            set
+            {
+                if (value == null)
+                {
+                    value = "";
+                }
+                textBox_File.Text = value;
+            }
         }
 
         /// <summary>The duration control; the window sets its frame rate and drop-frame mode.</summary>

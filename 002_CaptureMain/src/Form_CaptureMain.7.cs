@@ -225,14 +225,28 @@ namespace CaptureMain
                 {
                     return -2;
                 }
-                ParseSourceList.SourceFolder folder = list.m_FolderList.Find(f => f.m_Name == "Capture");
+                ParseSourceList.SourceFolder folder = null;
+                foreach (ParseSourceList.SourceFolder item in list.m_FolderList)
+                {
+                    if (item.m_Name == "Capture")
+                    {
+                        folder = item;
+                        break;
+                    }
+                }
                 if (folder == null)
                 {
                     folder = new ParseSourceList.SourceFolder();
                     folder.m_Name = "Capture";
                     list.m_FolderList.Add(folder);
                 }
-                folder.m_FileList.RemoveAll(f => string.Compare(f.m_ContentName, stSrcId, true) == 0);
+                for (int i = folder.m_FileList.Count - 1; i >= 0; i--)
+                {
+                    if (string.Compare(folder.m_FileList[i].m_ContentName, stSrcId, true) == 0)
+                    {
+                        folder.m_FileList.RemoveAt(i);
+                    }
+                }
                 ParseSourceList.SourceFile file = new ParseSourceList.SourceFile();
                 file.m_ContentName = stSrcId;
                 file.m_SourceFileName = stVideoFile;

@@ -245,7 +245,12 @@ namespace CommonCtrlLib
                 writer.WriteElementString(INI_ELEM_SMTPAUTH, SmtpAuth);
                 writer.WriteElementString(INI_ELEM_SMTPLOGIN, SmtpLogin);
 
-                String str = EncryptString(SmtpPass ?? "", "YOUR_ENCRYPTION_KEY");
+                String pass = SmtpPass;
+                if (pass == null)
+                {
+                    pass = "";
+                }
+                String str = EncryptString(pass, "YOUR_ENCRYPTION_KEY");
                 writer.WriteElementString(INI_ELEM_SMTPPASS, str);
 
                 writer.WriteElementString(INI_ELEM_SMTPPORT, SmtpPort);

@@ -411,7 +411,12 @@ namespace CommonCtrlLib
                 // written here reads back with matching count and elements.
                 for (int i = 0; i < m_NumOfAccessPoint; i++)
                 {
-                    xw.WriteElementString(ELEM_ACCESS_PNT, (WriteAccessPoint ?? AccessPoint)[i].ToString());
+                    int[] points = WriteAccessPoint;
+                    if (points == null)
+                    {
+                        points = AccessPoint;
+                    }
+                    xw.WriteElementString(ELEM_ACCESS_PNT, points[i].ToString());
                 }
                 // Genre and Texture come after the access points. ReadSinfXml matches by name, so
                 // this order still reads back.

@@ -40,7 +40,8 @@ namespace CommonCtrlLibForm
                 else if (m_bPressed) img = m_ImagePressed;
                 else if (m_bMouseOver) img = m_ImageMouseOver;
                 else if (Focused) img = m_ImageFocused;
-                return img ?? m_ImageNormal;
+                if (img == null) img = m_ImageNormal;
+                return img;
             }
         }
 

@@ -51,7 +51,11 @@ namespace CommonCtrlLibForm
             }
             set
             {
-                string[] parts = (value ?? "").Split('.');
+                if (value == null)
+                {
+                    value = "";
+                }
+                string[] parts = value.Split('.');
                 for (int i = 0; i < 4; i++)
                 {
                     m_Octet[i].Text = i < parts.Length ? parts[i].Trim() : "";
@@ -64,7 +68,11 @@ namespace CommonCtrlLibForm
             get { return m_ToolTipText; }
             set
             {
-                m_ToolTipText = value ?? "";
+                if (value == null)
+                {
+                    value = "";
+                }
+                m_ToolTipText = value;
                 foreach (TextBox box in m_Octet)
                 {
                     m_ToolTip.SetToolTip(box, m_ToolTipText);

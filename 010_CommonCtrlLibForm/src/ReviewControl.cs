@@ -650,12 +650,17 @@ namespace CommonCtrlLibForm
             // closing step has returned.
             if (this.IsHandleCreated == true)
             {
-                this.BeginInvoke(new MethodInvoker(delegate { Raise(OnCloseStatus); }));
+                this.BeginInvoke(new MethodInvoker(this.RaiseCloseStatus));
             }
             else
             {
                 Raise(OnCloseStatus);
             }
+        }
+
+        private void RaiseCloseStatus()
+        {
+            Raise(OnCloseStatus);
         }
         #endregion
 
@@ -721,10 +726,7 @@ namespace CommonCtrlLibForm
                 m_FullScreenForm.WindowState = FormWindowState.Maximized;
                 m_FullScreenForm.BackColor = Color.Black;
                 m_FullScreenForm.KeyPreview = true;
-                m_FullScreenForm.KeyDown += delegate(object s, KeyEventArgs e)
-                {
-                    if (e.KeyCode == Keys.Escape || e.KeyCode == Keys.F5) SetFullScreenMode(false);
-                };
+                m_FullScreenForm.KeyDown += new KeyEventHandler(m_FullScreenForm_KeyDown);
                 this.Controls.Remove(m_Panel_View);
                 m_Panel_View.Dock = DockStyle.Fill;
                 m_FullScreenForm.Controls.Add(m_Panel_View);
@@ -741,6 +743,11 @@ namespace CommonCtrlLibForm
                 f.Close();
                 SetPreviewLocation();
             }
+        }
+
+        private void m_FullScreenForm_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Escape || e.KeyCode == Keys.F5) SetFullScreenMode(false);
         }
         #endregion
     }

@@ -116,31 +116,43 @@ namespace CommonCtrlLibForm
             Button button = new Button();
             button.Text = "...";
             button.SetBounds(570, m_iTop - 1, 35, 23);
-            button.Click += delegate
+            button.Tag = textBox;
+            if (bFolder)
             {
-                if (bFolder)
-                {
-                    using (FolderBrowserDialog dlg = new FolderBrowserDialog())
-                    {
-                        dlg.SelectedPath = textBox.Text;
-                        if (dlg.ShowDialog() == DialogResult.OK) textBox.Text = dlg.SelectedPath;
-                    }
-                }
-                else
-                {
-                    using (OpenFileDialog dlg = new OpenFileDialog())
-                    {
-                        dlg.CheckFileExists = false;
-                        dlg.FileName = textBox.Text;
-                        if (dlg.ShowDialog() == DialogResult.OK) textBox.Text = dlg.FileName;
-                    }
-                }
-            };
+                button.Click += new EventHandler(button_BrowseFolder_Click);
+            }
+            else
+            {
+                button.Click += new EventHandler(button_BrowseFile_Click);
+            }
             this.Controls.Add(label);
             this.Controls.Add(textBox);
             this.Controls.Add(button);
             m_iTop += 28;
             return textBox;
+        }
+
+        /// <summary>The browse button of a folder row: its text box is in the button's Tag.</summary>
+        private void button_BrowseFolder_Click(object sender, EventArgs e)
+        {
+            TextBox textBox = (TextBox)((Button)sender).Tag;
+            using (FolderBrowserDialog dlg = new FolderBrowserDialog())
+            {
+                dlg.SelectedPath = textBox.Text;
+                if (dlg.ShowDialog() == DialogResult.OK) textBox.Text = dlg.SelectedPath;
+            }
+        }
+
+        /// <summary>The browse button of a file row: its text box is in the button's Tag.</summary>
+        private void button_BrowseFile_Click(object sender, EventArgs e)
+        {
+            TextBox textBox = (TextBox)((Button)sender).Tag;
+            using (OpenFileDialog dlg = new OpenFileDialog())
+            {
+                dlg.CheckFileExists = false;
+                dlg.FileName = textBox.Text;
+                if (dlg.ShowDialog() == DialogResult.OK) textBox.Text = dlg.FileName;
+            }
         }
 
         private void button_Finish_Click(object sender, EventArgs e)

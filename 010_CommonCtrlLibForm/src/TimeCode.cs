@@ -40,7 +40,11 @@ namespace CommonCtrlLibForm
             get { return m_Hour + ":" + m_Minute + ":" + m_Second + ":" + m_Frame; }
             set
             {
-                string[] parts = (value ?? "").Split(':');
+                if (value == null)
+                {
+                    value = "";
+                }
+                string[] parts = value.Split(':');
                 if (parts.Length != 4)
                 {
                     return;

@@ -29,7 +29,12 @@ namespace CommonCtrlLibForm
             m_Panel_View.Dock = DockStyle.Fill;
             m_Panel_View.Name = "m_Panel_View";
             this.Controls.Add(m_Panel_View);
-            this.Resize += delegate { SetPreviewLocation(); };
+            this.Resize += new EventHandler(UsrCtrl_PanelReview_Resize);
+        }
+
+        private void UsrCtrl_PanelReview_Resize(object sender, EventArgs e)
+        {
+            SetPreviewLocation();
         }
 
         public void SetPreviewLocation()

@@ -17,7 +17,11 @@ namespace CommonCtrlLibForm
         public Version()
         {
             InitializeComponent();
-            Assembly asm = Assembly.GetEntryAssembly() ?? Assembly.GetExecutingAssembly();
+            Assembly asm = Assembly.GetEntryAssembly();
+            if (asm == null)
+            {
+                asm = Assembly.GetExecutingAssembly();
+            }
             label_Name.Text = "BAE-VX1000";
             label_Version.Text = "Version " + asm.GetName().Version.ToString();
         }

@@ -45,7 +45,7 @@ namespace CustomizeClassLib
             checkBox_Enable.Text = "Auto Customize";
             checkBox_Enable.Location = new Point(12, 10);
             checkBox_Enable.Width = 200;
-            checkBox_Enable.CheckedChanged += delegate { EnableItems(); };
+            checkBox_Enable.CheckedChanged += new EventHandler(checkBox_Enable_CheckedChanged);
             this.Controls.Add(checkBox_Enable);
             numericUpDown_Num = AddNumber("Number of Points", 40, 1, 100, 0);
             numericUpDown_WeightStep = AddNumber("Weight Step", 68, 1, 100, 0);
@@ -66,7 +66,20 @@ namespace CustomizeClassLib
             this.AcceptButton = button_OK;
             this.CancelButton = button_Cancel;
             this.Load += new EventHandler(AutoCustomize_Load);
-            this.FormClosed += delegate { if (CloseEvent != null) CloseEvent(this, EventArgs.Empty); };
+            this.FormClosed += new FormClosedEventHandler(AutoCustomize_FormClosed);
+        }
+
+        void checkBox_Enable_CheckedChanged(object sender, EventArgs e)
+        {
+            EnableItems();
+        }
+
+        void AutoCustomize_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            if (CloseEvent != null)
+            {
+                CloseEvent(this, EventArgs.Empty);
+            }
         }
 
         private NumericUpDown AddNumber(string text, int y, int min, int max, int decimals)

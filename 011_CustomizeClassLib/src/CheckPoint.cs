@@ -52,7 +52,15 @@ namespace CustomizeClassLib
             this.Controls.AddRange(new Control[] { radioButton_Latest, radioButton_Original, button_OK, button_Cancel });
             this.AcceptButton = button_OK;
             this.CancelButton = button_Cancel;
-            this.FormClosed += delegate { if (CloseEvent != null) CloseEvent(this, EventArgs.Empty); };
+            this.FormClosed += new FormClosedEventHandler(CheckPoint_FormClosed);
+        }
+
+        void CheckPoint_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            if (CloseEvent != null)
+            {
+                CloseEvent(this, EventArgs.Empty);
+            }
         }
 
         public int m_iMode

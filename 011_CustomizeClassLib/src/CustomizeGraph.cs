@@ -80,12 +80,12 @@ namespace CustomizeClassLib
             panel_Tool = new Panel();
             panel_Tool.Dock = DockStyle.Top;
             panel_Tool.Height = 32;
-            button_TC = AddToolButton("TC", 4, 40, delegate { PushTCbutton(); });
-            button_FR = AddToolButton("FR", 46, 40, delegate { PushFRbutton(); });
-            button_ClearRange = AddToolButton("Clear", 96, 60, delegate { PushEscape(); });
-            button_Weight = AddToolButton("Weight Adjust...", 160, 120, delegate { OpenWeightSetting(); });
-            button_VisualView = AddToolButton("Visual View", 284, 100, delegate { if (OnVisultViewRegist != null) OnVisultViewRegist(this); });
-            button_Entry = AddToolButton("Entry", 388, 70, delegate { if (EntryEvent != null) EntryEvent(this, EventArgs.Empty); });
+            button_TC = AddToolButton("TC", 4, 40, new EventHandler(button_TC_Click));
+            button_FR = AddToolButton("FR", 46, 40, new EventHandler(button_FR_Click));
+            button_ClearRange = AddToolButton("Clear", 96, 60, new EventHandler(button_ClearRange_Click));
+            button_Weight = AddToolButton("Weight Adjust...", 160, 120, new EventHandler(button_Weight_Click));
+            button_VisualView = AddToolButton("Visual View", 284, 100, new EventHandler(button_VisualView_Click));
+            button_Entry = AddToolButton("Entry", 388, 70, new EventHandler(button_Entry_Click));
             label_Range = new Label();
             label_Range.Location = new Point(470, 8);
             label_Range.Size = new Size(330, 18);
@@ -114,6 +114,42 @@ namespace CustomizeClassLib
             b.Click += click;
             panel_Tool.Controls.Add(b);
             return b;
+        }
+
+        void button_TC_Click(object sender, EventArgs e)
+        {
+            PushTCbutton();
+        }
+
+        void button_FR_Click(object sender, EventArgs e)
+        {
+            PushFRbutton();
+        }
+
+        void button_ClearRange_Click(object sender, EventArgs e)
+        {
+            PushEscape();
+        }
+
+        void button_Weight_Click(object sender, EventArgs e)
+        {
+            OpenWeightSetting();
+        }
+
+        void button_VisualView_Click(object sender, EventArgs e)
+        {
+            if (OnVisultViewRegist != null)
+            {
+                OnVisultViewRegist(this);
+            }
+        }
+
+        void button_Entry_Click(object sender, EventArgs e)
+        {
+            if (EntryEvent != null)
+            {
+                EntryEvent(this, EventArgs.Empty);
+            }
         }
 
         #region properties
