@@ -52,8 +52,8 @@ namespace HybridEncoder
             listView_Project.SelectedIndexChanged += new EventHandler(listView_Project_SelectedIndexChanged);
             this.Controls.Add(listView_Project);
 
-            button_New = AddButton("&New", 12, button_New_Click);
-            button_Customize = AddButton("&Customize", 104, button_Customize_Click);
+            button_New = AddButton("&New", 12, new EventHandler(button_New_Click));
+            button_Customize = AddButton("&Customize", 104, new EventHandler(button_Customize_Click));
             button_Close = AddButton("Close", 604, new EventHandler(button_Close_Click));
             button_Close.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
 

@@ -160,19 +160,19 @@ namespace CommonCtrlLibForm
             this.Controls.Add(trackBar_Seek);
 
             int y = 280;
-            button_Top = NewButton("|<<", "Top (Home)", 8, y, button_Top_Click);
-            button_Rewind = NewButton("<<", "Rewind (F3)", 50, y, button_Rewind_Click);
-            button_Backward = NewButton("<|", "Step Reverse (F1)", 92, y, button_Backward_Click);
-            button_Play = NewButton(">", "Play / Pause (Ctrl+P)", 134, y, button_Play_Click);
-            button_Forward = NewButton("|>", "Step Forward (F2)", 176, y, button_Forward_Click);
-            button_FastForward = NewButton(">>", "Fast Forward (F4)", 218, y, button_FastForward_Click);
-            button_Last = NewButton(">>|", "Last (End)", 260, y, button_Last_Click);
-            button_Prev = NewButton("[<", "Previous Access Point", 310, y, button_Prev_Click);
-            button_Next = NewButton(">]", "Next Access Point", 352, y, button_Next_Click);
-            button_Direction = NewButton("Dir", "Play Direction (Ctrl+D)", 402, y, button_Direction_Click);
-            button_Mark = NewButton("Mark", "Add Mark (Ctrl+Space)", 444, y, button_Mark_Click);
-            button_In = NewButton("In", "Set Start Time Code", 496, y, button_In_Click);
-            button_Out = NewButton("Out", "Set End Time Code", 538, y, button_Out_Click);
+            button_Top = NewButton("|<<", "Top (Home)", 8, y, new EventHandler(button_Top_Click));
+            button_Rewind = NewButton("<<", "Rewind (F3)", 50, y, new EventHandler(button_Rewind_Click));
+            button_Backward = NewButton("<|", "Step Reverse (F1)", 92, y, new EventHandler(button_Backward_Click));
+            button_Play = NewButton(">", "Play / Pause (Ctrl+P)", 134, y, new EventHandler(button_Play_Click));
+            button_Forward = NewButton("|>", "Step Forward (F2)", 176, y, new EventHandler(button_Forward_Click));
+            button_FastForward = NewButton(">>", "Fast Forward (F4)", 218, y, new EventHandler(button_FastForward_Click));
+            button_Last = NewButton(">>|", "Last (End)", 260, y, new EventHandler(button_Last_Click));
+            button_Prev = NewButton("[<", "Previous Access Point", 310, y, new EventHandler(button_Prev_Click));
+            button_Next = NewButton(">]", "Next Access Point", 352, y, new EventHandler(button_Next_Click));
+            button_Direction = NewButton("Dir", "Play Direction (Ctrl+D)", 402, y, new EventHandler(button_Direction_Click));
+            button_Mark = NewButton("Mark", "Add Mark (Ctrl+Space)", 444, y, new EventHandler(button_Mark_Click));
+            button_In = NewButton("In", "Set Start Time Code", 496, y, new EventHandler(button_In_Click));
+            button_Out = NewButton("Out", "Set End Time Code", 538, y, new EventHandler(button_Out_Click));
 
             NewLabel("Speed", 8, 322, 50);
             trackBar_Speed = new TrackBar();
