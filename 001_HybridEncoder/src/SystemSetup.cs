@@ -1058,11 +1058,17 @@ namespace HybridEncoder
             }
         }
 
+        /// <summary>The folder is in the list already (FindItemWithText throws on an empty list).</summary>
+        private static bool IsListed(ListView List, string path)
+        {
+            return List.Items.Count > 0 && List.FindItemWithText(path, false, 0, false) != null;
+        }
+
         private void DropFolders(ListView List, DragEventArgs e)
         {
             foreach (string path in DroppedPaths(e))
             {
-                if (System.IO.Directory.Exists(path) && (List.Items.Count == 0 || List.FindItemWithText(path, false, 0, false) == null))
+                if (System.IO.Directory.Exists(path) && !IsListed(List, path))
                 {
                     List.Items.Add(path);
                 }
@@ -1096,7 +1102,7 @@ namespace HybridEncoder
             ListView List = GetSelectedList();
             folderBrowserDialog1.SelectedPath = "";
             if (folderBrowserDialog1.ShowDialog() == DialogResult.OK && folderBrowserDialog1.SelectedPath.Length > 0
-                && (List.Items.Count == 0 || List.FindItemWithText(folderBrowserDialog1.SelectedPath, false, 0, false) == null))
+                && !IsListed(List, folderBrowserDialog1.SelectedPath))
             {
                 List.Items.Add(folderBrowserDialog1.SelectedPath);
             }

@@ -75,34 +75,12 @@ namespace HybridEncoder
         private void BuildControls()
         {
             this.SuspendLayout();
-            checkBox_InversePulldown = new CheckBox();
-            checkBox_InversePulldown.Name = "checkBox_InversePulldown";
-            checkBox_InversePulldown.Text = "Inverse 2:3 Pulldown";
-            checkBox_InversePulldown.Location = new Point(16, 14);
-            checkBox_InversePulldown.Size = new Size(220, 24);
-            checkBox_SceneChange = new CheckBox();
-            checkBox_SceneChange.Name = "checkBox_SceneChange";
-            checkBox_SceneChange.Text = "Scene Change Adjustment";
-            checkBox_SceneChange.Location = new Point(16, 42);
-            checkBox_SceneChange.Size = new Size(220, 24);
+            checkBox_InversePulldown = NewCheckBox("checkBox_InversePulldown", "Inverse 2:3 Pulldown", 14);
+            checkBox_SceneChange = NewCheckBox("checkBox_SceneChange", "Scene Change Adjustment", 42);
             checkBox_SceneChange.Checked = true;
-            checkBox_ForceFieldOrder = new CheckBox();
-            checkBox_ForceFieldOrder.Name = "checkBox_ForceFieldOrder";
-            checkBox_ForceFieldOrder.Text = "Force Field Order";
-            checkBox_ForceFieldOrder.Location = new Point(16, 70);
-            checkBox_ForceFieldOrder.Size = new Size(220, 24);
-            numericUpDown_Limit = new NumericUpDown();
-            numericUpDown_Limit.Name = "numericUpDown_Limit";
-            numericUpDown_Limit.Location = new Point(380, 14);
-            numericUpDown_Limit.Width = 80;
-            numericUpDown_Limit.Maximum = 100;
-            numericUpDown_Limit.Value = 10;
-            numericUpDown_Rate = new NumericUpDown();
-            numericUpDown_Rate.Name = "numericUpDown_Rate";
-            numericUpDown_Rate.Location = new Point(380, 42);
-            numericUpDown_Rate.Width = 80;
-            numericUpDown_Rate.Maximum = 100;
-            numericUpDown_Rate.Value = 50;
+            checkBox_ForceFieldOrder = NewCheckBox("checkBox_ForceFieldOrder", "Force Field Order", 70);
+            numericUpDown_Limit = NewNumber("numericUpDown_Limit", 14, 10);
+            numericUpDown_Rate = NewNumber("numericUpDown_Rate", 42, 50);
             Label label_Limit = new Label();
             label_Limit.Text = "Detection Limit";
             label_Limit.Location = new Point(260, 17);
@@ -138,6 +116,27 @@ namespace HybridEncoder
             this.Name = "UsrCtrl_Preprocess";
             this.Size = new Size(831, 310);
             this.ResumeLayout(false);
+        }
+
+        private CheckBox NewCheckBox(string name, string text, int y)
+        {
+            CheckBox checkBox = new CheckBox();
+            checkBox.Name = name;
+            checkBox.Text = text;
+            checkBox.Location = new Point(16, y);
+            checkBox.Size = new Size(220, 24);
+            return checkBox;
+        }
+
+        private NumericUpDown NewNumber(string name, int y, int value)
+        {
+            NumericUpDown number = new NumericUpDown();
+            number.Name = name;
+            number.Location = new Point(380, y);
+            number.Width = 80;
+            number.Maximum = 100;
+            number.Value = value;
+            return number;
         }
 
         private Button NewButton(string name, string text, int x)

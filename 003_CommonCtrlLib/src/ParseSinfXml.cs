@@ -409,13 +409,13 @@ namespace CommonCtrlLib
                 xw.WriteElementString(ELEM_NUM_OF_ACCESS_PNT, NumOfAccessPoint.ToString());
                 // The number written as Number_of_access_points drives this loop, so a file
                 // written here reads back with matching count and elements.
+                int[] points = WriteAccessPoint;
+                if (points == null)
+                {
+                    points = AccessPoint;
+                }
                 for (int i = 0; i < m_NumOfAccessPoint; i++)
                 {
-                    int[] points = WriteAccessPoint;
-                    if (points == null)
-                    {
-                        points = AccessPoint;
-                    }
                     xw.WriteElementString(ELEM_ACCESS_PNT, points[i].ToString());
                 }
                 // Genre and Texture come after the access points. ReadSinfXml matches by name, so

@@ -205,14 +205,15 @@ int MCC_CreateConverter(const uint16_t *inputFile, int inputType, const uint16_t
     else {
         m_outPath = to_utf8(outputFile);
         char *slash = strrchr(m_outPath, '/');
+        struct stat so;
         if (slash && slash != m_outPath) {   /* the output folder must exist */
             *slash = 0;
-            int bDir = stat(m_outPath, &st) == 0 && S_ISDIR(st.st_mode);
+            int bDir = stat(m_outPath, &so) == 0 && S_ISDIR(so.st_mode);
             *slash = '/';
             if (!bDir) ret = fail(MCC_ERR_FILEPATH_OUTPUT);
         }
-        struct stat so;   /* the input itself can't be the output: "wb" would empty it */
-        if (ret == MCC_OK && stat(m_outPath, &so) == 0 && fstat(fileno(m_in), &st) == 0 && so.st_dev == st.st_dev && so.st_ino == st.st_ino)
+        /* the input itself (st) can't be the output: "wb" would empty it */
+        if (ret == MCC_OK && stat(m_outPath, &so) == 0 && so.st_dev == st.st_dev && so.st_ino == st.st_ino)
             ret = fail(MCC_ERR_SET_OUTPUTFILEPATH);
         if (ret == MCC_OK && !(m_out = fopen(m_outPath, "wb"))) ret = fail(MCC_ERR_SET_OUTPUTFILEPATH);
         m_bPrepared = ret == MCC_OK;
