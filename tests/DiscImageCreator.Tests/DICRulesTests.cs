@@ -8,6 +8,7 @@ using DiscImageCreator.DCAuthoring;
 using DiscImageCreator.DCAuthoring.Clip;
 using DiscImageCreator.DCAuthoring.PlayList;
 using DiscImageCreator.DCCommon;
+using TestShared;
 using Xunit;
 
 namespace DiscImageCreator.Tests
@@ -17,7 +18,7 @@ namespace DiscImageCreator.Tests
     {
         public void Dispose()
         {
-            Made.RemoveDirs();
+            TempDirs.RemoveAll();
         }
 
         [Fact]

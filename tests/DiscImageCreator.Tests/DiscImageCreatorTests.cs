@@ -14,7 +14,7 @@ namespace DiscImageCreator.Tests
     {
         public void Dispose()
         {
-            Made.RemoveDirs();
+            TempDirs.RemoveAll();
         }
 
         private static string Xml(string file, string xpath)

@@ -1,29 +1,17 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Threading;
 using DiscImageCreator;
+using TestShared;
 
 namespace DiscImageCreator.Tests
 {
     /// <summary>Inputs made for the tests: a folder, a small AVC stream, a WAV; and a DICManager run.</summary>
     static class Made
     {
-        private static readonly List<string> s_dirs = new List<string>();
-
         public static string Dir()
         {
-            string dir = Path.Combine(Path.GetTempPath(), "dic_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            s_dirs.Add(dir);
-            return dir;
-        }
-
-        /// <summary>Removes the folders that Dir made (each test class calls it when a test ends).</summary>
-        public static void RemoveDirs()
-        {
-            foreach (string dir in s_dirs) Directory.Delete(dir, true);
-            s_dirs.Clear();
+            return TempDirs.Make("dic_");
         }
 
         /// <summary>An AVC elementary stream of the given number of pictures (delimiter + IDR slice each).</summary>

@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using CommonCtrlLib;
 using HybridEncoder;
+using TestShared;
 
 namespace SlideShow.Tests
 {
@@ -18,13 +19,11 @@ namespace SlideShow.Tests
     /// </summary>
     class Made
     {
-        private static readonly List<string> s_dirs = new List<string>();
         public string Dir, Senc, Project, Stream, JobList;
 
         public Made()
         {
-            Dir = Path.Combine(Path.GetTempPath(), "ss_" + Guid.NewGuid().ToString("N"));
-            s_dirs.Add(Dir);
+            Dir = TempDirs.Make("ss_");
             Senc = Sub("senc");
             Project = Sub("project");
             Stream = Sub("stream");
@@ -41,13 +40,6 @@ namespace SlideShow.Tests
             ini.m_UserQMatrix_filename = Path.Combine(Dir, "QMatrix.bin");
             ini.m_UserScalingList_filename = Path.Combine(Dir, "ScalingList.bin");
             ini.m_Selected_board = "0";
-        }
-
-        /// <summary>Removes the folders that were made (the test class calls it when a test ends).</summary>
-        public static void RemoveDirs()
-        {
-            foreach (string dir in s_dirs) Directory.Delete(dir, true);
-            s_dirs.Clear();
         }
 
         private string Sub(string name)

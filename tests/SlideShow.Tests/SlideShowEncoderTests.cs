@@ -21,7 +21,7 @@ namespace SlideShow.Tests
     {
         public void Dispose()
         {
-            Made.RemoveDirs();
+            TempDirs.RemoveAll();
         }
 
         private static string Xml(string file, string xpath)
