@@ -815,6 +815,8 @@ namespace HybridEncoder
             m_iCurrentVideoBlockIndex = m_iVideoBlockIndex;
             m_iCurrentVideoBlockID = userTreeView1.m_CurrentVideBlockID;
             m_iCurrentAngleUnitIndex = m_iAngleUnitIndex;
+            CAccessPointData.m_CParseVencXml = CPareseVencXml;
+            CAccessPointData.SetAccessPointFrame(m_iCurrentVideoBlockIndex);
 
             CVideoConfigManage_Class.m_iVideoFormat = CPareseVencXml.VideoBlock[m_iVideoBlockIndex].m_VideoFormat;
             CVideoConfigManage_Class.m_iCropping = CPareseVencXml.VideoBlock[m_iVideoBlockIndex].AngleUnitData[m_iAngleUnitIndex].m_UpperCroppingLines;
@@ -1019,6 +1021,7 @@ namespace HybridEncoder
             {
                 CErrorMessage.Show("ER_9999", ("SelectAngleUnit : " + ex.Message));
                 bDecodeFile = false;
+                bInitialize = false;
             }
             return bDecodeFile;
         }
@@ -1520,14 +1523,18 @@ namespace HybridEncoder
 
                         if (bAdd == true)
                         {
-                            listView_JumpList.Items.Add(CSortJumpItemDataList[i].m_JumpListData.m_Time_code);
+                            // The row is added whole, because a column sort set earlier moves
+                            // each added row at once.
+                            ListViewItem oItem = new ListViewItem(CSortJumpItemDataList[i].m_JumpListData.m_Time_code);
+                            oItem.Tag = CSortJumpItemDataList[i];
                             string sClassification = oJump.GetClassificationString(CSortJumpItemDataList[i].m_JumpListData.m_iClassification,
                                 CSortJumpItemDataList[i].m_JumpListData.m_Value);
-                            listView_JumpList.Items[iCount].SubItems.Add(sClassification);
+                            oItem.SubItems.Add(sClassification);
                             string sValue = oJump.GetCustomizeValue(CSortJumpItemDataList[i].m_JumpListData.m_iClassification,
                                 CSortJumpItemDataList[i].m_JumpListData.m_Value);
-                            listView_JumpList.Items[iCount].SubItems.Add(sValue);
-                            listView_JumpList.Items[iCount].SubItems.Add(CSortJumpItemDataList[i].m_JumpListData.m_Memo);
+                            oItem.SubItems.Add(sValue);
+                            oItem.SubItems.Add(CSortJumpItemDataList[i].m_JumpListData.m_Memo);
+                            listView_JumpList.Items.Add(oItem);
                             iCount++;
                         }
                     }
@@ -1641,7 +1648,7 @@ namespace HybridEncoder
 
         /// <summary>
         /// Edits the selected row through JumpItemEdit and writes the result back to the file its
-        /// data class came from. The row index is used as the index into CSortJumpItemDataList.
+        /// data class came from. The entry stored on the row is the one edited.
         /// When several rows are selected, the last one wins.
         /// </summary>
         private void editToolStripMenuItem_Click(object sender, EventArgs e)
@@ -1657,8 +1664,8 @@ namespace HybridEncoder
                 {
                     if (i == iIndex)
                     {
-                        oJumpItemEdit.m_EditSortData = CSortJumpItemDataList[iIndex];
-                        iDataClass = CSortJumpItemDataList[iIndex].m_iDataClass;
+                        oJumpItemEdit.m_EditSortData = (CustomizeClassLib.JumpListManage.SortData)listView_JumpList.Items[iIndex].Tag;
+                        iDataClass = oJumpItemEdit.m_EditSortData.m_iDataClass;
                         bSelected = true;
                         break;
                     }
@@ -1713,12 +1720,13 @@ namespace HybridEncoder
                     {
                         if (i == iIndex)
                         {
-                            if (CSortJumpItemDataList[iIndex].m_iDataClass == 0)
+                            CustomizeClassLib.JumpListManage.SortData oSortData = (CustomizeClassLib.JumpListManage.SortData)listView_JumpList.Items[iIndex].Tag;
+                            if (oSortData.m_iDataClass == 0)
                             {
                                 CErrorMessage.Show("ER_3007");
                                 return;
                             }
-                            CParseJumpListCust.DeleteUserAddData(CParseJumpListCust.m_DispJumpItemDataList[CSortJumpItemDataList[iIndex].m_iDataIndex].m_Time_code);
+                            CParseJumpListCust.DeleteUserAddData(CParseJumpListCust.m_DispJumpItemDataList[oSortData.m_iDataIndex].m_Time_code);
                             CParseJumpListCust.WriteJumpItemList(CPareseVencXml.m_InterPath + "\\" + CPareseVencXml.m_ContentName + "\\JumpItemListCust.xml");
                         }
                     }

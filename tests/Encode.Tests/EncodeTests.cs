@@ -236,6 +236,8 @@ namespace Encode.Tests
                 return DialogResult.None;
             });
             Assert.Equal("scene 2", CustItems(venc).Single().m_Memo);
+            // Sorted by classification, the mark's row comes last and still deletes its own mark.
+            Call(cr, "listView_JumpList_ColumnClick", list, new ColumnClickEventArgs(1));
 
             row = list.Items.Cast<ListViewItem>().Single(i => i.Text == "01:00:02:00");
             list.SelectedItems.Clear();
