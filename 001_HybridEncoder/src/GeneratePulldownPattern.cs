@@ -572,9 +572,9 @@ namespace HybridEncoder
         //  Click Left Button -> Show Pattern Menu, or Clear Selected Range
         private void panel_PulldownPattern_DownLeftButton(object sender, EventArgs e)
         {
-            // Equal texts, including both empty, mean there is no usable range. The click then
-            // clears the selection instead of opening the pattern menu.
-            if (textBox_StartTimeCode.Text == textBox_EndTimeCode.Text)
+            // Equal texts, including both empty, or an empty end box mean there is no usable
+            // range. The click then clears the selection instead of opening the pattern menu.
+            if (textBox_StartTimeCode.Text == textBox_EndTimeCode.Text || textBox_EndTimeCode.Text.Trim().Length == 0)
             {
                 ClearSelectedRange();
                 return;

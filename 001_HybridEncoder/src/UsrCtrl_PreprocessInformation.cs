@@ -1046,9 +1046,9 @@ namespace HybridEncoder
 
         private void panel_PulldownPattern_DownLeftButton(object sender, EventArgs e)
         {
-            // Matching start and end text, including both empty, means there is no usable range.
-            // The selection is cleared instead of opening the pattern menu.
-            if (textBox_StartTimeCode.Text == textBox_EndTimeCode.Text)
+            // Matching start and end text, including both empty, or an empty end box means there
+            // is no usable range. The selection is cleared instead of opening the pattern menu.
+            if (textBox_StartTimeCode.Text == textBox_EndTimeCode.Text || textBox_EndTimeCode.Text.Trim().Length == 0)
             {
                 ClearSelectedRange();
                 return;
