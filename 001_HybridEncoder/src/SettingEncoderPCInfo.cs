@@ -962,10 +962,58 @@ namespace HybridEncoder
 			
 			ECM_PerformanceData = new CallUnManagedLib.ECM_MPI_PERFOMANCE(); 
 
-			string tmp_m_PCAddress;
-			string tmp_m_Username;
-			string tmp_m_Password;
+			// The controls belong to the UI thread, and this runs on the worker's thread.
+			this.Invoke(new MethodInvoker(ReadConnectInput));
 
+
+			StringBuilder strTmp = new StringBuilder(520);
+
+
+			//ECM_MPI_SVR 초기화
+			if(CallUnManagedLib.ECMInitMachinePerformanceInfo())
+			{
+				if ( (CallUnManagedLib.ECMConnectAyncMachine(tmp_m_PCAddress,tmp_m_Username, tmp_m_Password)) == 0)
+				{
+					if(CallUnManagedLib.ECMGetMachinePerformanceInfo(ref ECM_PerformanceData, strTmp) == true)
+					{
+						this.Invoke(new ShowPerformanceInfoHandler(ShowPerformanceInfo), strTmp.ToString());
+						
+						
+					}
+					else
+					{
+						CErrorMessage.Show("ER_12003");
+						bPossibilityOK = false;
+					}
+				}
+				else
+				{
+					CErrorMessage.Show("ER_12004");
+					bPossibilityOK = false;
+				}
+
+				this.Invoke(new SetAutoSettingHandler(SetAutoSetting), bPossibilityOK);
+
+				CallUnManagedLib.ECMDeleteMachinePerformanceInfo();
+				
+			}
+			else
+			{
+				bPossibilityOK = false;
+				return bPossibilityOK;
+			}
+			
+			
+			return bPossibilityOK;
+		}
+
+
+		private string tmp_m_PCAddress;
+		private string tmp_m_Username;
+		private string tmp_m_Password;
+
+		private void ReadConnectInput()
+		{
 			if(radioButton_Address.Checked == true)
 			{
 				tmp_m_PCAddress = inputIPAddress2.Text;
@@ -998,66 +1046,38 @@ namespace HybridEncoder
 			this.customNumTex_Memory.Text = "0";
 			this.customNumTex_Clock.Text = "0";
 			this.numTextBox_Processor.Text = "0";
+		}
 
+		private delegate void ShowPerformanceInfoHandler(string sProcessorName);
 
-			StringBuilder strTmp = new StringBuilder(520);
+		private void ShowPerformanceInfo(string sProcessorName)
+		{
+			this.textBox_ProcessorName.Text = sProcessorName;
+			this.m_TotalVisibleMemory = ECM_PerformanceData.TotalVisibleMemory;
+			decimal Memory = Math.Round(((decimal)ECM_PerformanceData.TotalVisibleMemory/(decimal)1048576), 2, MidpointRounding.AwayFromZero);
+			this.customNumTex_Memory.Text = Memory.ToString();
+			m_TotalClock = ECM_PerformanceData.TotalClock;
+			decimal Clock = Math.Round(((decimal)ECM_PerformanceData.TotalClock/(decimal)1000), 2, MidpointRounding.AwayFromZero);
+			this.customNumTex_Clock.Text = Clock.ToString();
+			this.numTextBox_Processor.Text = ECM_PerformanceData.iProcessorNum.ToString();
 
-
-			//ECM_MPI_SVR 초기화
-			if(CallUnManagedLib.ECMInitMachinePerformanceInfo())
+			if(ECM_PerformanceData.iProcessorNum > 10)
 			{
-				if ( (CallUnManagedLib.ECMConnectAyncMachine(tmp_m_PCAddress,tmp_m_Username, tmp_m_Password)) == 0)
-				{
-					if(CallUnManagedLib.ECMGetMachinePerformanceInfo(ref ECM_PerformanceData, strTmp) == true)
-					{
-						this.textBox_ProcessorName.Text = strTmp.ToString();
-						this.m_TotalVisibleMemory = ECM_PerformanceData.TotalVisibleMemory;
-						decimal Memory = Math.Round(((decimal)ECM_PerformanceData.TotalVisibleMemory/(decimal)1048576), 2, MidpointRounding.AwayFromZero);
-						this.customNumTex_Memory.Text = Memory.ToString();
-						m_TotalClock = ECM_PerformanceData.TotalClock;
-						decimal Clock = Math.Round(((decimal)ECM_PerformanceData.TotalClock/(decimal)1000), 2, MidpointRounding.AwayFromZero);
-						this.customNumTex_Clock.Text = Clock.ToString();
-						this.numTextBox_Processor.Text = ECM_PerformanceData.iProcessorNum.ToString();
-
-						if(ECM_PerformanceData.iProcessorNum > 10)
-						{
-							this.numTextBox_Process.Text = "10";
-						}
-						else
-						{
-							this.numTextBox_Process.Text = ECM_PerformanceData.iProcessorNum.ToString();
-						}
-						
-						
-					}
-					else
-					{
-						CErrorMessage.Show("ER_12003");
-						bPossibilityOK = false;
-					}
-				}
-				else
-				{
-					CErrorMessage.Show("ER_12004");
-					bPossibilityOK = false;
-				}
-
-				checkBox_Auto.Checked = bPossibilityOK;
-				checkBox_Auto.Enabled = bPossibilityOK;
-
-				CallUnManagedLib.ECMDeleteMachinePerformanceInfo();
-				
+				this.numTextBox_Process.Text = "10";
 			}
 			else
 			{
-				bPossibilityOK = false;
-				return bPossibilityOK;
+				this.numTextBox_Process.Text = ECM_PerformanceData.iProcessorNum.ToString();
 			}
-			
-			
-			return bPossibilityOK;
 		}
 
+		private delegate void SetAutoSettingHandler(bool bPossibilityOK);
+
+		private void SetAutoSetting(bool bPossibilityOK)
+		{
+			checkBox_Auto.Checked = bPossibilityOK;
+			checkBox_Auto.Enabled = bPossibilityOK;
+		}
 
 		private ErrorMessage CErrorMessage = new ErrorMessage();
 
