@@ -577,6 +577,7 @@ namespace HybridEncoder
                 source.m_SourceInfoFilename = movie.m_SelectSinfFileName;
                 source.m_SourceStartTimeCode = movie.m_StartTimeCode.m_TimeCode;
                 source.m_SourceEndTimeCode = movie.m_EndTimeCode.m_TimeCode;
+                source.m_iTimeDurationFrame = (int)CommonFunc.TimeToFrame(movie.m_Duration, CVideoConfigManage_Class.m_iFrameRateValue, CVideoConfigManage_Class.m_iTimeCodeFormat);
                 row.SubItems[5].Text = movie.m_Duration;
             }
             row.SubItems[2].Text = source.m_SourceFilename;

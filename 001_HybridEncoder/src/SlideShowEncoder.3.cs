@@ -163,6 +163,7 @@ namespace HybridEncoder
 				SourceDataUnit.m_iAvrBitRate			=	CEncParamData.m_iAvrBitRate;
 				SourceDataUnit.m_SourceStartTimeCode	=	usrCtrl_SourceSelect_SlideShow1.m_StartTimeCode.m_TimeCode;
 				SourceDataUnit.m_SourceEndTimeCode		=	usrCtrl_SourceSelect_SlideShow1.m_EndTimeCode.m_TimeCode;
+				SourceDataUnit.m_iTimeDurationFrame		=	(int)CommonFunc.TimeToFrame(usrCtrl_SourceSelect_SlideShow1.m_Duration, CVideoConfigManage_Class.m_iFrameRateValue, CVideoConfigManage_Class.m_iTimeCodeFormat);
 			}
 
 			SourceDataList.Add(SourceDataUnit);
@@ -698,9 +699,8 @@ namespace HybridEncoder
                 if (iIndex > 0)
                 {
                     // Start frame of this entry is the sum of m_iTimeDurationFrame of all earlier
-                    // entries, e.g. durations 150 and 90 give starts 0, 150 and 240. Only still
-                    // entries set m_iTimeDurationFrame in button_AddSource_Click; a movie entry
-                    // adds whatever that field already holds.
+                    // entries, e.g. durations 150 and 90 give starts 0, 150 and 240. Both still
+                    // and movie entries set m_iTimeDurationFrame in button_AddSource_Click.
                     LinRefOutMote = SourceDataList[iIndex - 1].m_iTimeDurationFrame + LinRefOutMote;
 				}
                 StringTime = CommonFunc.FrameToTime((ulong)LinRefOutMote, iFrameRateValue, iTimeCodeFormat);

@@ -305,6 +305,9 @@ namespace SlideShow.Tests
             ParseEncParamXml param = new ParseEncParamXml();
             Assert.True(param.ReadEncParamXml(Path.Combine(made.Project, "show", "EncParam.xml")));
             Assert.Equal(1, param.VideoBlock[0].Common.Vui.m_VideoFormat); // the movie tab's VUI format
+            // A source added after the movie starts where the movie's 5 s end
+            Assert.Empty(ModalWatcher.Run(() => Made.Click(form, "button_AddSource_Click")));
+            Assert.Equal("00:00:05:00", Made.Get<ListView>(form, "listView_SourceData").Items[1].SubItems[4].Text);
 
             // A range past the end of the source is refused with its reasons
             movie.m_EndTimeCode.m_TimeCode = "01:00:20:00";
