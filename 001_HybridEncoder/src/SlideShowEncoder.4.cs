@@ -717,8 +717,11 @@ namespace HybridEncoder
         {
             StillPictureViewer win = new StillPictureViewer();
             string ThumbnailFile = "";
-            // SelectedNode is null when no node is selected, and this line then throws.
-            ThumbnailFile = this.treeView_StillImage.SelectedNode.ToolTipText;
+            // SelectedNode is null when no node is selected, and nothing is shown then.
+            if (this.treeView_StillImage.SelectedNode != null)
+            {
+                ThumbnailFile = this.treeView_StillImage.SelectedNode.ToolTipText;
+            }
             if (ThumbnailFile != "")
             {
                 win.m_Filename = ThumbnailFile;
@@ -984,8 +987,8 @@ namespace HybridEncoder
                     tempreviewFileName = ReadParseSencXml.GetStreamPathFullName() + "\\" + ReadParseSencXml.m_FilenamePrefix + (i + 1).ToString("00#") + "01" + FileExtansion;
                     // A missing exact name falls back to renaming the newest matching candidate.
                     // If none is found, the composed name is still added, and opening it later in
-                    // CombineFile fails. That file is then skipped silently, because CombineFile
-                    // returns false and the result is not checked.
+                    // CombineFile fails. That file is then skipped after CombineFile reports the
+                    // error and returns false.
                     if (File.Exists(tempreviewFileName))
                     {
                         fileList.Add(tempreviewFileName);
@@ -1049,8 +1052,9 @@ namespace HybridEncoder
                 fs_read.Dispose();
                 bRet = true;
             }
-            catch
+            catch (Exception ex)
             {
+                CErrorMessage.Show("ER_9999", ex.Message + this.Name);
                 bRet = false;
             }
             return bRet;
