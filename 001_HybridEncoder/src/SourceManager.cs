@@ -653,7 +653,10 @@ namespace HybridEncoder
             // sourceTreeView1_OnSelectSourceHandler skips its own OpenFile once and clears the
             // flag.
             m_bOpenFile = false;
-            OpenFile();
+            if (!OpenFile())
+            {
+                ReviewControlEnbled(false);
+            }
             m_bOpenFile = true;       
 
             label_VideoFormat.Text = sourceInformationControl1.CVideoConfigManage_Class.m_Current_VideoFormat_String;
@@ -710,9 +713,9 @@ namespace HybridEncoder
         }
 
         /// <summary>
-        /// Reopens the review decoder for the current source. Returns false only when an exception
-        /// is thrown. When the source file does not exist, nothing is opened, the timer stays
-        /// stopped and true is returned.
+        /// Reopens the review decoder for the current source. Returns false when DecodeInit fails
+        /// or an exception is thrown. When the source file does not exist, nothing is opened, the
+        /// timer stays stopped and true is returned.
         /// </summary>
         private bool OpenFile()
         {
@@ -734,11 +737,16 @@ namespace HybridEncoder
                         CDecodeManager.m_bDecInit = false;
                     }
 
-                    // The flag is set before DecodeInit, so the next OpenFile, folder selection or
-                    // close calls TermDecoder even if DecodeInit returned early.
+                    // The flag is set before DecodeInit. If DecodeInit returns early, TermDecoder
+                    // is called at once, the flag is cleared and the timer stays stopped.
                     CDecodeManager.m_bDecInit = true;
 
-                    DecodeInit(sourceInformationControl1.CVideoConfigManage_Class.m_sSourceFileName, m_iRenderer);
+                    if (!DecodeInit(sourceInformationControl1.CVideoConfigManage_Class.m_sSourceFileName, m_iRenderer))
+                    {
+                        CallUnManagedLib.TermDecoder();
+                        CDecodeManager.m_bDecInit = false;
+                        return false;
+                    }
 
                     if (sourceInformationControl1.CVideoConfigManage_Class.m_iVideoFormat == 3
                         || sourceInformationControl1.CVideoConfigManage_Class.m_iVideoFormat == 4
@@ -1672,7 +1680,10 @@ namespace HybridEncoder
                 rendererToolStripMenuItem.Checked = true;
                 m_iRenderer = 1;
             }
-            OpenFile();
+            if (!OpenFile())
+            {
+                ReviewControlEnbled(false);
+            }
         }
 
     }
