@@ -384,7 +384,7 @@ namespace HybridEncoder
             // and both buttons follow the new position.
             m_PullDownDataMng.Undo();
             panel_PulldownPattern.ClearPictureModeData();
-            DrawPulldownGraph();
+            DrawPulldownGraph_Custom();
             button_Undo.Enabled = m_PullDownDataMng.CanUndo();
             button_Redo.Enabled = m_PullDownDataMng.CanRedo();
         }

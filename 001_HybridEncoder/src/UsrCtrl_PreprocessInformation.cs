@@ -817,6 +817,10 @@ namespace HybridEncoder
         private void panel_SceneChange_DownLeftButton(object sender, EventArgs e)
         {
             int DataIndex = (int)CurrentDataIndex;
+            if (DataIndex >= CSceneChangeInfo.SceneChangeInfoDataList.Count)
+            {
+                return;
+            }
             if (CSceneChangeInfo.SceneChangeInfoDataList[DataIndex].m_DivisionPointFlag == 0)
             {
                 deleteToolStripMenuItem.Enabled = false;
@@ -1102,7 +1106,7 @@ namespace HybridEncoder
             {
                 m_PullDownDataMng.Undo();
                 panel_PulldownPattern.ClearPictureModeData();
-                DrawPulldownGraph();
+                DrawPulldownGraph_Custom();
 
                 button_Undo.Enabled = m_PullDownDataMng.CanUndo();
                 button_Redo.Enabled = m_PullDownDataMng.CanRedo();
@@ -1253,6 +1257,7 @@ namespace HybridEncoder
             if (ManualDataUpdate(CurrentDataIndex) == true)
             {
                 //追加の場合
+                TrimSceneChangeHistory();
                 SceneChangeHistory.SceneChangeHistoryData CSceneChangeHistoryData = new SceneChangeHistory.SceneChangeHistoryData();
                 CSceneChangeHistoryData.FrameNum = CurrentDataIndex;
                 CSceneChangeHistoryData.iAction = 0;    //新規
@@ -1354,6 +1359,7 @@ namespace HybridEncoder
             {
                 DrawPulldownGraph();
             }
+            TrimSceneChangeHistory();
             SceneChangeHistory.SceneChangeHistoryData CSceneChangeHistoryData = new SceneChangeHistory.SceneChangeHistoryData();
             CSceneChangeHistoryData.FrameNum = CurrentDataIndex;
             CSceneChangeHistoryData.iAction = 3;
@@ -1369,8 +1375,15 @@ namespace HybridEncoder
             ClearSelectedRange();
         }
 
+        private void TrimSceneChangeHistory()
+        {
+            SceneChangeHistoryList.RemoveRange(CSceneChangeHistory.m_iCunnret, SceneChangeHistoryList.Count - CSceneChangeHistory.m_iCunnret);
+            button_Redo.Enabled = false;
+        }
+
         private void selectToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            TrimSceneChangeHistory();
             SceneChangeHistory.SceneChangeHistoryData CSceneChangeHistoryData = new SceneChangeHistory.SceneChangeHistoryData();
             CSceneChangeHistoryData.FrameNum = CurrentDataIndex;
             // Toggles between flag 1 (action 1) and flag 2 (action 2). Undo relies on these action
@@ -1461,6 +1474,7 @@ namespace HybridEncoder
                     if (ManualDataUpdate((uint)iFrame))
                     {
                         //追加の場合
+                        TrimSceneChangeHistory();
                         SceneChangeHistory.SceneChangeHistoryData CSceneChangeHistoryData = new SceneChangeHistory.SceneChangeHistoryData();
                         CSceneChangeHistoryData.FrameNum = (uint)iFrame;
                         CSceneChangeHistoryData.iAction = 0;    //新規

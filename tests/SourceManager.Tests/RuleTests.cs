@@ -108,6 +108,13 @@ namespace SourceManager.Tests
             CallPPMController.DTC_SceneChange_Record rec = new CallPPMController.DTC_SceneChange_Record();
             CallPPMController.DTCGetSceneChangeInfoRecord(0, ref rec);
             Assert.Equal(2u, rec.DivisionPointFlag);
+            // An edit after an undo takes the undone one's place: Undo then takes back the new edit.
+            Click(pi, "button_Undo_Click");
+            Cursor(pi, 0);
+            Click(pi, "deleteToolStripMenuItem_Click");
+            Assert.False(redo.Enabled);
+            Click(pi, "button_Undo_Click");
+            Assert.Equal(3u, Flag(pi, 0)); // a deleted point comes back as 3
 
             // Clear goes back to the file and drops the history.
             ModalWatcher.Run(() => Click(pi, "button_Clear_Click"));
