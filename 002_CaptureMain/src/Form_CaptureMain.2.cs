@@ -221,6 +221,7 @@ namespace CaptureMain
 			catch
 			{
 				stTime = "00:00:00:00";
+				m_bDurationTimeCheck = true;
 			}
 		}
 
@@ -446,6 +447,7 @@ namespace CaptureMain
 			}
 			catch ( Exception ex )
 			{
+				m_bDurationTimeCheck = true;
 				CommonCapture.ErrorMessageShow("End Time Code Duration Calc Error.", ex.Message);
 			}
 		}
