@@ -41,9 +41,9 @@ namespace CaptureMain
                             listView_BatchCap.Items[i + 1].Checked = bStorageData;
 
                             // Contents move while the rows stay. The check state and subitems 1 to
-                            // 8 are swapped, but subitem 0, the list number, stays with its
+                            // 9 are swapped, but subitem 0, the list number, stays with its
                             // position, so numbering remains in order.
-                            for (int j = 1; j < 9; j++)
+                            for (int j = 1; j < 10; j++)
                             {
                                 stStorageData = listView_BatchCap.Items[i].SubItems[j].Text;
                                 listView_BatchCap.Items[i].SubItems[j].Text = listView_BatchCap.Items[i + 1].SubItems[j].Text;

@@ -138,6 +138,12 @@ namespace CaptureMain.Tests
                 Assert.Equal(new[] { "01", "-", Dir("cap") + "\\clipB.avi", "", "00:00:10:00", "00:00:40:00", "00:00:30:00", "Off", "On", "Off" },
                     List(cm).Items[1].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text).ToArray());
                 Assert.Equal(file, cm.m_SetupListFileName[0]);
+                // Moving a row down takes all its columns along, its fixed field order too.
+                List(cm).Items[0].SubItems[9].Text = "On";
+                List(cm).Items[0].Selected = true;
+                Call(cm, "button_MoveDownList_BatchCap_Click");
+                Assert.Equal(new[] { Dir("cap") + "\\clipB.avi", "Off", Dir("cap") + "\\clipA.avi", "On" },
+                    List(cm).Items.Cast<ListViewItem>().SelectMany(i => new[] { i.SubItems[2].Text, i.SubItems[9].Text }).ToArray());
             });
             XmlDocument doc = new XmlDocument();
             doc.Load(file);
