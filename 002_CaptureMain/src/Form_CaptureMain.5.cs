@@ -293,7 +293,7 @@ namespace CaptureMain
                                 {
                                     if (listView_BatchCap.Items[j].Checked)
                                     {
-                                        if ((listView_BatchCap.Items[i].SubItems[2].Text.CompareTo(listView_BatchCap.Items[j].SubItems[2].Text) == 0) || (listView_BatchCap.Items[i].SubItems[2].Text.CompareTo(listView_BatchCap.Items[j].SubItems[3].Text) == 0))
+                                        if ((listView_BatchCap.Items[i].SubItems[2].Text.ToLower().CompareTo(listView_BatchCap.Items[j].SubItems[2].Text.ToLower()) == 0) || (listView_BatchCap.Items[i].SubItems[2].Text.ToLower().CompareTo(listView_BatchCap.Items[j].SubItems[3].Text.ToLower()) == 0))
                                         {
                                             stErrorDetail = "Repeat VideoFileName Error. List ID:" + stsub + ", " + listView_BatchCap.Items[j].SubItems[0].Text;
                                             bCheck = false;
@@ -311,11 +311,16 @@ namespace CaptureMain
                                 }
                                 else
                                 {
+                                    if (listView_BatchCap.Items[i].SubItems[3].Text.ToLower().CompareTo(listView_BatchCap.Items[i].SubItems[2].Text.ToLower()) == 0)
+                                    {
+                                        stErrorDetail = "Repeat AudioFileName Error. List ID:" + stsub;
+                                        bCheck = false;
+                                    }
                                     for (int j = (i + 1); (j < listView_BatchCap.Items.Count) && (bCheck != false); j++)
                                     {
                                         if (listView_BatchCap.Items[j].Checked)
                                         {
-                                            if (listView_BatchCap.Items[i].SubItems[3].Text.CompareTo(listView_BatchCap.Items[j].SubItems[3].Text) == 0)
+                                            if ((listView_BatchCap.Items[i].SubItems[3].Text.ToLower().CompareTo(listView_BatchCap.Items[j].SubItems[3].Text.ToLower()) == 0) || (listView_BatchCap.Items[i].SubItems[3].Text.ToLower().CompareTo(listView_BatchCap.Items[j].SubItems[2].Text.ToLower()) == 0))
                                             {
                                                 stErrorDetail = "Repeat AudioFileName Error. List ID:" + stsub + ", " + listView_BatchCap.Items[j].SubItems[0].Text;
                                                 bCheck = false;
