@@ -269,17 +269,17 @@ namespace CommonCtrlLib
 			// index 6.
 			double dFR = 1/dAvgTimePerFrame;
 
-			if(String.Format("{0:F3}", dFR) == "23.976")
+			if(String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:F3}", dFR) == "23.976")
 				iFrameRateIndex = 0;
 			else if(String.Format("{0:F0}", dFR) == "24")
 				iFrameRateIndex = 1;
 			else if(String.Format("{0:F0}", dFR) == "25")
 				iFrameRateIndex = 2;
-			else if(String.Format("{0:F2}", dFR) == "29.97")
+			else if(String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:F2}", dFR) == "29.97")
 				iFrameRateIndex = 3;
 			else if(String.Format("{0:F0}", dFR) == "50")
 				iFrameRateIndex = 4;
-			else if(String.Format("{0:F2}", dFR) == "59.94")
+			else if(String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:F2}", dFR) == "59.94")
 				iFrameRateIndex = 5;
 			else 
 				iFrameRateIndex = 6;
