@@ -306,11 +306,11 @@ namespace CommonCtrlLib
 					twww -= data.m_targetsize;
 				}
 			}
-			// last is a position in this set's list, yet it indexes the shared block list
-			// directly.
+			// last is a position in this set's list, mapped through it to the shared block
+			// list.
 			if(last >= 0)
 			{
-				data = (Block_SizeInf_Inf)(m_VideoBlock_arry[last]);
+				data = (Block_SizeInf_Inf)(m_VideoBlock_arry[(int)(m_size_BlockInf_arry[last])]);
 				data.m_targetsize += twww;
 			}
 		}
