@@ -106,10 +106,10 @@ using System.Windows.Forms;
             long maxval = (long)numupdn.Maximum;
             long minval = (long)numupdn.Minimum;
             
-            // When Minimum is above 10, the lower limit drops to 0 so a partial entry can be
+            // When Minimum is above 1, the lower limit drops to 0 so a partial entry can be
             // typed. For example, with Minimum 50 the first digit "5" would otherwise be rejected
             // before "55" is complete.
-            if (10 < minval)
+            if (1 < minval)
             {
                 minval = 0;
             }
