@@ -908,11 +908,11 @@ namespace CommonCtrlLib
             }
 
 
-            // A format index decides the ratio regardless of iAspectratio. Only
-            // VIDEO_FORMAT_1920_1080 forces 16:9.
+            // A format index decides the ratio regardless of iAspectratio. The HD formats
+            // (1920x1080, 1440x1080, 1280x720) force 16:9.
             if ((iVideoFormat == (int)enumVideoFormat.VIDEO_FORMAT_1920_1080)
-                || (iVideoFormat == (int)enumVideoFormat.VIDEO_FORMAT_1920_1080)
-                || (iVideoFormat == (int)enumVideoFormat.VIDEO_FORMAT_1920_1080))
+                || (iVideoFormat == (int)enumVideoFormat.VIDEO_FORMAT_1440_1080)
+                || (iVideoFormat == (int)enumVideoFormat.VIDEO_FORMAT_1280_720))
             {
                 strAspectRatio = ASPECTRATIO_STRING_16_9;
             }
