@@ -840,10 +840,10 @@ namespace CommonCtrlLib
             }
             else
             {
-                Regex regex = new Regex(@"( ＾[￥w￥-￥.]+)@([￥w￥-]+￥.)*[￥w￥-]+$");
+                Regex regex = new Regex(@"^[\w\-\.]+@([\w\-]+\.)*[\w\-]+$");
 
                 //IsMatch  : 문자열이 정규표현식에 의한 알려진 형식이면 true를, 아니면 false를 반환합니다.
-                if (regex.IsMatch(strCheckData))
+                if (!regex.IsMatch(strCheckData))
                 {
                     return false;
                 }
@@ -870,7 +870,8 @@ namespace CommonCtrlLib
 
 
 
-            DeleteFile(DLETE_FOLDER_NAME, CheckFileName);
+            if (DLETE_FOLDER_NAME != null)
+                DeleteFile(DLETE_FOLDER_NAME, CheckFileName);
 
             DLETE_FOLDER_NAME = m_ParseVencXml.VideoBlock[iVideoBlockIndex].AngleUnitData[iAngleUnitIndex].m_DestiPath;
             DeleteFile(DLETE_FOLDER_NAME, CheckFileName);
