@@ -1155,8 +1155,8 @@ namespace CommonCtrlLib
 
         /// <summary>
         /// Set only when a Version element matching VERSION was read. ReadScalingListData and
-        /// ReadCustomData check it to decide whether a block has trailing fields. It is never
-        /// reset, so a second read on the same instance still sees true from an earlier file.
+        /// ReadCustomData check it to decide whether a block has trailing fields. It is
+        /// cleared at the start of each read, so every file is judged on its own Version element.
         /// </summary>
         private bool bVersionElementExist = false;
 
@@ -1213,6 +1213,7 @@ namespace CommonCtrlLib
         public bool ReadEncParamXml(string FileName)
         {
             bool bRet = true;
+            bVersionElementExist = false;
 
             XmlReaderSettings settings = new XmlReaderSettings();
             settings.ConformanceLevel = ConformanceLevel.Document;
