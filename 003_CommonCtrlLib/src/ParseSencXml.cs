@@ -409,9 +409,9 @@ namespace CommonCtrlLib
 			bool ret = false;
 			int i;
 			
-			// SourceData is null when Number_of_source was zero or negative, and then this returns
-			// false, which makes ReadSencXml fail as well.
-			if(reader != null && SourceData != null)
+			// SourceData may be null when Number_of_source was zero or negative; then there are no
+			// records to read and this returns true.
+			if(reader != null && (SourceData != null || iNumberOfSource <= 0))
 			{
 				// The counter advances only on Encode_style, so each source record is closed by
 				// its Encode_style element; fields seen before it fill the current entry, and a
