@@ -430,10 +430,11 @@ namespace CommonCtrlLib
             }
             catch (Exception e)
             {
-                // On failure the writer is not closed here, and the file may be left partly
+                // On failure the writer is closed here, and the file may be left partly
                 // written.
                 ErrMessage = e.Message;
                 ret = false;
+                xw.Close();
             }
 
             return ret;
