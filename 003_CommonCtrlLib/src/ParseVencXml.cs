@@ -238,10 +238,11 @@ namespace CommonCtrlLib
                 DestiFilePrefix = Data.DestiFilePrefix;
                 DestiPath       = Data.DestiPath;
                 NumberOfSourceFiles = Data.NumberOfSourceFiles;
+                m_NumberOfSourceFiles = Data.m_NumberOfSourceFiles;
 
-                for(int i = 0; i < NumberOfSourceFiles; i++ )
+                for(int i = 0; i < m_NumberOfSourceFiles; i++ )
                 {
-                    SourceData[i].SetData(SourceData[i]);
+                    SourceData[i].SetData(Data.SourceData[i]);
                 }
             }
 
@@ -459,6 +460,15 @@ namespace CommonCtrlLib
 
                 PanScan         = Data.PanScan;
 
+                VideoFormat     = Data.VideoFormat;
+                FrameRate       = Data.FrameRate;
+                AspectRatio     = Data.AspectRatio;
+                AVCProfile      = Data.AVCProfile;
+                AVCLevel        = Data.AVCLevel;
+                BitmapFile      = Data.BitmapFile;
+                BitmapFileOrg   = Data.BitmapFileOrg;
+                BitmapPosition  = Data.BitmapPosition;
+
                 SetID           = Data.SetID;
                 VideoBlockTargetSize = Data.VideoBlockTargetSize;
 
@@ -470,14 +480,14 @@ namespace CommonCtrlLib
 
                 VideoType = Data.m_VideoType;
 
-                m_NumAccessPnt = Data.AccessPntData.Length;
+                m_NumAccessPnt = Data.m_NumAccessPnt;
                 for (int i = 0; i < Data.m_NumAccessPnt; i++)
                 {
                     AccessPntData[i].SetData(Data.AccessPntData[i]);
                 }
 
-                NumOfAngleUnit = Data.NumOfAngleUnit;
-                for( int i = 0; i < Data.NumOfAngleUnit; i++ )
+                m_NumOfAngleUnit = Data.m_NumOfAngleUnit;
+                for( int i = 0; i < Data.m_NumOfAngleUnit; i++ )
                 {
                     AngleUnitData[i].SetData(Data.AngleUnitData[i]);
                 }
