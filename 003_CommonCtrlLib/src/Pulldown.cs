@@ -872,7 +872,7 @@ namespace CommonCtrlLib
             }
             else
             {
-                ret = 5;
+                ret = P_MODE_I;
             }
 
             return ret;
