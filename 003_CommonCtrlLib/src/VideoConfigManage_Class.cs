@@ -663,7 +663,7 @@ namespace CommonCtrlLib
 
         public int m_iFrameRateIndex
         {
-            get { return iFrameRate; }
+            get { return ConvertFrameRateIndex(iFrameRate); }
             set
             {
                 bInversePulldown = false;
