@@ -90,6 +90,9 @@ namespace DiscImageCreator.DCAuthoring.Clip
 				// The cast to DICVideoData assumes every stream marked with a video coding type
 				// was created as that class; otherwise it throws InvalidCastException.
 				strm.streamCodingInfo = CreateStreamCodingInfoVideo((DICVideoData)data);
+				if (strm.streamCodingInfo == null) {
+					return null;
+				}
 			} else if (data.stream_coding_type == DICStreamDataBase.STREAM_CODING_TYPE.LPCM) {
 				strm.stream_PID = data.stream_PID;
 				strm.streamCodingInfo = CreateStreamCodingInfoAudio((DICAudioData)data);
