@@ -131,7 +131,7 @@ namespace DiscImageCreator.DCAuthoring.PlayList {
 			double frame_fps= m_proj.video_list[0].frame_fps;
             int AccessList_count = m_proj.video_list[0].access_point_frame_list.Count;
 
-            for (int i = 0; i < AccessList_count; i++)
+            for (int i = 0; (int) frame_fps > 0 && i < AccessList_count; i++)
             {
                 // This counting pass must use the same test as the fill loop below, or the array
                 // size and the filled slots will differ.
@@ -146,7 +146,7 @@ namespace DiscImageCreator.DCAuthoring.PlayList {
 			result.pl_mark[0].mark_time_stamp = (uint) (START_PTS / 2);
 			result.pl_mark[0].entry_ES_PID = 0xffff; // 固定値
 
-			// If frame_fps is below 1, only mark 0 is filled and the other slots stay null.
+			// If frame_fps is below 1, only mark 0 is allocated and filled.
 			if ( (int) frame_fps > 0 ) // FrameRate取得ができなかった場合はチャプター情報は作らない
 			  {
 				for ( int i = 0 ; i < AccessList_count; i++ ) //マーク数格納
