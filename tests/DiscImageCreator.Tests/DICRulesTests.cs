@@ -192,8 +192,13 @@ namespace DiscImageCreator.Tests
                 Assert.Equal(Encoding.UTF8.GetBytes("<a>" + dir + "\\é</a>\r\n<b/>\r\n"), File.ReadAllBytes(Path.Combine(dir, n)));
             }
             Assert.Empty(Directory.GetFiles(dir, "*.bak"));
+            // A .bak left by a run that broke off is overwritten.
+            File.WriteAllText(Path.Combine(dir, "IndexTable.xml.bak"), "old");
+            new StrReplace(dir).StrReplace_start();
+            Assert.Empty(Directory.GetFiles(dir, "*.bak"));
             File.Delete(Path.Combine(dir, "MovieObject.xml"));
             Assert.Throws<FileNotFoundException>(() => new StrReplace(dir).StrReplace_start());
+            Assert.False(File.Exists(Path.Combine(dir, "MovieObject.xml")));
         }
     }
 }

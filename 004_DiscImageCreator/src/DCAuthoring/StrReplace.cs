@@ -32,16 +32,16 @@ namespace DiscImageCreator.DCAuthoring
                 string FullPath = this.XmlOutPath + "\\" + Strname[i];
 
                 // If the file does not exist, no .bak is made, and opening the reader on the
-                // missing .bak will throw. File.Copy also throws if a .bak is left over from an
-                // earlier run.
+                // missing .bak throws before anything is written. A .bak left over from an
+                // earlier run is overwritten.
                 if (System.IO.File.Exists(FullPath))//xmlが存在すればbakに待避させる
                 {
-                    System.IO.File.Copy(FullPath, FullbakPath);
+                    System.IO.File.Copy(FullPath, FullbakPath, true);
                 }
 
+                using (System.IO.StreamReader rd = new System.IO.StreamReader(FullbakPath))
                 using (System.IO.FileStream fs = new System.IO.FileStream(FullPath, System.IO.FileMode.Create))
                 using (System.IO.BinaryWriter sw = new System.IO.BinaryWriter(fs))
-                using (System.IO.StreamReader rd = new System.IO.StreamReader(FullbakPath))
                 {
                 string Str;
 
