@@ -44,7 +44,7 @@ namespace DiscImageCreator.DCCommon
 			{
 				// Only the first segment's CC_mode decides havCC; modes 1, 2 and 3 count as having
 				// captions, anything else leaves it false.
-				getstr= vesInfo.GetParamString("CC_mode[0]");		//AVCは、すべての映像にCCがついているか不明なので、映像出力のみに使用
+				getstr= vesInfo.GetParamString("CC_mode[0]=");		//AVCは、すべての映像にCCがついているか不明なので、映像出力のみに使用
 				if(getstr.IndexOf("CC_mode[0]=")==0)
 				{//-- if
 					if (getstr.IndexOf("CC_mode[0]=1")==0||
@@ -198,7 +198,7 @@ namespace DiscImageCreator.DCCommon
 					getstr= vesInfo.GetParamString("ESName[" + ziyuuti + "]=");
 					if(getstr=="")	{ break; }
 
-					VesJointList[ziyuuti].ESName = getstr;
+					VesJointList[ziyuuti].ESName = getstr.Substring(getstr.IndexOf("=") + 1);
 
 					VesJointList[ziyuuti].ESFullPath=Path.GetDirectoryName(vesPath) + @"\" + VesJointList[ziyuuti].ESName;
 
@@ -212,7 +212,7 @@ namespace DiscImageCreator.DCCommon
 				{//-- while
 					getstr= vesInfo.GetParamString("StartPTS[" + ziyuuti + "]=");
 					if(getstr==""){  break;  }
-					VesJointList[ziyuuti].StartPTS = long.Parse(getstr);
+					VesJointList[ziyuuti].StartPTS = long.Parse(getstr.Substring(getstr.IndexOf("=") + 1));
 
 					ziyuuti++;
 				}//-- end while
@@ -223,7 +223,7 @@ namespace DiscImageCreator.DCCommon
 				{//-- while
 					getstr= vesInfo.GetParamString("Duration[" + ziyuuti + "]=");
 					if(getstr==""){  break;  }
-					VesJointList[ziyuuti].Duration = long.Parse(getstr);
+					VesJointList[ziyuuti].Duration = long.Parse(getstr.Substring(getstr.IndexOf("=") + 1));
 
 
 					ziyuuti++;

@@ -320,13 +320,11 @@ char *GetVesEsName(int h, int no)
 	return v && (s = find(v, key)) ? strdup(s) : NULL;
 }
 
-/* A tag ending in '=' asks for an indexed key: the bare value for ESName, StartPTS and Duration,
- * the whole "key=value" line for the unit and GOP counts. */
+/* A tag ending in '=' asks for the whole "key=value" line, any other tag for the bare value. */
 char *GetVesParamString(int h, const char *tag)
 {
-	static const char *lines[] = { "UnitOffset[", "UnitCount[", "FrameCount[", "GOPCount[", "ClosedGOPCount[" };
 	char key[256], *r;
-	size_t n = strlen(tag), i;
+	size_t n = strlen(tag);
 	Ves *v = get(h);
 	const char *val;
 	int whole = 0;
@@ -334,7 +332,7 @@ char *GetVesParamString(int h, const char *tag)
 	strcpy(key, tag);
 	if (key[n - 1] == '=') {
 		key[n - 1] = 0;
-		for (i = 0; i < sizeof lines / sizeof *lines; i++) if (!strncmp(key, lines[i], strlen(lines[i]))) whole = 1;
+		whole = 1;
 	}
 	if (!(val = find(v, key))) return strdup("");
 	if (!whole) return strdup(val);
