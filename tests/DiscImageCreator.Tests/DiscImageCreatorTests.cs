@@ -64,6 +64,16 @@ namespace DiscImageCreator.Tests
             Assert.Equal(DIC_RC.S_OK, Made.Run(proj).err_code);
             Assert.EndsWith(".264.ves.ves", video.ves_path);
             Assert.Equal(9 * 3003, video.ves.Duration); // units 0 to 9 of the cut
+
+            // A start time with the end left open keeps the stream's last unit.
+            dir = Made.Dir();
+            proj = new DICProject();
+            proj.authoring_dir = proj.mux_dir = dir;
+            video = Made.Video(dir, 30);
+            video.start_time = 0x00000005; // 00:00:00 frame 5 (BCD)
+            proj.Add(video);
+            Assert.Equal(DIC_RC.S_OK, Made.Run(proj).err_code);
+            Assert.Equal(24 * 3003, video.ves.Duration); // units 5 to 29 of the cut
         }
 
         private static DiscImageCreatorGUI.DiscImageCreator Window(string dir, string outDir, params string[] wavs)

@@ -78,8 +78,9 @@ namespace DiscImageCreator.DICMUI
             {
                 int start_index = 0;
                 // Defaults cover the whole stream, so a start_time of 0 and an end_time of
-                // 0xffffffff mean no cut at that end.
-                int end_index = (int)m.UnitCount - 1;
+                // 0xffffffff mean no cut at that end. end_index is the first unit after the cut,
+                // as the end time is (duration = end_time - start_time).
+                int end_index = (int)m.UnitCount;
 
                 if (data.start_time != 0) {
                     // Times are packed as two BCD digits each for hours, minutes, seconds and
@@ -111,7 +112,7 @@ namespace DiscImageCreator.DICMUI
 
                     // normalize for avoiding infinite loop
                     if (end_target_pts > m.Duration + m.StartPTS) {
-                        end_index = (int)m.UnitCount - 1;
+                        end_index = (int)m.UnitCount;
                     }
                     else {
                         end_index = m.FindUnit(end_target_pts);
