@@ -700,9 +700,12 @@ namespace DiscImageCreator
             SetProgress(progress_base);
 
             m_mux = new DiscImageCreator.DCMux.MuxManager();
-            // The Start result is not checked. If start fails, status stays at its default MsgType
-            // and the loop below may exit at once.
-            m_mux.Start(proj.authoring_dir + "\\ProjectDefinition.xml");
+            // If start fails, its result code is returned before the status loop below.
+            rc = m_mux.Start(proj.authoring_dir + "\\ProjectDefinition.xml");
+            if (rc != DIC_RC.S_OK)
+            {
+                return rc;
+            }
 
             while (m_mux.status.MsgType == Mux.Ctrl.MessageType.MESSAGE_PROCEEDING)
             {
