@@ -384,17 +384,17 @@ namespace MUI
 		/// <returns>実行成功？（true or false）</returns>
 		public bool		SetInpLPCMMultiChannelAssign(string BasewavPath, string wavPath, int nChannelAssign, int nMultiChannelNum)
 		{
-			// The native result is discarded, so this wrapper always reports success.
+			// The native result is returned to the caller.
 			bool r = false;
 			r = LibWrap.SetInpLPCMMultiChannelAssign(BasewavPath, wavPath, nChannelAssign, nMultiChannelNum);
-			return true;
+			return r;
 		}
 
 		public bool		SetLPCMMultiChannelAssignVal(int nMultiChannelNum)
 		{
 			bool r = false;
 			r = LibWrap.SetLPCMMultiChannelAssignVal(nMultiChannelNum);
-			return true;
+			return r;
 		}
 
 		public void		ClearLPCMMultiInfo()
@@ -479,9 +479,10 @@ namespace MUI
                         return false;
                     }
                     r = LibWrap.AddESItem(stESItem, CreateSubStreamList(esItem));
+                    if (r == false)
+                        return false;
 				}
-				// Only the result of the last AddESItem is returned, so a failure in an earlier
-				// item does not change the outcome.
+				// A failure in any AddESItem stops the loop and is returned.
 				return r;
 			}
 			catch (Exception e)

@@ -306,8 +306,7 @@ namespace MUI
             m_nMultilpcmChAssign = nMultiChannelAssign;
             // A new caller is created on every call, replacing any earlier one.
             m_caller = new MUICaller();
-            m_caller.SetLPCMMultiChannelAssignVal(nMultiChannelAssign);
-            return true;
+            return m_caller.SetLPCMMultiChannelAssignVal(nMultiChannelAssign);
         }
 
         private void
