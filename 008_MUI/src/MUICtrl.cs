@@ -151,9 +151,14 @@ ErrorReturn:
                     sMsg.pFileName  = m_st.pFileName;
                     sMsg.Perc       = m_st.Perc;
 
-                    m_callBack(sMsg);
-
-                    m_mx.ReleaseMutex();
+                    try
+                    {
+                        m_callBack(sMsg);
+                    }
+                    finally
+                    {
+                        m_mx.ReleaseMutex();
+                    }
                 }
             }
             catch(Exception e)
