@@ -447,7 +447,8 @@ ErrorReturn:
         {
             m_caller.SetPause(false);
             // Interrupt wakes the worker if it is blocked in a sleep or wait during the pause.
-            m_thread.Interrupt();
+            if((m_thread.ThreadState & System.Threading.ThreadState.WaitSleepJoin) != 0)
+                m_thread.Interrupt();
         }
 
         public void Abort_non_wait()

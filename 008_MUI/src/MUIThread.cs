@@ -86,7 +86,8 @@ namespace MUI
 			m_caller.SetPause( false );			
 			// The pause wait is assumed to be a sleep on this thread; Interrupt wakes it, so
 			// SetPause(false) must come first or the thread could pause again.
-			m_thread.Interrupt();
+			if((m_thread.ThreadState & System.Threading.ThreadState.WaitSleepJoin) != 0)
+				m_thread.Interrupt();
 		}
 
 		/// <summary>
