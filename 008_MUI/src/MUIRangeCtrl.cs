@@ -43,6 +43,7 @@ namespace MUI
 			// SourcePath must be set before SetRange. If the file is missing, the DTS-HD fields
 			// keep their earlier values.
 			MUIVESInfo vesinfo = new MUIVESInfo(m_srcVesPath);
+			m_smoothing_flag = 0;
 			if (vesinfo.Type == MUIESType.DTS_HD)
 			{
 				// ↩DTS-HD ES ÌIDÆrDTS ESÌ_uVGÌÊv
