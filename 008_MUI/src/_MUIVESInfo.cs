@@ -405,9 +405,9 @@ namespace MUI
 			m_handle = m_caller.CreateVesInfo( m_vesPath );
 			if( m_handle < 0 ) 
 			{
-				// After a failed create the handle becomes 0, not -1, so Dispose and the finalizer
-				// will pass 0 to DeleteVesInfo.
-				m_handle = 0;
+				// After a failed create the handle becomes -1, so Dispose and the finalizer
+				// skip DeleteVesInfo.
+				m_handle = -1;
 				SetErrorString();
 				return false;
 			}
