@@ -306,8 +306,7 @@ namespace MUI
             m_nMultilpcmChAssign = nMultiChannelAssign;
             // A new caller is created on every call, replacing any earlier one.
             m_caller = new MUICaller();
-            m_caller.SetLPCMMultiChannelAssignVal(nMultiChannelAssign);
-            return true;
+            return m_caller.SetLPCMMultiChannelAssignVal(nMultiChannelAssign);
         }
 
         private void
@@ -448,7 +447,8 @@ ErrorReturn:
         {
             m_caller.SetPause(false);
             // Interrupt wakes the worker if it is blocked in a sleep or wait during the pause.
-            m_thread.Interrupt();
+            if((m_thread.ThreadState & System.Threading.ThreadState.WaitSleepJoin) != 0)
+                m_thread.Interrupt();
         }
 
         public void Abort_non_wait()

@@ -43,6 +43,7 @@ namespace MUI
 			// SourcePath must be set before SetRange. If the file is missing, the DTS-HD fields
 			// keep their earlier values.
 			MUIVESInfo vesinfo = new MUIVESInfo(m_srcVesPath);
+			m_smoothing_flag = 0;
 			if (vesinfo.Type == MUIESType.DTS_HD)
 			{
 				// ↩DTS-HD ES ÌIDÆrDTS ESÌ_uVGÌÊv
@@ -192,8 +193,14 @@ namespace MUI
 					sMsg.pMsgStr = m_st.pMsgStr;
 					sMsg.pFileName = m_st.pFileName;
 					sMsg.Perc = m_st.Perc;
-					m_callBack(sMsg);
-					m_mx.ReleaseMutex();
+					try
+					{
+						m_callBack(sMsg);
+					}
+					finally
+					{
+						m_mx.ReleaseMutex();
+					}
 				}
 			}
 			catch (Exception e)
