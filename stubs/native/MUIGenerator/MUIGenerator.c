@@ -1,4 +1,4 @@
-/* Stand-in for MUIGenerator.dll, the stream index (VES) generator that 008_MUI wraps.
+/* Stand-in for MUIGenerator.dll, the stream index (VES) generator that MUI wraps.
  * Plain: DoGenerate writes the VES as a text file of key=value lines (its own format): video units
  * are the pictures found by their start codes, each of the ticks of the rate that the ES gives
  * (MPEG-2 sequence header, AVC SPS timing; else 29.97 Hz), LPCM units are 1/200 s

@@ -1,5 +1,5 @@
-/* Stand-in for MediaConverterControl.dll, the native AVI to WAV converter of 007_MediaConverter
- * (007_MediaConverter/src/CallUnManagedMCC.cs). A small working converter: MCC_CreateConverter opens
+/* Stand-in for MediaConverterControl.dll, the native AVI to WAV converter of MediaConverter
+ * (MediaConverter/src/CallUnManagedMCC.cs). A small working converter: MCC_CreateConverter opens
  * an AVI and finds its PCM audio stream ('auds' strh + WAVEFORMATEX strf), MCC_Run copies that
  * stream's 'NNwb' chunks of every 'movi' list into a RIFF WAVE file on a thread of its own.
  * Codes as CallUnManagedMCC.cs names them; every call is guarded by one mutex. */

@@ -1,5 +1,5 @@
-/* Stand-in for RCMController.dll, the capture board and tape deck of 002_CaptureMain
- * (002_CaptureMain/src/CommonCapture.cs, CharSet.Unicode: strings arrive as UTF-16).
+/* Stand-in for RCMController.dll, the capture board and tape deck of CaptureMain
+ * (CaptureMain/src/CommonCapture.cs, CharSet.Unicode: strings arrive as UTF-16).
  * A plain stand-in: a simulated deck whose time code runs in real time while it plays and that
  * jump, step, rewind, fast forward and speed play move; status bits as Form_CaptureMain reads them;
  * capture status idle (4, or 8 after a capture), preparing 0x20, running 0x40, capture now 0x10;
