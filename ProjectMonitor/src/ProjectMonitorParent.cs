@@ -13,7 +13,7 @@ namespace ProjectMonitor
     /// </summary>
     public partial class ProjectMonitorParent : Form
     {
-        // "Encode": started by 001 after it queued a job; "ICON": opened again from the tray.
+        // "Encode": started by the main program after it queued a job; "ICON": opened again from the tray.
         // Both show the same list.
         private string m_Mode;
 
@@ -133,7 +133,7 @@ namespace ProjectMonitor
 
         private void timer_Refresh_Tick(object sender, EventArgs e)
         {
-            // 001 adds jobs to the file and only brings this window to the front, so the list is
+            // The main program adds jobs to the file and only brings this window to the front, so the list is
             // read again on every tick.
             RefreshJobList();
         }

@@ -1,4 +1,4 @@
-/* Stand-in for CallUnManageEx.dll, the preview decoder of 001's CallUnManagedLib and 003's
+/* Stand-in for CallUnManageEx.dll, the preview decoder of HybridEncoder's CallUnManagedLib and CommonCtrlLib's
  * DecodeManager, plain: nothing is decoded or drawn. SetParamDecoder (or, for mixed decoding,
  * the clip list of CreateCLParam/SetCLParam) sets the frame range; the position starts at the
  * range start, is kept as JumpPlay sets it (inside the range) and moves by one frame per step;

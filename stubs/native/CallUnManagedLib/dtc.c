@@ -1,4 +1,4 @@
-/* Stand-in part of CallUnManagedLib.dll: the DTC scene-change and pulldown calls of 003's
+/* Stand-in part of CallUnManagedLib.dll: the DTC scene-change and pulldown calls of CommonCtrlLib's
  * CallPPMController. Both kinds of data are kept per frame in memory: a .psc read here can be
  * read and changed record by record and written back; a .pdp read here can be customized
  * range by range (pattern id 1-5: the 2:3 cadence AA,BB,BC,CD,DD starting at that phase;

@@ -4,7 +4,7 @@
  *  .psc  "PSC1", u32 record count, u32 content-name length, UTF-16 content name, then one 16-byte
  *        record per frame as DTC_SceneChange_Record (u32 FrameNo, u16 FrameStructureType,
  *        u16 InversePulldownPattern, u32 DetectionPoint, u32 DivisionPointFlag).
- *  .pdp  the frame-info layout of 003's Pulldown.cs: a 32-byte header ('P','D', u16 header size,
+ *  .pdp  the frame-info layout of CommonCtrlLib's Pulldown.cs: a 32-byte header ('P','D', u16 header size,
  *        u32 field order, u32 record size 32, u32 record count, u32 resolution, u32 increment,
  *        u64 reserved), then one 32-byte record per frame (u32 frame, u16 structure type,
  *        u16 picture mode 0 = I, 1-5 = AA,BB,BC,CD,DD, u32 frames of the record = 1, u32 second,

@@ -1,4 +1,4 @@
-/* Stand-in for FilterGraphControl.dll (003's CallFilterGraphControl): FGC_GetMediaInfo really
+/* Stand-in for FilterGraphControl.dll (CommonCtrlLib's CallFilterGraphControl): FGC_GetMediaInfo really
  * reads an AVI's headers: width, height and frame count from 'avih', the frame period from the
  * video stream's 'strh' (scale/rate; else avih's microseconds per frame), the duration from the
  * strh's length, scale and rate. Times are in 100 ns.

@@ -1,4 +1,4 @@
-/* Stand-in for PPMController.dll, the preprocess engine (003's CallPPMController PPMC_*), plain:
+/* Stand-in for PPMController.dll, the preprocess engine (CommonCtrlLib's CallPPMController PPMC_*), plain:
  * PPMC_Run analyses nothing; it walks the frames of the range (counted by PPMC_GetFrameInCount,
  * stopped by PPMC_Stop) and writes the two result files the panels read (layouts in
  * ../CallUnManagedLib/dtc_file.h): the scene-change file with one record per frame, frame 0 and
