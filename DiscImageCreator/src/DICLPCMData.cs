@@ -132,17 +132,17 @@ namespace DiscImageCreator
 			
 				// This is the format tag: 1 allows only mono or stereo, 0xFFFE (extensible) only 3
 				// to 8 channels.
-				UInt16 LittleEndian  = binary_reader.ReadUInt16();
+				UInt16 format_tag  = binary_reader.ReadUInt16();
 				UInt16 channel_num = binary_reader.ReadUInt16();
 
-				if ( LittleEndian == 0x0001 )
+				if ( format_tag == 0x0001 )
 				{
 					if ( channel_num != 1 && channel_num != 2 )
 					{
 						return ( DIC_RC.E_STRM_WAV_NOTSUPPORT );
 					}
 				}
-				else if ( LittleEndian == 0xFFFE )
+				else if ( format_tag == 0xFFFE )
 				{
 					if ( channel_num < 3 || channel_num > 8 )
 					{

@@ -816,13 +816,13 @@ namespace DiscImageCreator
         {
             //コピー元・コピー先のフォルダ情報
             DirectoryInfo source = new DirectoryInfo(a_source);
-            DirectoryInfo backUp = new DirectoryInfo(a_destination);
+            DirectoryInfo destination = new DirectoryInfo(a_destination);
 
             //コピー元のファイルリスト
             FileInfo[] sourceFile = source.GetFiles();
 
             //コピー先のファイルリスト
-            FileInfo[] desitinationFile = backUp.GetFiles();
+            FileInfo[] desitinationFile = destination.GetFiles();
 
             foreach (FileInfo sourceFi in sourceFile)
             {

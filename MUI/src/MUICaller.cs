@@ -406,9 +406,9 @@ namespace MUI
 		{
 		}
 
-		public void		nTestAdd(string esPath, int nAddlong, int nItem)
+		public void		nTestAdd(string esPath, int nInpWavChAssgn, int nItem)
 		{
-			LibWrap.nTestAdd(esPath, nAddlong, nItem);
+			LibWrap.nTestAdd(esPath, nInpWavChAssgn, nItem);
 		}
 
 		//------------------------------------------------------------------------

@@ -360,7 +360,7 @@ ErrorReturn:
 
             // The running state is sampled before the callback so a status change made during the
             // callback does not alter this decision.
-            bool b  = m_st.StatusNum == MUIStatusCode.S_PROC;
+            bool processing = m_st.StatusNum == MUIStatusCode.S_PROC;
             int  rc = 0;
 
             MUIStatusMsg sMsg;
@@ -384,7 +384,7 @@ ErrorReturn:
 
             // Any status other than S_PROC ends the job: both threads are told to abort without
             // waiting, and 1 signals completion.
-            if(b==false)
+            if(processing==false)
             {
                 if(m_watch!=null)
                     m_watch.Abort_non_wait();

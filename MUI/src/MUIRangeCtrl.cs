@@ -318,7 +318,7 @@ namespace MUI
 
 			// Any status other than S_PROC ends the job: both threads are told to stop without
 			// waiting, and 1 is returned.
-			bool success = (m_st.StatusNum == MUIStatusCode.S_PROC);
+			bool processing = (m_st.StatusNum == MUIStatusCode.S_PROC);
 			int cancel = 0;
 
 			if (m_callBack != null)
@@ -337,7 +337,7 @@ namespace MUI
 
 			// ↩(l[Ver 2.2.5]3DVðÇÁ)
 			// ↩(l[Ver 2.2.9]MUIRange.acgÏX)
-			if (!success)
+			if (!processing)
 			{
 				if (m_watch != null)
 				{

@@ -318,11 +318,11 @@ namespace MUI
 		{
 			StUnitInfo unitInfo = new StUnitInfo();
 
-			int temType;
+			int mode;
 			// VIRTUAL maps to 1 and NORMAL to 0, the mode flag passed to GetVirtualUnitInfo.
-			if( type == VideoUnitInfoType.NORMAL ) temType = 0;
-			else temType = 1;
-			if( !m_caller.GetVirtualUnitInfo(m_handle, unitNo, ref unitInfo, temType ) )
+			if( type == VideoUnitInfoType.NORMAL ) mode = 0;
+			else mode = 1;
+			if( !m_caller.GetVirtualUnitInfo(m_handle, unitNo, ref unitInfo, mode ) )
 			{
 				SetErrorString();
 				return null;

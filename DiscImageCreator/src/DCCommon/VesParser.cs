@@ -190,51 +190,51 @@ namespace DiscImageCreator.DCCommon
 
 
 				//アサインID取ごみ
-				int ziyuuti=0;
+				int index=0;
 				// Reads consecutive indexes from 0 and stops at the first empty result, so a gap
 				// ends the list.
 				while (true)
 				{//-- while
-					getstr= vesInfo.GetParamString("ESName[" + ziyuuti + "]=");
+					getstr= vesInfo.GetParamString("ESName[" + index + "]=");
 					if(getstr=="")	{ break; }
 
-					VesJointList[ziyuuti].ESName = getstr.Substring(getstr.IndexOf("=") + 1);
+					VesJointList[index].ESName = getstr.Substring(getstr.IndexOf("=") + 1);
 
-					VesJointList[ziyuuti].ESFullPath=Path.GetDirectoryName(vesPath) + @"\" + VesJointList[ziyuuti].ESName;
+					VesJointList[index].ESFullPath=Path.GetDirectoryName(vesPath) + @"\" + VesJointList[index].ESName;
 
-					ziyuuti++;
+					index++;
 				}//-- end while
 
 
 				//開始時間取ごみ
-				ziyuuti=0;
+				index=0;
 				while (true)
 				{//-- while
-					getstr= vesInfo.GetParamString("StartPTS[" + ziyuuti + "]=");
+					getstr= vesInfo.GetParamString("StartPTS[" + index + "]=");
 					if(getstr==""){  break;  }
-					VesJointList[ziyuuti].StartPTS = long.Parse(getstr.Substring(getstr.IndexOf("=") + 1));
+					VesJointList[index].StartPTS = long.Parse(getstr.Substring(getstr.IndexOf("=") + 1));
 
-					ziyuuti++;
+					index++;
 				}//-- end while
 
 				//時間取ごみ
-				ziyuuti=0;
+				index=0;
 				while (true)
 				{//-- while
-					getstr= vesInfo.GetParamString("Duration[" + ziyuuti + "]=");
+					getstr= vesInfo.GetParamString("Duration[" + index + "]=");
 					if(getstr==""){  break;  }
-					VesJointList[ziyuuti].Duration = long.Parse(getstr.Substring(getstr.IndexOf("=") + 1));
+					VesJointList[index].Duration = long.Parse(getstr.Substring(getstr.IndexOf("=") + 1));
 
 
-					ziyuuti++;
+					index++;
 				}//-- end while
 
 
 				//ユニットオフセット取ごみ
-				ziyuuti=0;
+				index=0;
 				while (true)
 				{//-- while
-					getstr= vesInfo.GetParamString("UnitOffset[" + ziyuuti + "]=");
+					getstr= vesInfo.GetParamString("UnitOffset[" + index + "]=");
 					if(getstr==""){  break;  }
 
 					//番号を取る
@@ -247,15 +247,15 @@ namespace DiscImageCreator.DCCommon
 					// Value is whatever follows the first '='.
 					VesJointList[int.Parse(num)].UnitOffset = long.Parse(getstr.Substring(getstr.IndexOf("=") + 1));
 
-					ziyuuti++;
+					index++;
 				}//-- end while
 
 
 				//ユニット数取ごみ
-				ziyuuti=0;
+				index=0;
 				while (true)
 				{//-- while
-					getstr= vesInfo.GetParamString("UnitCount[" + ziyuuti + "]=");
+					getstr= vesInfo.GetParamString("UnitCount[" + index + "]=");
 					if(getstr==""){  break;  }
 
 					//番号を取る
@@ -265,14 +265,14 @@ namespace DiscImageCreator.DCCommon
 
 					VesJointList[int.Parse(num)].UnitCount = long.Parse(getstr.Substring(getstr.IndexOf("=") + 1));
 
-					ziyuuti++;
+					index++;
 				}//-- end while
 
 				//フレーム数取ごみ
-				ziyuuti=0;
+				index=0;
 				while (true)
 				{//-- while
-					getstr= vesInfo.GetParamString("FrameCount[" + ziyuuti + "]=");
+					getstr= vesInfo.GetParamString("FrameCount[" + index + "]=");
 					if(getstr==""){  break;  }
 
 					//番号を取る
@@ -282,15 +282,15 @@ namespace DiscImageCreator.DCCommon
 
 					VesJointList[int.Parse(num)].FrameCount = long.Parse(getstr.Substring(getstr.IndexOf("=") + 1));
 
-					ziyuuti++;
+					index++;
 				}//-- end while
 
 
 				//GOP数取ごみ
-				ziyuuti=0;
+				index=0;
 				while (true)
 				{//-- while
-					getstr= vesInfo.GetParamString("GOPCount[" + ziyuuti + "]=");
+					getstr= vesInfo.GetParamString("GOPCount[" + index + "]=");
 					if(getstr==""){  break;  }
 
 					//番号を取る
@@ -300,16 +300,16 @@ namespace DiscImageCreator.DCCommon
 
 					VesJointList[int.Parse(num)].GOPCount = long.Parse(getstr.Substring(getstr.IndexOf("=") + 1));
 
-					ziyuuti++;
+					index++;
 				}//-- end while
 
 
 
 				//ClosedGOP数取ごみ
-				ziyuuti=0;
+				index=0;
 				while (true)
 				{//-- while
-					getstr= vesInfo.GetParamString("ClosedGOPCount[" + ziyuuti + "]=");
+					getstr= vesInfo.GetParamString("ClosedGOPCount[" + index + "]=");
 					if(getstr==""){  break;  }
 
 					//番号を取る
@@ -319,82 +319,82 @@ namespace DiscImageCreator.DCCommon
 
 					VesJointList[int.Parse(num)].ClosedGOPCount = long.Parse(getstr.Substring(getstr.IndexOf("=") + 1));
 
-					ziyuuti++;
+					index++;
 				}//-- end while
 
 
 
 				//最終CPB_removal_dealy 取ごみ
-				ziyuuti=0;
+				index=0;
 				while (true)
 				{//-- while
 					// These keys have no "=" suffix, unlike the bracketed lookups above, and the
 					// result is parsed whole.
-					getstr= vesInfo.GetParamString("LastCPBRemovalDelay[" + ziyuuti + "]");
+					getstr= vesInfo.GetParamString("LastCPBRemovalDelay[" + index + "]");
 					if(getstr==""){  break;  }
-					VesJointList[ziyuuti].LastCPBRemovalDelay = long.Parse(getstr);
+					VesJointList[index].LastCPBRemovalDelay = long.Parse(getstr);
 
-					ziyuuti++;
+					index++;
 				}//-- end while
 
 
 
 				//First_CPB_Removal_Delay_Length_minus1 取ごみ
-				ziyuuti=0;
+				index=0;
 				while (true)
 				{//-- while
-					getstr= vesInfo.GetParamString("First_cpb_removal_delay_length_minus1[" + ziyuuti + "]");
+					getstr= vesInfo.GetParamString("First_cpb_removal_delay_length_minus1[" + index + "]");
 					if(getstr==""){  break;  }
-					VesJointList[ziyuuti].First_cpb_removal_delay_length_minus1 = long.Parse(getstr);
+					VesJointList[index].First_cpb_removal_delay_length_minus1 = long.Parse(getstr);
 
-					ziyuuti++;
+					index++;
 				}//-- end while
 
 				//FirstPicTimingOffset 取ごみ
-				ziyuuti=0;
+				index=0;
 				while (true)
 				{//-- while
-					getstr= vesInfo.GetParamString("FirstPicTimingOffset[" + ziyuuti + "]");
+					getstr= vesInfo.GetParamString("FirstPicTimingOffset[" + index + "]");
 					if(getstr==""){  break;  }
-					VesJointList[ziyuuti].FirstPicTimingOffset = long.Parse(getstr);
+					VesJointList[index].FirstPicTimingOffset = long.Parse(getstr);
 
-					ziyuuti++;
+					index++;
 				}//-- end while
 
 
 				//CC_modeを取る
-				ziyuuti=0;
+				index=0;
 				while (true)
 				{//-- while
-					getstr= vesInfo.GetParamString("CC_mode[" + ziyuuti + "]");
+					getstr= vesInfo.GetParamString("CC_mode[" + index + "]");
 					if(getstr==""){  break;  }
-					VesJointList[ziyuuti].CC_mode = byte.Parse(getstr);
+					VesJointList[index].CC_mode = byte.Parse(getstr);
 
-					ziyuuti++;
+					index++;
 				}//-- end while
 
 				//LittleEndianを取る
-				ziyuuti=0;
+				index=0;
 				while (true)
 				{//-- while
-					getstr= vesInfo.GetParamString("LittleEndian[" + ziyuuti + "]");
+					getstr= vesInfo.GetParamString("LittleEndian[" + index + "]");
 					if(getstr==""){  break;  }
-					VesJointList[ziyuuti].LittleEndian = byte.Parse(getstr);
+					VesJointList[index].LittleEndian = byte.Parse(getstr);
 
-					ziyuuti++;
+					index++;
 				}//-- end while
 
 
 
 				//フォーマットを取る
-				ziyuuti=0;
+				index=0;
 				while (true)
 				{//-- while
-					getstr= vesInfo.GetParamString("WAVE_Type[" + ziyuuti + "]");
+					getstr= vesInfo.GetParamString("WAVE_Type[" + index + "]");
 					if(getstr==""){  break;  }
-					VesJointList[ziyuuti].WAVE_Type = getstr;
+					VesJointList[index].WAVE_Type = getstr;
 
-					ziyuuti++;
+					index++;
 				}//-- end while
 
 				// Runs last and overwrites StartUpTS and Duration read from the file with values

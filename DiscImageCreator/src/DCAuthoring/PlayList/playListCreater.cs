@@ -64,13 +64,13 @@ namespace DiscImageCreator.DCAuthoring.PlayList {
 			result[0].stn_table.pg_textST_stream = CreatePG();
 			result[0].stn_table.ig_stream = CreateIG();
 			result[0].stn_table.secondary_audio_stream = CreateSecondaryAudio();
-			result[0].stn_table.secondary_video_stream = CreateVideoAudio();
+			result[0].stn_table.secondary_video_stream = CreateSecondaryVideo();
 
 
 			return result;
 		}
 
-		Secondary_video_stream[] CreateVideoAudio() {
+		Secondary_video_stream[] CreateSecondaryVideo() {
 			Secondary_video_stream[] result = new Secondary_video_stream[0];
 
 			return result;
