@@ -416,7 +416,7 @@ namespace DiscImageCreator
 
                 // Each stream gets an equal share of the MUI range, using integer division. With 3
                 // streams each gets 33, so the last step to 100 jumps by the 1% remainder.
-                int mui_percent = (int)(100 / proj.strm_list.Count);
+                int mui_percent = 100 / proj.strm_list.Count;
                 int progress_base = 0;
                 int seamless_percent = 0;
                 int cut_percent = 0;
@@ -795,9 +795,7 @@ namespace DiscImageCreator
                 string temp_base = dirPath.Substring(a_source.Length);
                 Directory.CreateDirectory(a_destination + temp_base);
 
-                bool test = Directory.Exists(dirPath);
-
-                if (test == true)
+                if (Directory.Exists(dirPath) == true)
                 {
                     this.CopyFolder(a_source + temp_base, a_destination + temp_base);
                 }

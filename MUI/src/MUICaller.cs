@@ -360,8 +360,7 @@ namespace MUI
         /// </summary>
         public bool		StartRange(string srcVes, string dstVes, int unitOffset, int unitCount, bool outText)
 		{
-			bool r = true;
-			r = DllInit();
+			bool r = DllInit();
 
 			if (r)
 				r = LibWrap.StartRange(srcVes, dstVes, unitOffset, unitCount, outText);
@@ -385,16 +384,12 @@ namespace MUI
 		public bool		SetInpLPCMMultiChannelAssign(string BasewavPath, string wavPath, int nChannelAssign, int nMultiChannelNum)
 		{
 			// The native result is returned to the caller.
-			bool r = false;
-			r = LibWrap.SetInpLPCMMultiChannelAssign(BasewavPath, wavPath, nChannelAssign, nMultiChannelNum);
-			return r;
+			return LibWrap.SetInpLPCMMultiChannelAssign(BasewavPath, wavPath, nChannelAssign, nMultiChannelNum);
 		}
 
 		public bool		SetLPCMMultiChannelAssignVal(int nMultiChannelNum)
 		{
-			bool r = false;
-			r = LibWrap.SetLPCMMultiChannelAssignVal(nMultiChannelNum);
-			return r;
+			return LibWrap.SetLPCMMultiChannelAssignVal(nMultiChannelNum);
 		}
 
 		public void		ClearLPCMMultiInfo()
@@ -575,8 +570,7 @@ namespace MUI
 
 		private bool	DoGenerate()
 		{
-			bool ret = false;
-			ret = LibWrap.DoGenerate();
+			bool ret = LibWrap.DoGenerate();
 			// The multi-channel wave list is cleared after every generate, whatever the result, so
 			// the next run starts from an empty list.
 			ClearLPCMMultiInfo();

@@ -420,8 +420,8 @@ namespace MUI
 				return false;
 			}
 
-			m_nVesInfoMltiFileCount = (int)vesInfo.m_nForVesInfoMltiFileCount;
-			m_nVesInfoMltiChnnlNo = (int)vesInfo.m_nForVesInfoMltiChnnlNo;
+			m_nVesInfoMltiFileCount = vesInfo.m_nForVesInfoMltiFileCount;
+			m_nVesInfoMltiChnnlNo = vesInfo.m_nForVesInfoMltiChnnlNo;
 
 			// SetVesInfo is reached only after both create and query succeed; otherwise every
 			// property keeps the defaults set in Init.

@@ -34,7 +34,7 @@ namespace RalriBex
                 (sbyte) -15
             });
             this.m_ConnectionPointContainer.FindConnectionPoint(ref iID, out pCP);
-            this.m_ConnectionPoint = (IConnectionPoint)pCP;
+            this.m_ConnectionPoint = pCP;
             this.m_aEventSinkHelpers = new ArrayList();
         }
 
@@ -51,7 +51,7 @@ namespace RalriBex
             // C# can't call Finalize (CS0245); the class has no finalizer, so the call did nothing.
             // Stops the garbage collector from running the finalizer again after this explicit
             // cleanup.
-            GC.SuppressFinalize((object)this);
+            GC.SuppressFinalize(this);
         }
     }
 }

@@ -120,8 +120,7 @@ namespace DiscImageCreator.DCCommon
 				System.Collections.ArrayList zarray = new System.Collections.ArrayList();
 				for (int i = 0; i < esCount; i++)
 				{//-- for ジョイントリスト数分
-					VesJointInfo zname = new VesJointInfo();
-					zarray.Add(zname);
+					zarray.Add(new VesJointInfo());
 				}//-- end for ジョイントリスト数
 				VesJointList = (VesJointInfo[])zarray.ToArray(typeof(VesJointInfo));
 

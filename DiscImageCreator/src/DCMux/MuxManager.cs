@@ -21,10 +21,9 @@ namespace DiscImageCreator.DCMux
 
                 //コールバック関数指定
                 CallBackFunc callback = new CallBackFunc(MyCallBack);
-                MuxEvent me = MuxEvent.MUXEVENT_ALL;
 
                 // Any result other than RUNNING_START is treated as a failed start.
-                if (m_MuxCtrl.Start(proj_xml, callback, me) != MuxCommon.MuxStatusCode.MUXSTATUSCODE_RUNNING_START)
+                if (m_MuxCtrl.Start(proj_xml, callback, MuxEvent.MUXEVENT_ALL) != MuxCommon.MuxStatusCode.MUXSTATUSCODE_RUNNING_START)
                 {
                     return DIC_RC.E_MUX_CORE_START;
                 }

@@ -80,7 +80,7 @@ namespace DiscImageCreator.DICMUI
                 // Defaults cover the whole stream, so a start_time of 0 and an end_time of
                 // 0xffffffff mean no cut at that end. end_index is the first unit after the cut,
                 // as the end time is (duration = end_time - start_time).
-                int end_index = (int)m.UnitCount;
+                int end_index = m.UnitCount;
 
                 if (data.start_time != 0) {
                     // Times are packed as two BCD digits each for hours, minutes, seconds and
@@ -112,7 +112,7 @@ namespace DiscImageCreator.DICMUI
 
                     // normalize for avoiding infinite loop
                     if (end_target_pts > m.Duration + m.StartPTS) {
-                        end_index = (int)m.UnitCount;
+                        end_index = m.UnitCount;
                     }
                     else {
                         end_index = m.FindUnit(end_target_pts);
@@ -135,7 +135,7 @@ namespace DiscImageCreator.DICMUI
                 range_ctrl.SourcePath = data.ves_path;
                 range_ctrl.DestPath = output_path;
                 // The second argument is a count, end_index - start_index, not an end index.
-                range_ctrl.SetRange(start_index, (int)(end_index - start_index));
+                range_ctrl.SetRange(start_index, end_index - start_index);
                 if(range_ctrl.Start(this.MyCallBack) != MUIStatusCode.S_SUCCESS)
                     return DIC_RC.E_MUI_CORE_START;
             }

@@ -44,7 +44,7 @@ namespace DiscImageCreator.DCAuthoring.PlayList {
 			result[0] = new PlayItem();
 			result[0].clip_Information_file_name = "00001";
 			// The playlist counts in 45 kHz, so 90 kHz values are halved: 270000 becomes 135000.
-			result[0].IN_time = (uint) (START_PTS / 2);//90kHz->PLのtick:45kHz
+			result[0].IN_time = START_PTS / 2;//90kHz->PLのtick:45kHz
 			// ves.Duration is taken to be in 90 kHz ticks, like START_PTS.
 			result[0].OUT_time = (uint) ( (START_PTS + m_proj.video_list[0].ves.Duration) / 2 );//90kHz->PLのtick:45kHz
 			result[0].uo_mask_table = new UO_mask_table();
@@ -71,24 +71,19 @@ namespace DiscImageCreator.DCAuthoring.PlayList {
 		}
 
 		Secondary_video_stream[] CreateSecondaryVideo() {
-			Secondary_video_stream[] result = new Secondary_video_stream[0];
-
-			return result;
+			return new Secondary_video_stream[0];
 		}
 
 		Secondary_audio_stream[] CreateSecondaryAudio() {
-			Secondary_audio_stream[] result = new Secondary_audio_stream[0];
-			return result;
+			return new Secondary_audio_stream[0];
 		}
 
 		Base_stream[] CreatePG() {
-			Base_stream[] result = new Base_stream[0];
-			return result;
+			return new Base_stream[0];
 		}
 
 		Base_stream[] CreateIG() {
-			Base_stream[] result = new Base_stream[0];
-			return result;
+			return new Base_stream[0];
 		}
 
 		Base_stream[] CreatePrimaryAudio( DICAudioData data ) {
@@ -143,7 +138,7 @@ namespace DiscImageCreator.DCAuthoring.PlayList {
 			// Mark 0 is always the start of the title.
 			result.pl_mark[0] = new PL_Mark();
 			result.pl_mark[0].mark_type = 0x01; // 固定値
-			result.pl_mark[0].mark_time_stamp = (uint) (START_PTS / 2);
+			result.pl_mark[0].mark_time_stamp = START_PTS / 2;
 			result.pl_mark[0].entry_ES_PID = 0xffff; // 固定値
 
 			// If frame_fps is below 1, only mark 0 is allocated and filled.
@@ -161,7 +156,7 @@ namespace DiscImageCreator.DCAuthoring.PlayList {
 					    result.pl_mark[i + 1].mark_type = 0x01; // 固定値
 					    // Example: with frame_fps 3003 and frame 100, nFramePts is 300300. The
 					    // mark is then 135000 + 150150 = 285150.
-					    result.pl_mark[i + 1].mark_time_stamp = (uint) (START_PTS / 2) + nFramePts / 2;
+					    result.pl_mark[i + 1].mark_time_stamp = START_PTS / 2 + nFramePts / 2;
 					    result.pl_mark[i + 1].entry_ES_PID = 0xffff; // 固定値
 				    }
 				}
