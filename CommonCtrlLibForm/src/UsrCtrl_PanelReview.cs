@@ -12,7 +12,7 @@ namespace CommonCtrlLibForm
     public class UsrCtrl_PanelReview : UserControl
     {
         /// <summary>CommonData.ASPECTRATIO_VALUE_*: 2 is 4:3, 3 is 16:9.</summary>
-        public int m_iAspectRatio = 3;
+        public int m_iAspectRatio = CommonCtrlLib.CommonData.ASPECTRATIO_VALUE_16_9;
         public int m_iTop;
         public int m_iBottom;
         public int m_iLeft;
@@ -41,7 +41,7 @@ namespace CommonCtrlLibForm
         {
             int w = m_Panel_View.ClientSize.Width;
             int h = m_Panel_View.ClientSize.Height;
-            double ratio = (m_iAspectRatio == 2) ? 4.0 / 3.0 : 16.0 / 9.0;
+            double ratio = (m_iAspectRatio == CommonCtrlLib.CommonData.ASPECTRATIO_VALUE_4_3) ? 4.0 / 3.0 : 16.0 / 9.0;
             int pw = w;
             int ph = (int)(w / ratio);
             if (ph > h)
