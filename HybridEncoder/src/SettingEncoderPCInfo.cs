@@ -620,29 +620,29 @@ namespace HybridEncoder
 		/// </summary>
 		private void SetProperty()
 		{
-			string tmp;
+			string host;
 			char[] separator = {'.'};
 			string[] str;
-			decimal m_Piece;
-			decimal m_Mod;
+			decimal memoryGB;
+			decimal clockGHz;
 
-			tmp = CParseEncoderPCInf.m_sEncodePC;
+			host = CParseEncoderPCInf.m_sEncodePC;
 			checkBox_Auto.Enabled = false;
-			if(tmp != null)
+			if(host != null)
 			{
-				str = tmp.Split(separator);
+				str = host.Split(separator);
 				if(str.Length != 4)
 				{
 					radioButton_name.Checked = true;
 					textBox_Host.Enabled = true;
-					textBox_Host.Text = tmp;
+					textBox_Host.Text = host;
 					inputIPAddress2.Enabled = false;
 				}
 				else
 				{
 					radioButton_Address.Checked = true;
 					inputIPAddress2.Enabled = true;
-					inputIPAddress2.Text = tmp;
+					inputIPAddress2.Text = host;
 					textBox_Host.Enabled = false;
 				}
 				if(CParseEncoderPCInf.m_sPassword.Trim().Length != 0)
@@ -669,12 +669,12 @@ namespace HybridEncoder
 				if(CParseEncoderPCInf.m_sMemorySize.CompareTo("-") != 0)
 				{
 					m_TotalVisibleMemory = Convert.ToUInt32(CParseEncoderPCInf.m_sMemorySize);
-					m_Piece = Math.Round((decimal.Parse(CParseEncoderPCInf.m_sMemorySize))/(decimal)1048576);
+					memoryGB = Math.Round((decimal.Parse(CParseEncoderPCInf.m_sMemorySize))/(decimal)1048576);
 					m_TotalClock = Convert.ToUInt32(CParseEncoderPCInf.m_sClock);
-					m_Mod = (decimal.Parse(CParseEncoderPCInf.m_sClock))/(decimal)1000;
+					clockGHz = (decimal.Parse(CParseEncoderPCInf.m_sClock))/(decimal)1000;
 
-					this.customNumTex_Memory.Text = m_Piece.ToString();
-					this.customNumTex_Clock.Text = m_Mod.ToString();
+					this.customNumTex_Memory.Text = memoryGB.ToString();
+					this.customNumTex_Clock.Text = clockGHz.ToString();
 				}
 				else
 				{
@@ -966,7 +966,7 @@ namespace HybridEncoder
 			this.Invoke(new MethodInvoker(ReadConnectInput));
 
 
-			StringBuilder strTmp = new StringBuilder(520);
+			StringBuilder processorName = new StringBuilder(520);
 
 
 			//ECM_MPI_SVR 초기화
@@ -974,9 +974,9 @@ namespace HybridEncoder
 			{
 				if ( (CallUnManagedLib.ECMConnectAyncMachine(tmp_m_PCAddress,tmp_m_Username, tmp_m_Password)) == 0)
 				{
-					if(CallUnManagedLib.ECMGetMachinePerformanceInfo(ref ECM_PerformanceData, strTmp) == true)
+					if(CallUnManagedLib.ECMGetMachinePerformanceInfo(ref ECM_PerformanceData, processorName) == true)
 					{
-						this.Invoke(new ShowPerformanceInfoHandler(ShowPerformanceInfo), strTmp.ToString());
+						this.Invoke(new ShowPerformanceInfoHandler(ShowPerformanceInfo), processorName.ToString());
 						
 						
 					}

@@ -689,7 +689,7 @@ namespace HybridEncoder
 		/// </summary>
 		private void UpdateListviewTimeCode()
 		{
-			long	LinRefOutMote	= 0;
+			long	startFrame	= 0;
 			string	StringTime		;
 			int iFrameRateValue = CVideoConfigManage_Class.m_iFrameRateValue;
 			int iTimeCodeFormat = CVideoConfigManage_Class.m_iTimeCodeFormat;
@@ -701,9 +701,9 @@ namespace HybridEncoder
                     // Start frame of this entry is the sum of m_iTimeDurationFrame of all earlier
                     // entries, e.g. durations 150 and 90 give starts 0, 150 and 240. Both still
                     // and movie entries set m_iTimeDurationFrame in button_AddSource_Click.
-                    LinRefOutMote = SourceDataList[iIndex - 1].m_iTimeDurationFrame + LinRefOutMote;
+                    startFrame = SourceDataList[iIndex - 1].m_iTimeDurationFrame + startFrame;
 				}
-                StringTime = CommonFunc.FrameToTime((ulong)LinRefOutMote, iFrameRateValue, iTimeCodeFormat);
+                StringTime = CommonFunc.FrameToTime((ulong)startFrame, iFrameRateValue, iTimeCodeFormat);
 				// Column 4 holds the timeline start for every row, so a movie's source start time
 				// code written there at add time is replaced by this value.
 				listView_SourceData.Items[iIndex].SubItems[4].Text = StringTime;
@@ -716,7 +716,7 @@ namespace HybridEncoder
 		/// </summary>
 		private void UpdateReviewListviewTimeCode()
 		{
-			long	LinRefOutMote	= 0;
+			long	startFrame	= 0;
 			string	StringTime		;
 			int iFrameRateValue = CVideoConfigManage_Class.m_iFrameRateValue;
 			int iTimeCodeFormat = CVideoConfigManage_Class.m_iTimeCodeFormat;
@@ -725,10 +725,10 @@ namespace HybridEncoder
 			{
                 if (iIndex > 0)
                 {
-                    LinRefOutMote = SourceDataList[iIndex - 1].m_iTimeDurationFrame + LinRefOutMote;
+                    startFrame = SourceDataList[iIndex - 1].m_iTimeDurationFrame + startFrame;
 				}
 
-                StringTime = CommonFunc.FrameToTime((ulong)LinRefOutMote, iFrameRateValue, iTimeCodeFormat);
+                StringTime = CommonFunc.FrameToTime((ulong)startFrame, iFrameRateValue, iTimeCodeFormat);
 				listView_ReviewData.Items[iIndex].SubItems[4].Text = StringTime;
 			}
 		}

@@ -563,10 +563,7 @@ namespace HybridEncoder
         private void button_MovieParameter_Click(object sender, EventArgs e)
         {
             CheckEncParamList();
-            SlideShowEncodeParam m_SlideShowEncodeParam = new SlideShowEncodeParam();
-
-
-            m_SlideShowEncodeParam = EncParamList[m_iCurrentSelectIndex];
+            SlideShowEncodeParam param = EncParamList[m_iCurrentSelectIndex];
             // Any slide-show mode other than 0 opens the movie detail dialogs, and mode 0 opens
             // the still detail dialogs.
             if (comboBox_SlideShowMode.SelectedIndex != 0)
@@ -577,9 +574,9 @@ namespace HybridEncoder
                     EncParamList[m_iCurrentSelectIndex].m_iAVCProfile = GetAVCProfile(comboBox_ProfileLevel.SelectedIndex);
                     EncParamList[m_iCurrentSelectIndex].m_iAVCLevel = GetAVCLevel(comboBox_ProfileLevel.SelectedIndex);
 
-                    m_SlideShowEncodeParam.m_iAVCProfile = GetAVCProfile(comboBox_ProfileLevel.SelectedIndex);
-                    m_SlideShowEncodeParam.m_iAVCLevel = GetAVCLevel(comboBox_ProfileLevel.SelectedIndex);
-                    SlideShowEncoder_MovieDetail_AVC dlg = new SlideShowEncoder_MovieDetail_AVC(m_SlideShowEncodeParam, GetFilterSettingLevel());
+                    param.m_iAVCProfile = GetAVCProfile(comboBox_ProfileLevel.SelectedIndex);
+                    param.m_iAVCLevel = GetAVCLevel(comboBox_ProfileLevel.SelectedIndex);
+                    SlideShowEncoder_MovieDetail_AVC dlg = new SlideShowEncoder_MovieDetail_AVC(param, GetFilterSettingLevel());
                     dlg.m_iFramerateValue = CVideoConfigManage_Class.m_iFrameRateValue;
                     dlg.m_iVideoFormat = CVideoConfigManage_Class.m_iVideoFormat;
                     // A maximum bit rate above 150 selects GOP mode 0, and 150 or below selects
@@ -600,10 +597,10 @@ namespace HybridEncoder
                     // the list.
                     if (rst == DialogResult.OK)
                     {
-                        EncParamList[m_iCurrentSelectIndex].m_EncParamVideoBlockData.Initial.m_Encodemode = m_SlideShowEncodeParam.m_EncParamVideoBlockData.Initial.m_Encodemode;
-                        EncParamList[m_iCurrentSelectIndex].m_EncParamVideoBlockData.Common = m_SlideShowEncodeParam.m_EncParamVideoBlockData.Common;
-                        EncParamList[m_iCurrentSelectIndex].m_EncParamVideoBlockData.H264AVC = m_SlideShowEncodeParam.m_EncParamVideoBlockData.H264AVC;
-                        listView_SourceData.Items[m_iCurrentSelectIndex].SubItems[3].Text = m_SlideShowEncodeParam.m_iAvrBitRate.ToString();
+                        EncParamList[m_iCurrentSelectIndex].m_EncParamVideoBlockData.Initial.m_Encodemode = param.m_EncParamVideoBlockData.Initial.m_Encodemode;
+                        EncParamList[m_iCurrentSelectIndex].m_EncParamVideoBlockData.Common = param.m_EncParamVideoBlockData.Common;
+                        EncParamList[m_iCurrentSelectIndex].m_EncParamVideoBlockData.H264AVC = param.m_EncParamVideoBlockData.H264AVC;
+                        listView_SourceData.Items[m_iCurrentSelectIndex].SubItems[3].Text = param.m_iAvrBitRate.ToString();
                     }
 
                 }
@@ -611,18 +608,18 @@ namespace HybridEncoder
                 {
 
                     EncParamList[m_iCurrentSelectIndex].m_iMEPG2ProfileLevel = comboBox_ProfileLevel.SelectedIndex;
-                    m_SlideShowEncodeParam.m_iMEPG2ProfileLevel = comboBox_ProfileLevel.SelectedIndex;
-                    SlideShowEncoder_MovieDetail_MPEG2 dlg = new SlideShowEncoder_MovieDetail_MPEG2(m_SlideShowEncodeParam, GetFilterSettingLevel());
+                    param.m_iMEPG2ProfileLevel = comboBox_ProfileLevel.SelectedIndex;
+                    SlideShowEncoder_MovieDetail_MPEG2 dlg = new SlideShowEncoder_MovieDetail_MPEG2(param, GetFilterSettingLevel());
                     dlg.m_iFramerateValue = CVideoConfigManage_Class.m_iFrameRateValue;
                     dlg.m_iVideoFormat = CVideoConfigManage_Class.m_iVideoFormat;
                     DialogResult rst = dlg.ShowDialog();
 
                     if (rst == DialogResult.OK)
                     {
-                        EncParamList[m_iCurrentSelectIndex].m_EncParamVideoBlockData.Initial.m_Encodemode = m_SlideShowEncodeParam.m_EncParamVideoBlockData.Initial.m_Encodemode;
-                        EncParamList[m_iCurrentSelectIndex].m_EncParamVideoBlockData.Common = m_SlideShowEncodeParam.m_EncParamVideoBlockData.Common;
-                        EncParamList[m_iCurrentSelectIndex].m_EncParamVideoBlockData.MPEG2 = m_SlideShowEncodeParam.m_EncParamVideoBlockData.MPEG2;
-                        listView_SourceData.Items[m_iCurrentSelectIndex].SubItems[3].Text = m_SlideShowEncodeParam.m_iAvrBitRate.ToString();
+                        EncParamList[m_iCurrentSelectIndex].m_EncParamVideoBlockData.Initial.m_Encodemode = param.m_EncParamVideoBlockData.Initial.m_Encodemode;
+                        EncParamList[m_iCurrentSelectIndex].m_EncParamVideoBlockData.Common = param.m_EncParamVideoBlockData.Common;
+                        EncParamList[m_iCurrentSelectIndex].m_EncParamVideoBlockData.MPEG2 = param.m_EncParamVideoBlockData.MPEG2;
+                        listView_SourceData.Items[m_iCurrentSelectIndex].SubItems[3].Text = param.m_iAvrBitRate.ToString();
 
                     }
                 }
@@ -635,10 +632,10 @@ namespace HybridEncoder
                     EncParamList[m_iCurrentSelectIndex].m_iAVCProfile = GetAVCProfile(comboBox_ProfileLevel.SelectedIndex);
                     EncParamList[m_iCurrentSelectIndex].m_iAVCLevel = GetAVCLevel(comboBox_ProfileLevel.SelectedIndex);
 
-                    m_SlideShowEncodeParam.m_iAVCProfile = GetAVCProfile(comboBox_ProfileLevel.SelectedIndex);
-                    m_SlideShowEncodeParam.m_iAVCLevel = GetAVCLevel(comboBox_ProfileLevel.SelectedIndex);
+                    param.m_iAVCProfile = GetAVCProfile(comboBox_ProfileLevel.SelectedIndex);
+                    param.m_iAVCLevel = GetAVCLevel(comboBox_ProfileLevel.SelectedIndex);
 
-                    SlideShowEncoder_StillDetail_AVC dlg = new SlideShowEncoder_StillDetail_AVC(m_SlideShowEncodeParam, GetFilterSettingLevel());
+                    SlideShowEncoder_StillDetail_AVC dlg = new SlideShowEncoder_StillDetail_AVC(param, GetFilterSettingLevel());
                     dlg.m_iFramerateValue = CVideoConfigManage_Class.m_iFrameRateValue;
                     dlg.m_iVideoFormat = CVideoConfigManage_Class.m_iVideoFormat;
                     DialogResult rst = dlg.ShowDialog();
@@ -647,21 +644,21 @@ namespace HybridEncoder
                     {
                         // For stills, the encode style is stored on the source entry rather than
                         // on the parameter entry.
-                        SourceDataList[m_iCurrentSelectIndex].m_iEncodeStyle = m_SlideShowEncodeParam.m_iEncodeStyle;
-                        EncParamList[m_iCurrentSelectIndex].m_EncParamVideoBlockData.Common = m_SlideShowEncodeParam.m_EncParamVideoBlockData.Common;
-                        EncParamList[m_iCurrentSelectIndex].m_EncParamVideoBlockData.H264AVC = m_SlideShowEncodeParam.m_EncParamVideoBlockData.H264AVC;
+                        SourceDataList[m_iCurrentSelectIndex].m_iEncodeStyle = param.m_iEncodeStyle;
+                        EncParamList[m_iCurrentSelectIndex].m_EncParamVideoBlockData.Common = param.m_EncParamVideoBlockData.Common;
+                        EncParamList[m_iCurrentSelectIndex].m_EncParamVideoBlockData.H264AVC = param.m_EncParamVideoBlockData.H264AVC;
                     }
                 }
                 else
                 {
-                    SlideShowEncoder_StillDetail_MPEG2 dlg = new SlideShowEncoder_StillDetail_MPEG2(m_SlideShowEncodeParam, GetFilterSettingLevel());
+                    SlideShowEncoder_StillDetail_MPEG2 dlg = new SlideShowEncoder_StillDetail_MPEG2(param, GetFilterSettingLevel());
                     DialogResult rst = dlg.ShowDialog();
 
                     if (rst == DialogResult.OK)
                     {
-                        SourceDataList[m_iCurrentSelectIndex].m_iEncodeStyle = m_SlideShowEncodeParam.m_iEncodeStyle;
-                        EncParamList[m_iCurrentSelectIndex].m_EncParamVideoBlockData.Common = m_SlideShowEncodeParam.m_EncParamVideoBlockData.Common;
-                        EncParamList[m_iCurrentSelectIndex].m_EncParamVideoBlockData.MPEG2 = m_SlideShowEncodeParam.m_EncParamVideoBlockData.MPEG2;
+                        SourceDataList[m_iCurrentSelectIndex].m_iEncodeStyle = param.m_iEncodeStyle;
+                        EncParamList[m_iCurrentSelectIndex].m_EncParamVideoBlockData.Common = param.m_EncParamVideoBlockData.Common;
+                        EncParamList[m_iCurrentSelectIndex].m_EncParamVideoBlockData.MPEG2 = param.m_EncParamVideoBlockData.MPEG2;
                     }
                 }
             }
@@ -689,8 +686,8 @@ namespace HybridEncoder
             }
             else
             {
-                ulong m_lTemp = (ulong)(CommonCtrlLib.CommonFunc.DiffFrame(SourceData.m_SourceStartTimeCode, SourceData.m_SourceEndTimeCode, CVideoConfigManage_Class.m_iFrameRateValue, CVideoConfigManage_Class.m_iTimeCodeFormat));
-                timeStr = CommonCtrlLib.CommonFunc.FrameToTime(m_lTemp, CVideoConfigManage_Class.m_iFrameRateValue, CVideoConfigManage_Class.m_iTimeCodeFormat);
+                ulong durationFrames = (ulong)(CommonCtrlLib.CommonFunc.DiffFrame(SourceData.m_SourceStartTimeCode, SourceData.m_SourceEndTimeCode, CVideoConfigManage_Class.m_iFrameRateValue, CVideoConfigManage_Class.m_iTimeCodeFormat));
+                timeStr = CommonCtrlLib.CommonFunc.FrameToTime(durationFrames, CVideoConfigManage_Class.m_iFrameRateValue, CVideoConfigManage_Class.m_iTimeCodeFormat);
                 listView_SourceData.Items[index].SubItems.Add(timeStr);
             }
             //Review

@@ -225,8 +225,8 @@ namespace HybridEncoder
                 DirectoryInfo dInfo = new DirectoryInfo(ReadParseSencXml.GetStreamPathFullName());
                 FileInfo[] fi = dInfo.GetFiles();
 
-                List<string> fileListSricter = new List<string>();
-                List<string> fileListValid = new List<string>();
+                List<string> streamFiles = new List<string>();
+                List<string> stpFiles = new List<string>();
                 foreach (FileInfo file in fi)
                 {
                     // This is a substring match, so "clip00101" also matches names such as
@@ -235,43 +235,43 @@ namespace HybridEncoder
                     {
                         if (file.Extension == fileExtension)
                         {
-                            fileListSricter.Add(file.Name);
+                            streamFiles.Add(file.Name);
                         }
                         else if (file.Extension == ".stp")
                         {
-                            fileListValid.Add(file.Name);
+                            stpFiles.Add(file.Name);
                         }
                     }
                 }
-                if (fileListSricter.Count > 0)
+                if (streamFiles.Count > 0)
                 {
                     // Plain string order decides which candidate survives. "clip00101_2" sorts
                     // after "clip00101_10", so it is picked over it.
-                    fileListSricter.Sort();
+                    streamFiles.Sort();
 
-                    string tempFileName = ReadParseSencXml.GetStreamPathFullName() + "\\" + ContentName + IdString + fileExtension;
-                    string tempSourceFileName = ReadParseSencXml.GetStreamPathFullName() + "\\" + fileListSricter[fileListSricter.Count - 1];
+                    string streamFileName = ReadParseSencXml.GetStreamPathFullName() + "\\" + ContentName + IdString + fileExtension;
+                    string streamSourceFileName = ReadParseSencXml.GetStreamPathFullName() + "\\" + streamFiles[streamFiles.Count - 1];
                     // An existing target is deleted only when it is not itself the chosen source.
                     // File.Move throws if the target already exists.
-                    if (File.Exists(tempFileName) == true && tempSourceFileName.Equals(tempFileName) == false)
+                    if (File.Exists(streamFileName) == true && streamSourceFileName.Equals(streamFileName) == false)
                     {
-                        File.Delete(tempFileName);                       
+                        File.Delete(streamFileName);                       
                     }
-                    File.Move(tempSourceFileName, tempFileName);
+                    File.Move(streamSourceFileName, streamFileName);
 
-                    fileListValid.Sort();
+                    stpFiles.Sort();
 
-                    string tempFileName2 = ReadParseSencXml.GetStreamPathFullName() + "\\" + ContentName + IdString + ".stp";
+                    string stpFileName = ReadParseSencXml.GetStreamPathFullName() + "\\" + ContentName + IdString + ".stp";
                     // If stream files match but no ".stp" file does, indexing Count - 1 throws.
                     // The catch then reports the error after the stream file has already been
                     // moved, and the name passed in is returned.
-                    string tempSourceFileName2 = ReadParseSencXml.GetStreamPathFullName() + "\\" + fileListValid[fileListValid.Count - 1];
-                    if (File.Exists(tempFileName2) == true && tempSourceFileName2.Equals(tempFileName2)  == false)
+                    string stpSourceFileName = ReadParseSencXml.GetStreamPathFullName() + "\\" + stpFiles[stpFiles.Count - 1];
+                    if (File.Exists(stpFileName) == true && stpSourceFileName.Equals(stpFileName)  == false)
                     {
-                        File.Delete(tempFileName2);
+                        File.Delete(stpFileName);
                     }
-                    File.Move(tempSourceFileName2, tempFileName2);
-                    tempReviewFile = tempFileName;
+                    File.Move(stpSourceFileName, stpFileName);
+                    tempReviewFile = streamFileName;
                 }
             }
             catch (Exception ex)
@@ -470,9 +470,9 @@ namespace HybridEncoder
                     // The item is copied out, changed by ref, and stored back. If
                     // SlideShowEncodeParam is a struct, changing the list element directly would
                     // only change a copy.
-                    SlideShowEncodeParam TempList = EncParamList[i];
-                    StillEncoderParamSet(ref TempList);
-                    EncParamList[i] = TempList;
+                    SlideShowEncodeParam param = EncParamList[i];
+                    StillEncoderParamSet(ref param);
+                    EncParamList[i] = param;
                 }
 
                 for (int i = 0; i < listView_SourceData.Items.Count; i++)
@@ -503,9 +503,9 @@ namespace HybridEncoder
                 }
                 for (int i = 0; i < EncParamList.Count; i++)
                 {
-                    SlideShowEncodeParam TempList = EncParamList[i];
-                    MovieEncodeParamSet(ref TempList);
-                    EncParamList[i] = TempList;
+                    SlideShowEncodeParam param = EncParamList[i];
+                    MovieEncodeParamSet(ref param);
+                    EncParamList[i] = param;
                 }
 
                 for (int i = 0; i < listView_SourceData.Items.Count; i++)
