@@ -794,7 +794,6 @@ namespace HybridEncoder
 
 		private void button_OK_Click(object sender, System.EventArgs e)
 		{
-			string tmp;
 			string m_HostForEncodePC;
 			//GetProperty
 			if(radioButton_Address.Checked == true)
@@ -836,9 +835,7 @@ namespace HybridEncoder
 				return;
 			}
 
-			tmp = m_HostForEncodePC;
-
-			CParseEncoderPCInf.m_sEncodePC = tmp;
+			CParseEncoderPCInf.m_sEncodePC = m_HostForEncodePC;
 			//우선도
 			CParseEncoderPCInf.m_sPriority = this.numTextBox_Priority.Text;
 			//Processes
@@ -864,7 +861,7 @@ namespace HybridEncoder
 			{
 				try
 				{
-					CParseEncoderPCInf.m_sMemorySize = ((Double.Parse(customNumTex_Memory.Text.ToString()))*1000000).ToString();
+					CParseEncoderPCInf.m_sMemorySize = ((Double.Parse(customNumTex_Memory.Text))*1000000).ToString();
 				}
 				catch
 				{
@@ -897,7 +894,7 @@ namespace HybridEncoder
 			{
 				try
 				{
-					CParseEncoderPCInf.m_sClock= ((Double.Parse(customNumTex_Clock.Text.ToString()))*1000).ToString();
+					CParseEncoderPCInf.m_sClock= ((Double.Parse(customNumTex_Clock.Text))*1000).ToString();
 				}
 				catch
 				{
@@ -1087,8 +1084,6 @@ namespace HybridEncoder
             try
             {
                 BackgroundWorker worker = sender as BackgroundWorker;
-
-                int numerator = (int)e.Argument;
 
                 Connect_EncoderPC();
                 if (worker.CancellationPending == true)

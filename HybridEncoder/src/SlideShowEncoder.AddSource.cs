@@ -62,7 +62,6 @@ namespace HybridEncoder
 		private void button_AddSource_Click(object sender, System.EventArgs e)
 		{
 			int iIndex = listView_SourceData.Items.Count;
-            int iSrcKind = 1;
 			ulong lduration = 0;
 
 			if(radioButton_StillImage.Checked){
@@ -119,10 +118,7 @@ namespace HybridEncoder
 				// Row number is 1-based and taken from the count before the add, so rows stay
 				// numbered 1..n in order.
 				listView_SourceData.Items.Add((iIndex+1).ToString());
-				string s = null;
-				s = GetSourceKindName(1);
-				iSrcKind = 1;
-				listView_SourceData.Items[iIndex].SubItems.Add(s);
+				listView_SourceData.Items[iIndex].SubItems.Add(GetSourceKindName(1));
 				listView_SourceData.Items[iIndex].SubItems.Add(usrCtrl_StillPictureSelect1.m_SelectFileName);
 				listView_SourceData.Items[iIndex].SubItems.Add(CEncParamData.m_iAvrBitRate.ToString());
 				// Column 4 gets a placeholder here; UpdateListviewTimeCode overwrites it with the
@@ -145,10 +141,7 @@ namespace HybridEncoder
 				SourceDataUnit.m_iTimeDurationFrame		=	(int)lduration;
 			}else{
 				listView_SourceData.Items.Add((iIndex+1).ToString());
-				string s = null;
-				s = GetSourceKindName(2);
-				iSrcKind = 2;
-				listView_SourceData.Items[iIndex].SubItems.Add(s);
+				listView_SourceData.Items[iIndex].SubItems.Add(GetSourceKindName(2));
 				listView_SourceData.Items[iIndex].SubItems.Add(usrCtrl_SourceSelect_SlideShow1.m_SelectFileName);
 				listView_SourceData.Items[iIndex].SubItems.Add(CEncParamData.m_iAvrBitRate.ToString());
 				listView_SourceData.Items[iIndex].SubItems.Add(usrCtrl_SourceSelect_SlideShow1.m_StartTimeCode.m_TimeCode);
@@ -222,7 +215,7 @@ namespace HybridEncoder
                     ulong ulStartFrame = CommonFunc.TimeToFrame(StartTime, iFrameRateValue, iTimeCodeFormat);
                     ulong ulSinfStartFrame = CommonFunc.TimeToFrame(sinfStartTimeCode, iFrameRateValue, iTimeCodeFormat);
                     ulong ulEndFrame = CommonFunc.TimeToFrame(EndTime, iFrameRateValue, iTimeCodeFormat);
-                    ulong ulSinfEndFrame = CommonFunc.TimeToFrame(sinfEndTimeCode, iFrameRateValue, iTimeCodeFormat); ;
+                    ulong ulSinfEndFrame = CommonFunc.TimeToFrame(sinfEndTimeCode, iFrameRateValue, iTimeCodeFormat);
 
                     // Either part being true means the requested start lies before the source's
                     // own start frame, so it is rejected.

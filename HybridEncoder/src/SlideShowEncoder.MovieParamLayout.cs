@@ -794,8 +794,8 @@ namespace HybridEncoder
 			// "deblockingSet1" Control
 			this.deblockingSet1_Movie.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 			this.deblockingSet1_Movie.Location = new System.Drawing.Point(15, 38);
-			this.deblockingSet1_Movie.m_DebAlpha = ((int)(0));
-			this.deblockingSet1_Movie.m_DebBeta = ((int)(0));
+			this.deblockingSet1_Movie.m_DebAlpha = 0;
+			this.deblockingSet1_Movie.m_DebBeta = 0;
 			this.deblockingSet1_Movie.Name = "deblockingSet1_Movie";
 			this.deblockingSet1_Movie.Size = new System.Drawing.Size(335, 75);
 			this.deblockingSet1_Movie.TabIndex = 0;

@@ -137,7 +137,6 @@ namespace HybridEncoder
                 this.Filename = "";
                 this.SpiHeader = "";
                 this.iDurationList = new List<int>();
-                this.Filename = "";
                 this.ErrString = "";
             }
 

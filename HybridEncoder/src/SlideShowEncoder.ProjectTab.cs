@@ -18,7 +18,7 @@ namespace HybridEncoder
             comboBox_ProfileLevel.Items.Clear();
             if (comboBox_CodecClass.SelectedIndex == 0)
             {
-                for (int comboBox_Index = 0; comboBox_Index < (int)ConvertData.GetAVCProfileLevelLength(); comboBox_Index++)
+                for (int comboBox_Index = 0; comboBox_Index < ConvertData.GetAVCProfileLevelLength(); comboBox_Index++)
                 {
                     comboBox_ProfileLevel.Items.Add(ConvertData.GetAVCProfileLevelString(comboBox_Index));
                 }
@@ -48,7 +48,7 @@ namespace HybridEncoder
             }
             else
             {
-                for (int comboBox_Index = 0; comboBox_Index < (int)ConvertData.GetMPEG2LevelLength(); comboBox_Index++)
+                for (int comboBox_Index = 0; comboBox_Index < ConvertData.GetMPEG2LevelLength(); comboBox_Index++)
                 {
                     comboBox_ProfileLevel.Items.Add(ConvertData.GetMPEG2LevelString(comboBox_Index));
                 }
@@ -686,7 +686,7 @@ namespace HybridEncoder
             }
             else
             {
-                ulong durationFrames = (ulong)(CommonCtrlLib.CommonFunc.DiffFrame(SourceData.m_SourceStartTimeCode, SourceData.m_SourceEndTimeCode, CVideoConfigManage_Class.m_iFrameRateValue, CVideoConfigManage_Class.m_iTimeCodeFormat));
+                ulong durationFrames = CommonCtrlLib.CommonFunc.DiffFrame(SourceData.m_SourceStartTimeCode, SourceData.m_SourceEndTimeCode, CVideoConfigManage_Class.m_iFrameRateValue, CVideoConfigManage_Class.m_iTimeCodeFormat);
                 timeStr = CommonCtrlLib.CommonFunc.FrameToTime(durationFrames, CVideoConfigManage_Class.m_iFrameRateValue, CVideoConfigManage_Class.m_iTimeCodeFormat);
                 listView_SourceData.Items[index].SubItems.Add(timeStr);
             }
@@ -785,7 +785,6 @@ namespace HybridEncoder
         public bool CreateDefaultQMatrix(CommonCtrlLib.ParseEncParamXml CParseEncParamXml)
         {
             string fname = null;
-            bool _returnValue = true;
             try
             {
                 for (int VideoBlockId = 0; VideoBlockId < this.CParseEncParamXml.m_NumVideoBlock; VideoBlockId++)
@@ -804,7 +803,7 @@ namespace HybridEncoder
                     this.CParseEncParamXml.VideoBlock[VideoBlockId].MPEG2.m_UserDefineQMatrixFile = fname;
                 }
 
-                return _returnValue;
+                return true;
 
             }
             catch (Exception ex)

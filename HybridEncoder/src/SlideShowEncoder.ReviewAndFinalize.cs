@@ -137,7 +137,7 @@ namespace HybridEncoder
         /// </summary>
         private string GetReviewFileName(bool bFileExsistCheckMode, int iSelectIndex)
         {
-            ParseSencXml cParseSencXml = new ParseSencXml();
+            ParseSencXml cParseSencXml;
             if (bFileExsistCheckMode == true)
             {
                 cParseSencXml = ReadParseSencXml;
@@ -177,10 +177,9 @@ namespace HybridEncoder
             }
             else
             {
-                string IdString = "";
                 // The zero-based index becomes a one-based id of at least three digits followed by
                 // "01". Index 0 gives "00101" and index 11 gives "01201".
-                IdString = (iSelectIndex + 1).ToString("00#") + "01";
+                string IdString = (iSelectIndex + 1).ToString("00#") + "01";
                 if (cParseSencXml.m_iEncodeMode == 0)
                 {
                     ReviewFileName = cParseSencXml.GetStreamPathFullName() + "\\" + cParseSencXml.m_FilenamePrefix + FileExtensionBS;
@@ -578,7 +577,7 @@ namespace HybridEncoder
             }
             // Only list IDs 5 through 10 turn on the user-defined selectors. Both are reset to
             // index 0 first.
-            if ((int)EncParam_ScalingListID.get_data(Value) >= 5 && (int)EncParam_ScalingListID.get_data(Value) <= 10)
+            if (EncParam_ScalingListID.get_data(Value) >= 5 && EncParam_ScalingListID.get_data(Value) <= 10)
             {
                 this.comboBox_Scaling_UserDefine_Still.SelectedIndex = 0;
                 this.comboBox_Scaling_UserDefine_Movie.SelectedIndex = 0;
@@ -847,7 +846,6 @@ namespace HybridEncoder
         private void resetToolStripMenuItem_Click(object sender, EventArgs e)
         {
             InitializePreview();
-            RendererSetup win = new RendererSetup();
 
             ReviewControl.SettingData CSettingData = new ReviewControl.SettingData();
             GetRendererInfo(ref CSettingData);
@@ -964,7 +962,6 @@ namespace HybridEncoder
         /// </summary>
         private bool SingleBSFinalize()
         {
-            bool bRet = true;
             try
             {
                 List<string> fileList = new List<string>();
@@ -1021,7 +1018,7 @@ namespace HybridEncoder
             {
                 CErrorMessage.Show("ER_9999", ex.Message + this.Name);
             }
-            return bRet;
+            return true;
         }
 
         /// <summary>
@@ -1036,7 +1033,6 @@ namespace HybridEncoder
                 readBytes = new byte[1024];
                 FileStream fs_read = new FileStream(ReadFile, FileMode.Open, FileAccess.Read, FileShare.Read, 4096, true);
                 int size;
-                int totalread = 0;
                 while (true)
                 {
                     size = fs_read.Read(readBytes, 0, readBytes.Length);
@@ -1045,7 +1041,6 @@ namespace HybridEncoder
                     if (size <= 0)
                         break;
                     fs_write.Write(readBytes, 0, size);
-                    totalread += size;
                     iWriteOffset += size;
                 }
                 fs_read.Close();

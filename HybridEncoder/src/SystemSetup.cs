@@ -300,11 +300,8 @@ namespace HybridEncoder
                 radioButton_VENC.Checked = true;
 
                 //---| Jumplistの設定
-                string JumpList;
-
-                JumpList = CParseIni.m_Jumplist_setting;
                 // The stored jump list string is applied one character per check box.
-                SetJumpListCheckBox(JumpList);
+                SetJumpListCheckBox(CParseIni.m_Jumplist_setting);
 
                 //---| ヒストグラムの設定
                 if (int.Parse(CParseIni.m_Chroma_underover) != 0)
@@ -723,9 +720,7 @@ namespace HybridEncoder
                 }
 
                 //---| Jumplistの設定
-                String JumpList;
-                JumpList = GetJumpListCheckBox();
-                CParseIni.m_Jumplist_setting = JumpList;
+                CParseIni.m_Jumplist_setting = GetJumpListCheckBox();
 
                 //---| ヒストグラムの設定
                 if (checkBox_Chroma.Checked)
@@ -766,13 +761,13 @@ namespace HybridEncoder
                     CParseIni.m_Lustia_Black = "0";
                 }
 
-                CParseIni.m_Lustia_Black_10Level = numTextBoxBlack10Level.Text.ToString();
+                CParseIni.m_Lustia_Black_10Level = numTextBoxBlack10Level.Text;
                 if (string.IsNullOrEmpty(CParseIni.m_Lustia_Black_10Level))
                 {
                     CParseIni.m_Lustia_Black_10Level = LUSTIABLACK_DEF_10LEVEL;
                 }
 
-                CParseIni.m_Lustia_Black_8Level = numTextBoxBlack8Level.Text.ToString();
+                CParseIni.m_Lustia_Black_8Level = numTextBoxBlack8Level.Text;
                 if (string.IsNullOrEmpty(CParseIni.m_Lustia_Black_8Level))
                 {
                     CParseIni.m_Lustia_Black_8Level = LUSTIABLACK_DEF_8LEVEL;
