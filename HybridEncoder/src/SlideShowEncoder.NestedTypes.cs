@@ -215,9 +215,10 @@ namespace HybridEncoder
         public class SetBitRate
         {
             /// <summary>
-            /// These constants hold the same values that SetEncodeBitRate writes as literals, so a
-            /// changed constant does not change the result unless the matching literal is changed
-            /// too. The secondary-stream pairs (800/800) are never chosen by SetEncodeBitRate.
+            /// SetEncodeBitRate uses the AVC level and MPEG-2 SD primary ML constants directly. Its
+            /// other MPEG-2 branch writes 400/350 as literals, so a changed MPEG2_HD or
+            /// SD_PRIMARY_HL constant does not change the result. The secondary-stream pairs
+            /// (800/800) are never chosen by SetEncodeBitRate.
             /// </summary>
             private const int BDMV_AVC_LEVEL30_AVR_BITRATE = 100;
             private const int BDMV_AVC_LEVEL30_MAX_BITRATE = 120;
@@ -327,8 +328,8 @@ namespace HybridEncoder
                     }
                     else
                     {
-                        this.iMAXBitRate = 150;
-                        this.iAVRBitRate = 120;
+                        this.iMAXBitRate = BDMV_MPEG2_SD_PRIMARY_ML_MAX_BITRATE;
+                        this.iAVRBitRate = BDMV_MPEG2_SD_PRIMARY_ML_AVR_BITRATE;
                     }
                 }
                 else
@@ -338,31 +339,30 @@ namespace HybridEncoder
                     switch (this.iAVCLevel)
                     {
                         case 1:
-                            this.iMAXBitRate = 120;
-                            this.iAVRBitRate = 100;
+                            this.iMAXBitRate = BDMV_AVC_LEVEL30_MAX_BITRATE;
+                            this.iAVRBitRate = BDMV_AVC_LEVEL30_AVR_BITRATE;
                             break;
 
                         case 2:
-                            // 0xa8 is 168, the same value as BDMV_AVC_LEVEL31_MAX_BITRATE.
-                            this.iMAXBitRate = 0xa8;
-                            this.iAVRBitRate = 140;
+                            this.iMAXBitRate = BDMV_AVC_LEVEL31_MAX_BITRATE;
+                            this.iAVRBitRate = BDMV_AVC_LEVEL31_AVR_BITRATE;
                             break;
 
                         // Cases 3 and 4 give the same pair, 240 max and 200 average, matching the
                         // equal LEVEL32 and LEVEL40 constants.
                         case 3:
-                            this.iMAXBitRate = 240;
-                            this.iAVRBitRate = 200;
+                            this.iMAXBitRate = BDMV_AVC_LEVEL32_MAX_BITRATE;
+                            this.iAVRBitRate = BDMV_AVC_LEVEL32_AVR_BITRATE;
                             break;
 
                         case 4:
-                            this.iMAXBitRate = 240;
-                            this.iAVRBitRate = 200;
+                            this.iMAXBitRate = BDMV_AVC_LEVEL40_MAX_BITRATE;
+                            this.iAVRBitRate = BDMV_AVC_LEVEL40_AVR_BITRATE;
                             break;
 
                         case 5:
-                            this.iMAXBitRate = 400;
-                            this.iAVRBitRate = 350;
+                            this.iMAXBitRate = BDMV_AVC_LEVEL41_MAX_BITRATE;
+                            this.iAVRBitRate = BDMV_AVC_LEVEL41_AVR_BITRATE;
                             break;
                     }
                 }
