@@ -115,18 +115,18 @@ namespace CommonCtrlLib
 		{
 			get
 			{
-				int iFieldOrder = 0;
+				int iTimeCodeFormat = 0;
 				int iFrameRate=0;
 				string DurationString = null;
 
 				iFrameRate = ConvertData.GetFrameRateValue(iFrameRateIndex);
 
 
-                iFieldOrder = 1;
+                iTimeCodeFormat = 1;
 
 				try
 				{
-					DurationString = CommonFunc.FrameToTime((ulong)dTotalFrameCount, iFrameRate, iFieldOrder);
+					DurationString = CommonFunc.FrameToTime((ulong)dTotalFrameCount, iFrameRate, iTimeCodeFormat);
 				}
 				catch
 				{

@@ -71,13 +71,13 @@ namespace CommonCtrlLib
 		public Block_SizeInf_Inf GetBlockdata(int inno)
 		{
 			Block_SizeInf_Inf data;
-			int bb;
+			int blockNo;
 
 			data = null;
 			if ((m_size_BlockInf_arry.Count > 0) && (inno >= 0) && (inno < m_size_BlockInf_arry.Count)) 
 			{
-				bb = (int)(m_size_BlockInf_arry[inno]);
-				data = (Block_SizeInf_Inf)(m_VideoBlock_arry[bb]);
+				blockNo = (int)(m_size_BlockInf_arry[inno]);
+				data = (Block_SizeInf_Inf)(m_VideoBlock_arry[blockNo]);
 			}
 			return data;
 		}
@@ -123,7 +123,7 @@ namespace CommonCtrlLib
 		{
 			int ii;
 
-			int		bb;
+			int		blockNo;
 			Block_SizeInf_Inf data;
 
 			m_Total_Duration = 0;
@@ -131,8 +131,8 @@ namespace CommonCtrlLib
 
 			for( ii= 0; ii < m_size_BlockInf_arry.Count; ii++)
 			{
-				bb = (int)(m_size_BlockInf_arry[ii]);
-				data = (Block_SizeInf_Inf)(m_VideoBlock_arry[bb]);
+				blockNo = (int)(m_size_BlockInf_arry[ii]);
+				data = (Block_SizeInf_Inf)(m_VideoBlock_arry[blockNo]);
 				
 				m_Total_Duration += data.m_Total_Duration;
 				m_Total_Duration_s += data.m_Total_Duration_s;
@@ -148,10 +148,10 @@ namespace CommonCtrlLib
 		{
 			int ii;
 
-			int		bb;
+			int		blockNo;
 			Block_SizeInf_Inf data;
-			int		ww = 0;
-			long	td = 0;
+			int		weightedRate = 0;
+			long	rateSeconds = 0;
 
 			m_TotalRate = 0;
 
@@ -159,20 +159,20 @@ namespace CommonCtrlLib
 
 			for( ii= 0; ii < m_size_BlockInf_arry.Count; ii++)
 			{
-				bb = (int)(m_size_BlockInf_arry[ii]);
-				data = (Block_SizeInf_Inf)(m_VideoBlock_arry[bb]);
+				blockNo = (int)(m_size_BlockInf_arry[ii]);
+				data = (Block_SizeInf_Inf)(m_VideoBlock_arry[blockNo]);
 			
 				// Duration-weighted mean of block rates, used as a cap on the plain mean below.
 				// Each block has at least one second, so m_Total_Duration_s is at least 1 and the
 				// division is defined.
-				td += data.m_Average_Bit_Rate * data.m_Total_Duration_s;
+				rateSeconds += data.m_Average_Bit_Rate * data.m_Total_Duration_s;
 			}
-			ww = (int)(td / m_Total_Duration_s);
+			weightedRate = (int)(rateSeconds / m_Total_Duration_s);
 
 			for( ii= 0; ii < m_size_BlockInf_arry.Count; ii++)
 			{
-				bb = (int)(m_size_BlockInf_arry[ii]);
-				data = (Block_SizeInf_Inf)(m_VideoBlock_arry[bb]);
+				blockNo = (int)(m_size_BlockInf_arry[ii]);
+				data = (Block_SizeInf_Inf)(m_VideoBlock_arry[blockNo]);
 				
 				m_TotalRate += data.m_Average_Bit_Rate ;
 			}
@@ -180,9 +180,9 @@ namespace CommonCtrlLib
 			if(m_size_BlockInf_arry.Count > 0)
 				m_Average_Bit_Rate = (int)(m_TotalRate / m_size_BlockInf_arry.Count);
 
-			if( m_Average_Bit_Rate > ww)
+			if( m_Average_Bit_Rate > weightedRate)
 			{
-				m_Average_Bit_Rate = ww;
+				m_Average_Bit_Rate = weightedRate;
 			}
 				
 		}
@@ -201,13 +201,13 @@ namespace CommonCtrlLib
 		{
 			int ii;
 
-			int		bb;
+			int		blockNo;
 			Block_SizeInf_Inf data;
 			ulong		twww = 0;
-			int		bocu = 0;
-			long	bocu_sec = 0;
-			long	tww;
-			ulong	www;
+			int		openBlocks = 0;
+			long	openSeconds = 0;
+			long	sizePerSecond;
+			ulong	scaledSize;
 			int		last = -1;
 
 			// An empty set leaves every block's target size untouched.
@@ -217,8 +217,8 @@ namespace CommonCtrlLib
 			ii = 0;
 			for( ii= 0; ii < m_size_BlockInf_arry.Count; ii++)
 			{
-				bb = (int)(m_size_BlockInf_arry[ii]);
-				data = (Block_SizeInf_Inf)(m_VideoBlock_arry[bb]);
+				blockNo = (int)(m_size_BlockInf_arry[ii]);
+				data = (Block_SizeInf_Inf)(m_VideoBlock_arry[blockNo]);
 				if(data.m_blockdata.m_VideoBlockTargetSize > 0)
 				{
 					twww += data.m_blockdata.m_VideoBlockTargetSize;
@@ -227,37 +227,37 @@ namespace CommonCtrlLib
 				{
 					// Blocks with no fixed size of their own share what is left of the set target,
 					// weighted by seconds; a block with no seconds still counts as one second.
-					bocu++;
+					openBlocks++;
 					if(data.m_Total_Duration_s > 0)
 					{
-						bocu_sec += data.m_Total_Duration_s;
+						openSeconds += data.m_Total_Duration_s;
 					}
 					else
 					{
-						bocu_sec++;
+						openSeconds++;
 					}
 				}
 			}
 
 			
-			if(bocu > 0)
+			if(openBlocks > 0)
 			{
 				// Size still unassigned after fixed blocks, scaled by CHANG_SIZE_RATE so the
-				// per-second share keeps three extra digits before the division by bocu_sec.
+				// per-second share keeps three extra digits before the division by openSeconds.
 				// Example: target 10000, fixed 4000, 60 open seconds gives 6000*1000/60 = 100000
 				// per second.
-				tww = (long)(m_SetTargetSize - twww) * CHANG_SIZE_RATE;
+				sizePerSecond = (long)(m_SetTargetSize - twww) * CHANG_SIZE_RATE;
 				// The ulong subtraction wraps when fixed sizes exceed the target; casting to long
 				// exposes that as negative, and then open blocks get zero and nothing is left to
 				// spread.
 				if((long)(m_SetTargetSize - twww) < 0)
 				{
-					tww = 0;
+					sizePerSecond = 0;
 					twww = 0;
 				}
 				else
 				{
-					tww = tww / bocu_sec;
+					sizePerSecond = sizePerSecond / openSeconds;
 					twww = m_SetTargetSize;
 				}
 			}
@@ -265,15 +265,15 @@ namespace CommonCtrlLib
 			{
 				// With no open blocks every block keeps its fixed size; twww restarts from the
 				// target so the remainder goes nowhere, as last stays -1.
-				tww = 1;
+				sizePerSecond = 1;
 				twww = m_SetTargetSize;
 			}
 
 			ii = 0;
 			for( ii= 0; ii < m_size_BlockInf_arry.Count; ii++)
 			{
-				bb = (int)(m_size_BlockInf_arry[ii]);
-				data = (Block_SizeInf_Inf)(m_VideoBlock_arry[bb]);
+				blockNo = (int)(m_size_BlockInf_arry[ii]);
+				data = (Block_SizeInf_Inf)(m_VideoBlock_arry[blockNo]);
 
 				if(data.m_blockdata.m_VideoBlockTargetSize > 0)
 				{
@@ -283,15 +283,15 @@ namespace CommonCtrlLib
 				{
 					if(data.m_Total_Duration_s > 0)
 					{
-						www = (ulong)( tww* data.m_Total_Duration_s);
+						scaledSize = (ulong)( sizePerSecond* data.m_Total_Duration_s);
 					}
 					else
 					{
-						www = (ulong)(tww);
+						scaledSize = (ulong)(sizePerSecond);
 					}
 					// Removes the CHANG_SIZE_RATE scaling; the truncation here leaves a remainder
 					// in twww that goes to the last open block. Example: 100000*60/1000 = 6000.
-					data.m_targetsize = www / (ulong)CHANG_SIZE_RATE;
+					data.m_targetsize = scaledSize / (ulong)CHANG_SIZE_RATE;
 					last = ii;
 				}
 
@@ -438,11 +438,11 @@ namespace CommonCtrlLib
 			// shared list, so it is recorded before the Add below.
 			m_Set_SizeInf_Inf_arry[invid.m_SetID - 1].add_VIDEO(m_Block_SizeInf_Inf_arry.Count);
 
-			Block_SizeInf_Inf bio = new Block_SizeInf_Inf();
+			Block_SizeInf_Inf block = new Block_SizeInf_Inf();
 
-			bio.Set_Block_freme_rate(invid,framerate);
+			block.Set_Block_freme_rate(invid,framerate);
 
-			m_Block_SizeInf_Inf_arry.Add(bio);
+			m_Block_SizeInf_Inf_arry.Add(block);
 
 			// All four sets point to one shared block list, whose positions the set indices refer
 			// to.
@@ -465,10 +465,10 @@ namespace CommonCtrlLib
 			m_Set_SizeInf_Inf_arry[2].Calc_VBlock_Size();
 			m_Set_SizeInf_Inf_arry[3].Calc_VBlock_Size();
 
-			for( int bb = 0; bb < m_Block_SizeInf_Inf_arry.Count; bb++)
+			for( int blockNo = 0; blockNo < m_Block_SizeInf_Inf_arry.Count; blockNo++)
 			{
-				Block_SizeInf_Inf bio = (Block_SizeInf_Inf)(m_Block_SizeInf_Inf_arry[bb]);
-				bio.Calc_Average_Bit_Rate();
+				Block_SizeInf_Inf block = (Block_SizeInf_Inf)(m_Block_SizeInf_Inf_arry[blockNo]);
+				block.Calc_Average_Bit_Rate();
 			}
 
 			m_Set_SizeInf_Inf_arry[0].Calc_Average_Bit_Rate();

@@ -27,18 +27,18 @@ using System.Windows.Forms;
             {
                 // Controls[1] of a NumericUpDown is its inner edit box, so the character limit is
                 // applied to what the user types rather than to the value.
-                TextBox tmptext = (TextBox)Controls[1];
-                return tmptext.MaxLength;
+                TextBox editBox = (TextBox)Controls[1];
+                return editBox.MaxLength;
             }
             set
             {
-                TextBox tmptext = (TextBox)Controls[1];
-                tmptext.MaxLength = value;
+                TextBox editBox = (TextBox)Controls[1];
+                editBox.MaxLength = value;
             }
         }
         
         //以前の文字列を保持
-        private string befst = "";
+        private string lastAcceptedText = "";
 
         /// <summary>
         /// The starting text is saved as the fallback so that a rejected first edit can be undone.
@@ -48,7 +48,7 @@ using System.Windows.Forms;
         {
             this.KeyPress += new KeyPressEventHandler(EventCall_KeyPress);
             this.TextChanged += new System.EventHandler(EventCallTextChang);
-            befst = this.Text;
+            lastAcceptedText = this.Text;
         }
 
         // 文字の変更を通知
@@ -163,7 +163,7 @@ using System.Windows.Forms;
             {
                 // Only text that passes the check becomes the new fallback, so the text can never
                 // be rolled back to an invalid value.
-                befst = tm.Text;
+                lastAcceptedText = tm.Text;
                 InputLength = tm.Text.Length;
                 this.OnChangeTextString(new EventArgs());
             }
@@ -177,11 +177,11 @@ using System.Windows.Forms;
             int seloldstart = 0;
             int nSelectLength = 0;
             int length = 0;
-            int reseli = 0;
+            int caretPos = 0;
 
             // With no saved text the box is cleared instead, so an invalid first entry leaves it
             // empty.
-            if (befst.Length <= 0)
+            if (lastAcceptedText.Length <= 0)
             {
                 tm.Text = "";
                 return;
@@ -192,18 +192,18 @@ using System.Windows.Forms;
             length = tm.Text.Length;
 
             // 文字列を1つ前に戻す
-            tm.Text = befst;
+            tm.Text = lastAcceptedText;
 
             // カーソル位置を小さくする
-            reseli = length - seloldstart;
-            reseli = tm.Text.Length - reseli;
+            caretPos = length - seloldstart;
+            caretPos = tm.Text.Length - caretPos;
             
             // The restored text can be shorter than that distance, so the position is clamped at
             // 0.
-            if (reseli < 0) reseli = 0;
+            if (caretPos < 0) caretPos = 0;
 
             // カーソル位置を小さくした分シフト
-            tm.SelectionStart = reseli;
+            tm.SelectionStart = caretPos;
             return;
         }
     }

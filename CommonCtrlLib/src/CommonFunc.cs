@@ -531,9 +531,9 @@ namespace CommonCtrlLib
             ulong Second_Value;
             ulong Frame_Value;
 
-            ulong Temp_FrameSecond = 0;
-            ulong Temp_FrameMinute = 0;
-            ulong Temp_FrameMinute10 = 0;
+            ulong FramesPerHour = 0;
+            ulong FramesPerTenMinutes = 0;
+            ulong FramesPerMinute = 0;
             ulong Remaining_Frame = 0;
             ulong DropFrameValue = 0;
 
@@ -551,9 +551,9 @@ namespace CommonCtrlLib
                 // At 30 drop these are: 107892 frames per hour (108000 - 9*6*2), 17982 per
                 // ten-minute block (18000 - 9*2), and 1800 in a block's first minute, which keeps
                 // all its numbers.
-                Temp_FrameSecond = (ulong)FrameRateValue * 60 * 60 - (9 * 6 * DropFrameValue);
-                Temp_FrameMinute = (ulong)FrameRateValue * 60 * 10 - (9 * DropFrameValue);
-                Temp_FrameMinute10 = (ulong)FrameRateValue * 60;
+                FramesPerHour = (ulong)FrameRateValue * 60 * 60 - (9 * 6 * DropFrameValue);
+                FramesPerTenMinutes = (ulong)FrameRateValue * 60 * 10 - (9 * DropFrameValue);
+                FramesPerMinute = (ulong)FrameRateValue * 60;
             }
 
             // A zero rate returns all zeros before any division, which avoids a divide-by-zero.
@@ -572,22 +572,22 @@ namespace CommonCtrlLib
 
                     // Hours and ten-minute blocks are peeled off first because each has a fixed
                     // drop-frame length. The rest then falls within a single block.
-                    Hour_Value = Frame / Temp_FrameSecond;
+                    Hour_Value = Frame / FramesPerHour;
 
-                    Remaining_Frame = Frame % Temp_FrameSecond;
+                    Remaining_Frame = Frame % FramesPerHour;
 
-                    Minute10_Value = (Remaining_Frame / Temp_FrameMinute) * 10;
+                    Minute10_Value = (Remaining_Frame / FramesPerTenMinutes) * 10;
 
-                    Remaining_Frame = Remaining_Frame % Temp_FrameMinute;
+                    Remaining_Frame = Remaining_Frame % FramesPerTenMinutes;
 
-                    // Past the first minute of a block, every minute holds only Temp_FrameMinute10
+                    // Past the first minute of a block, every minute holds only FramesPerMinute
                     // - DropFrameValue frames (1798 at 30). The +1 counts the undropped first
                     // minute already subtracted.
-                    if (Remaining_Frame >= Temp_FrameMinute10)
+                    if (Remaining_Frame >= FramesPerMinute)
                     {
-                        Remaining_Frame = Remaining_Frame - Temp_FrameMinute10;
-                        Minute1_Value = (Remaining_Frame / (Temp_FrameMinute10 - DropFrameValue) + 1);
-                        Remaining_Frame = Remaining_Frame % (Temp_FrameMinute10 - DropFrameValue);
+                        Remaining_Frame = Remaining_Frame - FramesPerMinute;
+                        Minute1_Value = (Remaining_Frame / (FramesPerMinute - DropFrameValue) + 1);
+                        Remaining_Frame = Remaining_Frame % (FramesPerMinute - DropFrameValue);
                     }
                     else
                     {

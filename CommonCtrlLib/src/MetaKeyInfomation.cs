@@ -77,7 +77,7 @@ namespace CommonCtrlLib
             //----------------------------------------------
             if (EncoderPCName != null)
             {
-                ParseMetaKeyData mcsbd = new ParseMetaKeyData();
+                ParseMetaKeyData MetaKeyData = new ParseMetaKeyData();
                 //----------------------------------------------
                 // 検索は、リストのフォルダすべてに対し行う。
                 //----------------------------------------------
@@ -95,29 +95,29 @@ namespace CommonCtrlLib
                     {
                         //----------------------------------------------
                         // リストに記憶したファイル情報をすべて
-                        // ← mcsbdに展開し保存する。
+                        // ← MetaKeyDataに展開し保存する。
                         //----------------------------------------------
-                        mcsbd.m_DataFolderName = DataFolderName;
-                        mcsbd.m_StreamFolderName = StreamFolderName;
+                        MetaKeyData.m_DataFolderName = DataFolderName;
+                        MetaKeyData.m_StreamFolderName = StreamFolderName;
                         foreach (String MetaKey in MetaKeyList)
                         {
-                            mcsbd.m_MetaKeyList.Add(MetaKey);
+                            MetaKeyData.m_MetaKeyList.Add(MetaKey);
                         }
                         foreach (String FolderName in FolderNameList)
                         {
-                            mcsbd.m_FoldernameList.Add(FolderName);
+                            MetaKeyData.m_FoldernameList.Add(FolderName);
                         }
                         foreach (String FileName in FileNameList)
                         {
-                            mcsbd.m_FilenameList.Add(FileName);
+                            MetaKeyData.m_FilenameList.Add(FileName);
                         }
                         foreach (String Remark in RemarkList)
                         {
-                            mcsbd.m_RemarkList.Add(Remark);
+                            MetaKeyData.m_RemarkList.Add(Remark);
                         }
                         EncoderPCName = EncoderPCName.Replace('.', '_');
-                        mcsbd.m_FileName = SaveFolderName + "\\" + EncoderPCName + "_MetaData.xml";
-                        if(mcsbd.Write()==false)
+                        MetaKeyData.m_FileName = SaveFolderName + "\\" + EncoderPCName + "_MetaData.xml";
+                        if(MetaKeyData.Write()==false)
                         {
                             ReturnValue = false;
                         }
@@ -154,8 +154,8 @@ namespace CommonCtrlLib
                     //----------------------------------------------
                     // 検索フォルダ配下にフォルダがあるか？
                     //----------------------------------------------
-                    String[] TempFolderName = Directory.GetDirectories(RootfolderName);
-                    if (TempFolderName.Length == 0)
+                    String[] SubFolderNames = Directory.GetDirectories(RootfolderName);
+                    if (SubFolderNames.Length == 0)
                     {
                         // 無し
                         if (CreateFileInfo(rootdi) == false)
@@ -169,7 +169,7 @@ namespace CommonCtrlLib
                         // 検索フォルダの下にフォルダがあれば
                         // ← 検索はそのフォルダに対し再帰的に呼び出す
                         //----------------------------------------------
-                        foreach (String FolderName in TempFolderName)
+                        foreach (String FolderName in SubFolderNames)
                         {
                             SerachFolder(FolderName);
                         }

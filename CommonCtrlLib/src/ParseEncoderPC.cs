@@ -156,80 +156,80 @@ namespace CommonCtrlLib
             }
             sReadEncoderPCInfList.Clear();
 
-            XmlTextReader xtrdrecentfiles = new XmlTextReader(m_FileName);
-            xtrdrecentfiles.Normalization = true;
-            xtrdrecentfiles.XmlResolver = null;
+            XmlTextReader reader = new XmlTextReader(m_FileName);
+            reader.Normalization = true;
+            reader.XmlResolver = null;
             EncoderPCInf sEncoderPCInf = new EncoderPCInf();
 
-            while (!xtrdrecentfiles.EOF)
+            while (!reader.EOF)
             {
                 try
                 {
-                    if (xtrdrecentfiles.IsStartElement(INI_ELEM_BAEVX1000))
+                    if (reader.IsStartElement(INI_ELEM_BAEVX1000))
                     {
-                        xtrdrecentfiles.Read();
+                        reader.Read();
                     }
-                    else if (xtrdrecentfiles.IsStartElement(INI_ELEM_VALID))
+                    else if (reader.IsStartElement(INI_ELEM_VALID))
                     {
                         sEncoderPCInf = new EncoderPCInf();
-                        sEncoderPCInf.m_sValid = xtrdrecentfiles.ReadElementString(INI_ELEM_VALID);
+                        sEncoderPCInf.m_sValid = reader.ReadElementString(INI_ELEM_VALID);
                     }
-                    else if (xtrdrecentfiles.IsStartElement(INI_ELEM_ENCODERPC))
+                    else if (reader.IsStartElement(INI_ELEM_ENCODERPC))
                     {
-                        sEncoderPCInf.m_sEncodePC = xtrdrecentfiles.ReadElementString(INI_ELEM_ENCODERPC);
+                        sEncoderPCInf.m_sEncodePC = reader.ReadElementString(INI_ELEM_ENCODERPC);
                     }
-                    else if (xtrdrecentfiles.IsStartElement(INI_ELEM_USERNAME))
+                    else if (reader.IsStartElement(INI_ELEM_USERNAME))
                     {
-                        sEncoderPCInf.m_sUserName = xtrdrecentfiles.ReadElementString(INI_ELEM_USERNAME);
+                        sEncoderPCInf.m_sUserName = reader.ReadElementString(INI_ELEM_USERNAME);
                     }
-                    else if (xtrdrecentfiles.IsStartElement(INI_ELEM_PASSWORD))
+                    else if (reader.IsStartElement(INI_ELEM_PASSWORD))
                     {
-                        sEncoderPCInf.m_sPassword = xtrdrecentfiles.ReadElementString(INI_ELEM_PASSWORD);
+                        sEncoderPCInf.m_sPassword = reader.ReadElementString(INI_ELEM_PASSWORD);
                     }
-                    else if (xtrdrecentfiles.IsStartElement(INI_ELEM_GET_INFORMATION))
+                    else if (reader.IsStartElement(INI_ELEM_GET_INFORMATION))
                     {
-                        sEncoderPCInf.m_sGetInformation = xtrdrecentfiles.ReadElementString(INI_ELEM_GET_INFORMATION);
+                        sEncoderPCInf.m_sGetInformation = reader.ReadElementString(INI_ELEM_GET_INFORMATION);
                     }
-                    else if (xtrdrecentfiles.IsStartElement(INI_ELEM_PROCESSOR_NAME))
+                    else if (reader.IsStartElement(INI_ELEM_PROCESSOR_NAME))
                     {
-                        sEncoderPCInf.m_sProcessorName = xtrdrecentfiles.ReadElementString(INI_ELEM_PROCESSOR_NAME);
+                        sEncoderPCInf.m_sProcessorName = reader.ReadElementString(INI_ELEM_PROCESSOR_NAME);
                     }
-                    else if (xtrdrecentfiles.IsStartElement(INI_ELEM_MEMORY_SIZE))
+                    else if (reader.IsStartElement(INI_ELEM_MEMORY_SIZE))
                     {
-                        sEncoderPCInf.m_sMemorySize = xtrdrecentfiles.ReadElementString(INI_ELEM_MEMORY_SIZE);
+                        sEncoderPCInf.m_sMemorySize = reader.ReadElementString(INI_ELEM_MEMORY_SIZE);
                     }
-                    else if (xtrdrecentfiles.IsStartElement(INI_ELEM_CLOCK))
+                    else if (reader.IsStartElement(INI_ELEM_CLOCK))
                     {
-                        sEncoderPCInf.m_sClock = xtrdrecentfiles.ReadElementString(INI_ELEM_CLOCK);
+                        sEncoderPCInf.m_sClock = reader.ReadElementString(INI_ELEM_CLOCK);
                     }
-                    else if (xtrdrecentfiles.IsStartElement(INI_ELEM_PROCESSOR_NUM))
+                    else if (reader.IsStartElement(INI_ELEM_PROCESSOR_NUM))
                     {
-                        sEncoderPCInf.m_sProcessorNum = xtrdrecentfiles.ReadElementString(INI_ELEM_PROCESSOR_NUM);
+                        sEncoderPCInf.m_sProcessorNum = reader.ReadElementString(INI_ELEM_PROCESSOR_NUM);
                     }
-                    else if (xtrdrecentfiles.IsStartElement(INI_ELEM_HYPER_THREAD))
+                    else if (reader.IsStartElement(INI_ELEM_HYPER_THREAD))
                     {
-                        sEncoderPCInf.m_sHyperThread = xtrdrecentfiles.ReadElementString(INI_ELEM_HYPER_THREAD);
+                        sEncoderPCInf.m_sHyperThread = reader.ReadElementString(INI_ELEM_HYPER_THREAD);
                     }
-                    else if (xtrdrecentfiles.IsStartElement(INI_ELEM_PRIPRITY))
+                    else if (reader.IsStartElement(INI_ELEM_PRIPRITY))
                     {
-                        sEncoderPCInf.m_sPriority = xtrdrecentfiles.ReadElementString(INI_ELEM_PRIPRITY);
+                        sEncoderPCInf.m_sPriority = reader.ReadElementString(INI_ELEM_PRIPRITY);
                     }
-                    else if (xtrdrecentfiles.IsStartElement(INI_ELEM_AUTO_SETTING))
+                    else if (reader.IsStartElement(INI_ELEM_AUTO_SETTING))
                     {
-                        sEncoderPCInf.m_sAutoSetting = xtrdrecentfiles.ReadElementString(INI_ELEM_AUTO_SETTING);
+                        sEncoderPCInf.m_sAutoSetting = reader.ReadElementString(INI_ELEM_AUTO_SETTING);
                     }
-                    else if (xtrdrecentfiles.IsStartElement(INI_ELEM_LASTUPDATE))
+                    else if (reader.IsStartElement(INI_ELEM_LASTUPDATE))
                     {
-                        sEncoderPCInf.m_sLastUpdate = xtrdrecentfiles.ReadElementString(INI_ELEM_LASTUPDATE);
+                        sEncoderPCInf.m_sLastUpdate = reader.ReadElementString(INI_ELEM_LASTUPDATE);
                     }
-                    else if (xtrdrecentfiles.IsStartElement(INI_ELEM_PROCESS_NUM))
+                    else if (reader.IsStartElement(INI_ELEM_PROCESS_NUM))
                     {
-                        sEncoderPCInf.m_sProcesses = xtrdrecentfiles.ReadElementString(INI_ELEM_PROCESS_NUM);
+                        sEncoderPCInf.m_sProcesses = reader.ReadElementString(INI_ELEM_PROCESS_NUM);
                         sReadEncoderPCInfList.Add(sEncoderPCInf);
                     }
                     else
                     {
-                        xtrdrecentfiles.Read();
+                        reader.Read();
                     }
                 }
                 catch
@@ -238,7 +238,7 @@ namespace CommonCtrlLib
                     break;
                 }
             }
-            xtrdrecentfiles.Close();
+            reader.Close();
 
             return Ret;
         }

@@ -347,9 +347,9 @@ namespace CommonCtrlLib
         private bool ReadVideoBlockData(XmlReader reader)
         {
             bool ret = false;
-            VideoBlockData VideoBlockDataArray = null;
+            VideoBlockData NewVideoBlock = null;
             VideoBlockData.AngleUnitData VideoBlockDataAngleUnit = null;
-            VideoBlockData.AngleUnitData.JumpItemData VideoBlockDataAngleUnitData = null;
+            VideoBlockData.AngleUnitData.JumpItemData NewJumpItem = null;
             int videoblock_index = -1;
             int angleunit_index = -1;
             int num = 0;
@@ -375,7 +375,7 @@ namespace CommonCtrlLib
                         }
                         if (reader.IsStartElement(JMP_ELEM_VIDEOBLOCK))
                         {
-                            VideoBlockDataArray = new VideoBlockData();
+                            NewVideoBlock = new VideoBlockData();
                             angleunit_index = -1;
                             videoblock_index++;
                             num++;//extract loop
@@ -386,8 +386,8 @@ namespace CommonCtrlLib
                             // The block is stored only when its id is read, so Video_block_id must
                             // come before any AngleUnit. Otherwise videoblock_index points past
                             // the end of the list and the read fails.
-                            VideoBlockDataArray.m_iVideoBlockID = int.Parse(reader.ReadElementString(JMP_ELEM_VIDEO_BLOCK_ID));
-                            VideoBlockDataList.Add(VideoBlockDataArray);
+                            NewVideoBlock.m_iVideoBlockID = int.Parse(reader.ReadElementString(JMP_ELEM_VIDEO_BLOCK_ID));
+                            VideoBlockDataList.Add(NewVideoBlock);
                         }
                         else if (reader.IsStartElement(JMP_ELEM_ANGLEUNIT))
                         {
@@ -400,25 +400,25 @@ namespace CommonCtrlLib
                         {
                             // Classification starts each item and Memo ends it. An item is stored
                             // only when its Memo element is read.
-                            VideoBlockDataAngleUnitData = new VideoBlockData.AngleUnitData.JumpItemData();
-                            VideoBlockDataAngleUnitData.m_iClassification = int.Parse(reader.ReadElementString(JMP_ELEM_CLASSIFICATION));
+                            NewJumpItem = new VideoBlockData.AngleUnitData.JumpItemData();
+                            NewJumpItem.m_iClassification = int.Parse(reader.ReadElementString(JMP_ELEM_CLASSIFICATION));
                         }
                         else if (reader.IsStartElement(JMP_ELEM_OFFSET_FRAME))
                         {
-                            VideoBlockDataAngleUnitData.m_iOffset_frame = int.Parse(reader.ReadElementString(JMP_ELEM_OFFSET_FRAME));
+                            NewJumpItem.m_iOffset_frame = int.Parse(reader.ReadElementString(JMP_ELEM_OFFSET_FRAME));
                         }
                         else if (reader.IsStartElement(JMP_ELEM_TIME_CODE))
                         {
-                            VideoBlockDataAngleUnitData.m_Time_code = reader.ReadElementString(JMP_ELEM_TIME_CODE);
+                            NewJumpItem.m_Time_code = reader.ReadElementString(JMP_ELEM_TIME_CODE);
                         }
                         else if (reader.IsStartElement(JMP_ELEM_VALUE))
                         {
-                            VideoBlockDataAngleUnitData.m_Value = reader.ReadElementString(JMP_ELEM_VALUE);
+                            NewJumpItem.m_Value = reader.ReadElementString(JMP_ELEM_VALUE);
                         }
                         else if (reader.IsStartElement(JMP_ELEM_MEMO))
                         {
-                            VideoBlockDataAngleUnitData.m_Memo = reader.ReadElementString(JMP_ELEM_MEMO);
-                            VideoBlockDataList[videoblock_index].m_AngleUnitDataList[angleunit_index].m_JumpItemDataList.Add(VideoBlockDataAngleUnitData);
+                            NewJumpItem.m_Memo = reader.ReadElementString(JMP_ELEM_MEMO);
+                            VideoBlockDataList[videoblock_index].m_AngleUnitDataList[angleunit_index].m_JumpItemDataList.Add(NewJumpItem);
                         }
                         else
                         {

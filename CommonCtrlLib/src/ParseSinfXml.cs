@@ -218,8 +218,8 @@ namespace CommonCtrlLib
         {
             string SourceDuration = null;
             int iFrameRate = ConvertData.GetFrameRateValue(this.Framerate);
-            ulong iDiffTime = CommonFunc.DiffFrame(m_StartTimeCode, m_EndTimeCode, iFrameRate, m_TimeCodeFormat);
-            SourceDuration = CommonFunc.FrameToTime(iDiffTime, iFrameRate, m_TimeCodeFormat);
+            ulong DiffFrames = CommonFunc.DiffFrame(m_StartTimeCode, m_EndTimeCode, iFrameRate, m_TimeCodeFormat);
+            SourceDuration = CommonFunc.FrameToTime(DiffFrames, iFrameRate, m_TimeCodeFormat);
 
             return SourceDuration;
         }

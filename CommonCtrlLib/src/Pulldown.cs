@@ -753,27 +753,27 @@ namespace CommonCtrlLib
 
         public UInt32 ParseSecond(string strLine)
         {
-            UInt32 i;
-            UInt32 j;
-            UInt32 k;
+            UInt32 Hours;
+            UInt32 Minutes;
+            UInt32 Seconds;
             string temp_buf;
             char[] delimiterChars = { '/' };
             string[] InfoLine;
 
-            i = 0;
-            j = 0;
-            k = 0;
+            Hours = 0;
+            Minutes = 0;
+            Seconds = 0;
 
             temp_buf = strLine.Substring(2);
             InfoLine = temp_buf.Split(delimiterChars);
 
-            i = System.Convert.ToUInt32(InfoLine[0]);
-            j = System.Convert.ToUInt32(InfoLine[1]);
-            k = System.Convert.ToUInt32(InfoLine[2]);
+            Hours = System.Convert.ToUInt32(InfoLine[0]);
+            Minutes = System.Convert.ToUInt32(InfoLine[1]);
+            Seconds = System.Convert.ToUInt32(InfoLine[2]);
 
-            k = k + (i * 60 * 60) + (j * 60);
+            Seconds = Seconds + (Hours * 60 * 60) + (Minutes * 60);
 
-            return k;
+            return Seconds;
         }
 
         public UInt32 ParseIncrement(string strLine)

@@ -639,7 +639,7 @@ namespace CommonCtrlLib
         /// </summary>
         public int ConvertFrameRateIndex(int iGetAVISourceFrameRateIndex)
         {
-            int i2 = 0;
+            int iIndex = 0;
             bool bResult = false;
 
             foreach (int i in Current_FrameRate)
@@ -650,15 +650,15 @@ namespace CommonCtrlLib
                     break;
                 }
 
-                i2++;
+                iIndex++;
             }
 
             if (!bResult)
             {
-                i2 = 0;
+                iIndex = 0;
             }
 
-            return i2;
+            return iIndex;
         }
 
         public int m_iFrameRateIndex
