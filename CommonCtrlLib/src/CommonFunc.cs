@@ -729,7 +729,7 @@ namespace CommonCtrlLib
             if (Value < 10485786)
             {
                 // Sizes use binary units, with 1048576 bytes per MB.
-                size = ((double)Value / (double)1048576);
+                size = ((double)Value / 1048576);
                 if (size < 10)
                 {
                     ret = size.ToString("#,##0.#0") + "MB";
@@ -746,7 +746,7 @@ namespace CommonCtrlLib
             }
             else if (Value < 1099511667776)
             {
-                size = ((double)Value / (double)1048576 / 1024);
+                size = ((double)Value / 1048576 / 1024);
                 if (size < 10)
                 {
                     ret = size.ToString("#,##0.#0") + "GB";
@@ -762,7 +762,7 @@ namespace CommonCtrlLib
             }
             else
             {
-                size = ((double)Value / (double)1099511667776);
+                size = ((double)Value / 1099511667776);
                 if (size < 10)
                 {
                     ret = size.ToString("#,##0.#0") + "TB";

@@ -134,17 +134,13 @@ namespace CommonCtrlLib
 
 		public string GetProjectPathFullName()
 		{
-			string ret;
 			// The content name becomes a folder under the project data path; an empty name yields
 			// a path that ends in a backslash.
-			ret = ProjectdataPathname + @"\" + m_ContentName;
-			return(ret);
+			return(ProjectdataPathname + @"\" + m_ContentName);
 		}
 		public string GetStreamPathFullName()
 		{
-			string ret;
-			ret = StreamPathname + @"\" + m_ContentName;
-			return(ret);
+			return(StreamPathname + @"\" + m_ContentName);
 		}
 		public string m_ContentName
 		{

@@ -216,12 +216,10 @@ namespace CommonCtrlLib
         // ソース実長
         public string GetSourceDuration()
         {
-            string SourceDuration = null;
             int iFrameRate = ConvertData.GetFrameRateValue(this.Framerate);
             ulong DiffFrames = CommonFunc.DiffFrame(m_StartTimeCode, m_EndTimeCode, iFrameRate, m_TimeCodeFormat);
-            SourceDuration = CommonFunc.FrameToTime(DiffFrames, iFrameRate, m_TimeCodeFormat);
 
-            return SourceDuration;
+            return CommonFunc.FrameToTime(DiffFrames, iFrameRate, m_TimeCodeFormat);
         }
 
 

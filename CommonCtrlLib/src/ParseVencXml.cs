@@ -1050,8 +1050,6 @@ namespace CommonCtrlLib
         /// </summary>
         public string GetSourceDuration(int iVideoBlockIndex, int iAngleUnitIndex, int iSourceIndex)
         {
-            string TimeCodeDuration = null;
-
             int FrameRate = ConvertData.GetFrameRateValue(VideoBlock[iVideoBlockIndex].m_FrameRate);
 
             UInt64 Duration = CommonFunc.DiffFrame(VideoBlock[iVideoBlockIndex].AngleUnitData[iAngleUnitIndex].SourceData[iSourceIndex].m_SourceStartTimeCode,
@@ -1059,9 +1057,7 @@ namespace CommonCtrlLib
                                                    FrameRate,
                                                    VideoBlock[iVideoBlockIndex].AngleUnitData[iAngleUnitIndex].m_TimeCodeFormat);
 
-            TimeCodeDuration = CommonFunc.FrameToTime(Duration, FrameRate, VideoBlock[iVideoBlockIndex].AngleUnitData[iAngleUnitIndex].m_TimeCodeFormat);
-
-            return TimeCodeDuration;
+            return CommonFunc.FrameToTime(Duration, FrameRate, VideoBlock[iVideoBlockIndex].AngleUnitData[iAngleUnitIndex].m_TimeCodeFormat);
         }
 
         /// <summary>
@@ -1094,9 +1090,9 @@ namespace CommonCtrlLib
             }
 
             // Clamped to 1, so a result of zero never reaches the caller.
-            if (TotalSec == (UInt64)0)
+            if (TotalSec == 0)
             {
-                TotalSec = (UInt64)1;
+                TotalSec = 1;
             }
 
             return TotalSec;
@@ -1817,7 +1813,7 @@ namespace CommonCtrlLib
             // Turning the bitmap on makes writing depend on the INI file in the application
             // folder. The INI also rewrites m_Bitmap_File_Org, m_Bitmap_File and m_BitmapPosition
             // on this object, so saving changes the in-memory data.
-            if(VideoBlock[iVideoBlockIndex].m_BitmapDisplay == (int)1)
+            if(VideoBlock[iVideoBlockIndex].m_BitmapDisplay == 1)
                 {
                     ParseIni BMPini = new ParseIni();
                     BMPini.m_InitFilename = Application.StartupPath + "\\BAEVX1000.ini";

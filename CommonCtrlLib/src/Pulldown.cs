@@ -511,7 +511,7 @@ namespace CommonCtrlLib
             UInt16[] data = new UInt16[_FrameInfo.Length];
             for (int i = 0; i < _FrameInfo.Length; ++i)
             {
-                data[i] = (UInt16)(_FrameInfo[i].m_TelecinePattern);
+                data[i] = _FrameInfo[i].m_TelecinePattern;
             }
 
             return data;
