@@ -656,7 +656,7 @@ namespace CommonCtrlLib
         public static int DefaultValueIndex_VideoFormatSource()
         {
             // Index 3 is "1920 x 1080" in the source list.
-            return 3;
+            return (int)enumVideoFormat.VIDEO_FORMAT_1920_1080;
         }
 
         public static bool CheckCroppingVideoFormat(int index)
@@ -664,7 +664,7 @@ namespace CommonCtrlLib
             bool result = true;
             // Only index 1 ("720 x 486" in the source list) reports true. Every other index
             // reports false.
-            if (index != 1) result = false;
+            if (index != (int)enumVideoFormat.VIDEO_FORMAT_720_486) result = false;
 
             return result;
         }
@@ -769,7 +769,7 @@ namespace CommonCtrlLib
         {
             bool result = true;
             // Any other index, including one out of range, is treated as progressive.
-            if ((index == 2) || (index == 3)) result = false;
+            if ((index == (int)enumFrameRate.FRAME_RATE_25I) || (index == (int)enumFrameRate.FRAME_RATE_2997I)) result = false;
 
             return result;
         }
@@ -830,7 +830,7 @@ namespace CommonCtrlLib
             bool result = false;
             // True only when the frame rate is index 4 ("50p") and the video format index is 0 or
             // 1.
-            if ( ( iFrameRate == 4 ) && ( ( iVideoFormat == 0 ) || ( iVideoFormat == 1 ) ) ) result = true;
+            if ( ( iFrameRate == (int)enumFrameRate.FRAME_RATE_50P ) && ( ( iVideoFormat == 0 ) || ( iVideoFormat == 1 ) ) ) result = true;
 
             return result;
         }

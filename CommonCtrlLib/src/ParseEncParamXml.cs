@@ -1349,7 +1349,7 @@ namespace CommonCtrlLib
                     writer.WriteEndElement();
 
                     // Encoding mode
-                    if (VideoBlock[i].Initial.m_Codecclass == 0)
+                    if (VideoBlock[i].Initial.m_Codecclass == CommonData.CODEC_AVC)
                     {
                         writer.WriteStartElement(ELEM_H264_AVC);
                         // GOP structure

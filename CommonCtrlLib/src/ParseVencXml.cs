@@ -1226,7 +1226,7 @@ namespace CommonCtrlLib
                 writer.WriteStartElement(ELEM_VIDEO_CONFIG);
 
                     // The version written is always 20, whatever m_Version holds.
-                    writer.WriteElementString(ELEM_VERSION, 20.ToString());
+                    writer.WriteElementString(ELEM_VERSION, CommonData.CURRENT_VERSION.ToString());
                     writer.WriteElementString(ELEM_CONTENT_NAME, ContentName);
                     // JobID must not be null here. The constructor sets it to "ID001".
                     writer.WriteElementString(ELEM_JOB_ID, JobID.ToString());
@@ -1823,11 +1823,11 @@ namespace CommonCtrlLib
                     // 1920 path, 5 uses the 1280 path, and all other values use the SD path.
                     switch (VideoBlock[iVideoBlockIndex].m_VideoFormat)
                     {
-                        case (int)3:         // HD(1080i/60,PsF/30)
-                        case (int)4:         // HD(1080i/50,PsF/25)
+                        case (int)Format.FMT_3G:  // HD(1080i/60,PsF/30)
+                        case (int)Format.FMT_3GB: // HD(1080i/50,PsF/25)
                             VideoBlock[iVideoBlockIndex].m_Bitmap_File_Org = BMPini.m_Bitmap_1920_pathname;
                             break;
-                        case (int)5:         // HD(720P/50,60)
+                        case (int)Format.FMT_2K:  // HD(720P/50,60)
                             VideoBlock[iVideoBlockIndex].m_Bitmap_File_Org = BMPini.m_Bitmap_1280_pathname;
                             break;
                         default:            // SD(480i/60), SD(576i/50)

@@ -818,23 +818,23 @@ namespace CommonCtrlLib
         {
             Int16 ret;
 
-            if (p_mode == 1)
+            if (p_mode == P_MODE_AA)
             {
                 ret = AA;
             }
-            else if (p_mode == 2)
+            else if (p_mode == P_MODE_BB)
             {
                 ret = BB;
             }
-            else if (p_mode == 3)
+            else if (p_mode == P_MODE_BC)
             {
                 ret = BC;
             }
-            else if (p_mode == 4)
+            else if (p_mode == P_MODE_CD)
             {
                 ret = CD;
             }
-            else if (p_mode == 5)
+            else if (p_mode == P_MODE_DD)
             {
                 ret = DD;
             }
@@ -852,23 +852,23 @@ namespace CommonCtrlLib
 
             if (text_mode == AA)
             {
-                ret = 1;
+                ret = P_MODE_AA;
             }
             else if (text_mode == BB)
             {
-                ret = 2;
+                ret = P_MODE_BB;
             }
             else if (text_mode == BC)
             {
-                ret = 3;
+                ret = P_MODE_BC;
             }
             else if (text_mode == CD)
             {
-                ret = 4;
+                ret = P_MODE_CD;
             }
             else if (text_mode == DD)
             {
-                ret = 5;
+                ret = P_MODE_DD;
             }
             else
             {
