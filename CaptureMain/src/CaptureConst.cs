@@ -61,7 +61,7 @@ namespace CaptureMain
         public const int CAPTURE_ON = 1;
         public const int CAPTURE_STANDBY = 2;
         public const int CAPTURE_MODE_BATCH = 0;
-        public const int CAPTURE_MODE_IISU = 1;
+        public const int CAPTURE_MODE_NOW = 1;
         public const int VTR_STOP = 0;
         public const int VTR_PLAY = 1;
         public const int VTR_REWIND = 2;

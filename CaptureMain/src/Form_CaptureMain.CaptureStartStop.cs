@@ -100,7 +100,7 @@ namespace CaptureMain
                         //    上記以外は削除エラー。
                         // ⇒ Link先に存在していなければそのまま編集用へCopy
                         nOffset = Form_StartUp.CSetUpdaData.m_Offset_Frame;
-                        UInt64 nMaxFrame = (UInt64)Math.Abs(Form_StartUp.CSetUpdaData.m_Offset_Frame);
+                        UInt64 nOffsetAbs = (UInt64)Math.Abs(Form_StartUp.CSetUpdaData.m_Offset_Frame);
                         // nAroundTime is used as the frame count of one whole day: 23:59:59:00
                         // plus Get_MaxFrame frames. At 30 fps non-drop that is 2,591,970 + 30 =
                         // 2,592,000. Offsets wrap around midnight modulo this value.
@@ -111,20 +111,20 @@ namespace CaptureMain
                         nEndFrame = CommonCtrlLib.CommonFunc.TimeToFrame(timeCode_Temp.m_TimeCode, m_nFrameRateValue, m_nTimeCodeFormat);
 
                         // Offset値にによりTimeCode値を再計算
-                        if ((nEndFrame < nMaxFrame) && (nOffset < 0))
+                        if ((nEndFrame < nOffsetAbs) && (nOffset < 0))
                         {
                             // A negative offset larger than the frame number borrows a whole day.
                             // At 30 fps non-drop, nAroundTime is 2,592,000, so frame 3 with offset
                             // -5 becomes 3 - 5 + 2,592,000 = 2,591,998 (23:59:59:28). The unsigned
                             // subtraction underflows first, but in an unchecked context the
                             // following addition wraps it back to the same result.
-                            nEndFrame = nEndFrame - nMaxFrame + nAroundTime;
+                            nEndFrame = nEndFrame - nOffsetAbs + nAroundTime;
                         }
-                        else if (((nEndFrame + nMaxFrame) >= nAroundTime) && (nOffset > 0))
+                        else if (((nEndFrame + nOffsetAbs) >= nAroundTime) && (nOffset > 0))
                         {
                             // A positive offset that reaches past midnight wraps to the start of
                             // the day: 2,591,998 + 5 - 2,592,000 = 3, i.e. 00:00:00:03.
-                            nEndFrame = nEndFrame + nMaxFrame - nAroundTime;
+                            nEndFrame = nEndFrame + nOffsetAbs - nAroundTime;
                         }
                         else
                         {
@@ -170,13 +170,13 @@ namespace CaptureMain
                         string stStopTC = CommonCtrlLib.CommonFunc.FrameToTime(nEndFrame, m_nFrameRateValue, m_nTimeCodeFormat);
 
                         // Offset値にによりTimeCode値を再計算
-                        if ((nEndFrame < nMaxFrame) && (nOffset < 0))
+                        if ((nEndFrame < nOffsetAbs) && (nOffset < 0))
                         {
-                            nEndFrame = nEndFrame - nMaxFrame + nAroundTime;
+                            nEndFrame = nEndFrame - nOffsetAbs + nAroundTime;
                         }
-                        else if (((nEndFrame + nMaxFrame) >= nAroundTime) && (nOffset > 0))
+                        else if (((nEndFrame + nOffsetAbs) >= nAroundTime) && (nOffset > 0))
                         {
-                            nEndFrame = nEndFrame + nMaxFrame - nAroundTime;
+                            nEndFrame = nEndFrame + nOffsetAbs - nAroundTime;
                         }
                         else
                         {
@@ -196,10 +196,10 @@ namespace CaptureMain
                             }
                         }
 
-                        int nFrameRate = Get_DropFrameFormatCheck(m_nSelectVideoFormat);
+                        int nFramingMode = Get_DropFrameFormatCheck(m_nSelectVideoFormat);
 
                         // Link先ディレクトリへの予備的なCheckと生成
-                        nNg = LinkSrcMngPrepare(stTargetDir, stFileName, stStartTC, stStopTC, m_PPInfo, (int)nFrameRate, true);
+                        nNg = LinkSrcMngPrepare(stTargetDir, stFileName, stStartTC, stStopTC, m_PPInfo, (int)nFramingMode, true);
 
                         nNg = LinkSrcMng(stListVideoFile, stTargetDir, stFileName);
                         // Only a zero result from LinkSrcMng opens the project editor; anything
@@ -528,7 +528,7 @@ namespace CaptureMain
                     else
                     {
                         nOffset = Form_StartUp.CSetUpdaData.m_Offset_Frame;
-                        UInt64 nMaxFrame = (UInt64)Math.Abs(Form_StartUp.CSetUpdaData.m_Offset_Frame);
+                        UInt64 nOffsetAbs = (UInt64)Math.Abs(Form_StartUp.CSetUpdaData.m_Offset_Frame);
                         nAroundTime = CommonCtrlLib.CommonFunc.TimeToFrame("23:59:59:00", m_nFrameRateValue, m_nTimeCodeFormat);
                         nAroundTime += (ulong)Get_MaxFrame(m_nSelectVideoFormat);
 
@@ -549,17 +549,17 @@ namespace CaptureMain
                         // TimeCode境界をまたいでOffsetをかけることに対応
                         // [S] + Ver.4.0.0.4 + ２周目以降の境界で実際のOffsetフレーム計算が間違っていたため、式を見直し.
                         if (nOffset >= 0) {
-                            nTempFrame += nMaxFrame;
+                            nTempFrame += nOffsetAbs;
                             if (nTempFrame >= nAroundTime) {
                                 nTempFrame -= nAroundTime;
                             }
                         } else {
-                            if ((nTempFrame < nMaxFrame) && (nOffset < 0)) {
+                            if ((nTempFrame < nOffsetAbs) && (nOffset < 0)) {
                                 // The same underflow-then-wrap as in the batch path applies here:
                                 // frame 3 with offset -5 gives 2,591,998.
-                                nTempFrame = (nTempFrame - nMaxFrame) + nAroundTime;
+                                nTempFrame = (nTempFrame - nOffsetAbs) + nAroundTime;
                             } else {
-                                nTempFrame -= nMaxFrame;
+                                nTempFrame -= nOffsetAbs;
                             }
                         }
                         // [E] + Ver.4.0.0.4 .
@@ -963,13 +963,13 @@ namespace CaptureMain
     private void timer_Tick_StatusCheck(object sender, EventArgs e)
     {
 
-        int nTimecodeIntData_tmp;
+        int nLastVTCDevStatus;
         int nSrartTimeDropCheck;
         try
         {
 
             // The previous status is kept so that a bad read can be replaced by it.
-            nTimecodeIntData_tmp = m_nVTC_Dev_Status;
+            nLastVTCDevStatus = m_nVTC_Dev_Status;
 
             if (m_bError_StopTimer)
             {
@@ -994,7 +994,7 @@ namespace CaptureMain
                 }
                 else
                 {
-                    m_nVTC_Dev_Status = nTimecodeIntData_tmp;
+                    m_nVTC_Dev_Status = nLastVTCDevStatus;
                 }
             }
             else if (m_nVTC_Dev_ErrorCheck > 0)

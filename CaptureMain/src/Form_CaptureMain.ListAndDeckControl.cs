@@ -420,7 +420,7 @@ namespace CaptureMain
             string stPulldown = "";
             string stSceneChange = "";
             string stFieldOnly = "";
-            string bErrorStage = null;
+            string stErrorStage = null;
             double nVersion = 0;
             bool bError = false;
             bool bStatus = true;
@@ -458,7 +458,7 @@ namespace CaptureMain
                             {
                                 bError = true;
                                 bStatus = false;
-                                bErrorStage = "Project File version is wrong.";
+                                stErrorStage = "Project File version is wrong.";
                                 break;
                             }
                         }
@@ -630,7 +630,7 @@ namespace CaptureMain
                         }
                         else
                         {
-                            bErrorStage = "Invarid parameter in List Item.";
+                            stErrorStage = "Invarid parameter in List Item.";
                             bStatus = false;
                         }
                     }
@@ -641,13 +641,13 @@ namespace CaptureMain
                 // second ItemSetUp block pushes the count past eight. A wrong version keeps its own message.
                 if (nInputItem != 8 && !bError)
                 {
-                    bErrorStage = "Invarid parameter in Setup Param.";
+                    stErrorStage = "Invarid parameter in Setup Param.";
                     bStatus = false;
                 }
 
                 if (!bStatus)
                 {
-                    CommonCapture.ErrorMessageShow("Project File Read Error.", bErrorStage);
+                    CommonCapture.ErrorMessageShow("Project File Read Error.", stErrorStage);
                 }
 
                 // Easy Encode Button Enable/Disable
@@ -1280,7 +1280,7 @@ namespace CaptureMain
             try
             {
                 // Batch mode enables list editing, preprocessing and the start and end time
-                // controls. CAPTURE_MODE_IISU disables the list and end time and shows the CapNow
+                // controls. CAPTURE_MODE_NOW disables the list and end time and shows the CapNow
                 // options instead.
                 if (m_nSelectCaptureMode == CAPTURE_MODE_BATCH)
                 {
@@ -1347,7 +1347,7 @@ namespace CaptureMain
                                                CommonCapture.VideoBitSizeData[m_nSelectVideoBitSize];
                 }
 
-                if (m_nSelectCaptureMode == CAPTURE_MODE_IISU)
+                if (m_nSelectCaptureMode == CAPTURE_MODE_NOW)
                 {
                     // VTR Stop Bottun Enable
                     VTRCheck_ControlBottun();

@@ -698,9 +698,9 @@ namespace CaptureMain
                             return;
                         }
 
-                        string pre_vsrc_path = null;
-                        string pre_ini_path = null;
-                        lastRMError = GetPreprocessPath(ini_directory, capSrcId, ref pre_vsrc_path, ref pre_ini_path);
+                        string stPulldownPath = null;
+                        string stSceneChangePath = null;
+                        lastRMError = GetPreprocessPath(ini_directory, capSrcId, ref stPulldownPath, ref stSceneChangePath);
                         if (lastRMError != 0)
                         {
                             this.CommonCapture.ErrorMessageShow("Batch Capture Prepare Error.", "Get PreprocessPath Error", lastRMError);
@@ -730,8 +730,8 @@ namespace CaptureMain
                                                                                     stAudioPathFileName,
                                                                                     captureType,
                                                                                     this.m_nSelectVideoFormat,
-                                                                                    pre_vsrc_path,
-                                                                                    pre_ini_path,
+                                                                                    stPulldownPath,
+                                                                                    stSceneChangePath,
                                                                                     this.checkBox_DropFrameStop_BatchCap.Checked,
                                                                                     this.m_PPInfo.FieldOrder,
                                                                                     this.m_PPInfo.CroppingLines,

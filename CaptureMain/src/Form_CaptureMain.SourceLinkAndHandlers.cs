@@ -62,7 +62,7 @@ namespace CaptureMain
             SaveToolStripMenuItem.Enabled = bEnable && m_SelectFileName.Length > 0;
             SaveAndExitToolStripMenuItem.Enabled = bEnable && m_SelectFileName.Length > 0;
             SaveAnotherFileToolStripMenuItem.Enabled = bEnable;
-            if (bEnable && m_nSelectCaptureMode == CAPTURE_MODE_IISU)
+            if (bEnable && m_nSelectCaptureMode == CAPTURE_MODE_NOW)
             {
                 ChangeGUIStartTimeCapNow();
             }
@@ -373,14 +373,14 @@ namespace CaptureMain
         {
             if (radioButton_Now.Checked)
             {
-                m_nSelectCaptureMode = CAPTURE_MODE_IISU;
+                m_nSelectCaptureMode = CAPTURE_MODE_NOW;
                 CaptureModeChange();
             }
         }
 
         private void checkBox_StartTime_CapNow_CheckedChanged(object sender, EventArgs e)
         {
-            if (m_nSelectCaptureMode == CAPTURE_MODE_IISU)
+            if (m_nSelectCaptureMode == CAPTURE_MODE_NOW)
             {
                 ChangeGUIStartTimeCapNow();
             }
