@@ -199,7 +199,7 @@ namespace CaptureMain
                         int nFramingMode = Get_DropFrameFormatCheck(m_nSelectVideoFormat);
 
                         // Link先ディレクトリへの予備的なCheckと生成
-                        nNg = LinkSrcMngPrepare(stTargetDir, stFileName, stStartTC, stStopTC, m_PPInfo, (int)nFramingMode, true);
+                        nNg = LinkSrcMngPrepare(stTargetDir, stFileName, stStartTC, stStopTC, m_PPInfo, nFramingMode, true);
 
                         nNg = LinkSrcMng(stListVideoFile, stTargetDir, stFileName);
                         // Only a zero result from LinkSrcMng opens the project editor; anything

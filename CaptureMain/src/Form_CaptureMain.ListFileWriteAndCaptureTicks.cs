@@ -253,12 +253,12 @@ namespace CaptureMain
                 bool itemError = false;
                 string stErrorMessage = "";
                 int lastRMDevStatus = this.m_nRCM_Dev_Status;
-                this.m_nRCM_Dev_Status = (int)CommonCapture.RMGetCaptureStatus();
+                this.m_nRCM_Dev_Status = CommonCapture.RMGetCaptureStatus();
                 if (lastRMDevStatus != this.m_nRCM_Dev_Status)
                 {
                     // Any device error seen on a status change stops capture at once; dropped
                     // frames only change the message.
-                    int lastRMError = (int)CommonCapture.RMCheckError();
+                    int lastRMError = CommonCapture.RMCheckError();
                     if (lastRMError != 0)
                     {
                         uint errorCode = (uint)CommonCapture.RMGetErrorCode();
@@ -342,12 +342,12 @@ namespace CaptureMain
             try
             {
                 CommonCtrlLib.CommonFunc.TimeToFrame(this.label_TimeCode.Text, this.m_nFrameRateValue, this.m_nTimeCodeFormat);
-                this.m_nRCM_Dev_Status = (int)CommonCapture.RMGetCaptureStatus();
+                this.m_nRCM_Dev_Status = CommonCapture.RMGetCaptureStatus();
                 // Device errors are read when the capture status changes, or on every tick while
                 // stop-on-dropped-frame is checked.
                 if (lastRMDevStatus != this.m_nRCM_Dev_Status || this.checkBox_DropFrameStop_BatchCap.Checked)
                 {
-                    lastRMError = (int)CommonCapture.RMCheckError();
+                    lastRMError = CommonCapture.RMCheckError();
                     if (lastRMError != 0)
                     {
                         lastRMErrorCode = (uint)CommonCapture.RMGetErrorCode();
@@ -499,7 +499,7 @@ namespace CaptureMain
                             Thread.Sleep(2000);
                             while ((this.m_nVTC_Dev_Status & 64L) > 0L && autoEjectCounter < 4u)
                             {
-                                this.m_nRCM_Dev_Status = (int)CommonCapture.RMGetCaptureStatus();
+                                this.m_nRCM_Dev_Status = CommonCapture.RMGetCaptureStatus();
                                 Thread.Sleep(1000);
                                 autoEjectCounter += 1u;
                             }

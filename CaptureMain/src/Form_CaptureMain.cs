@@ -473,7 +473,7 @@ namespace CaptureMain
                 // Pause followed by stop leaves the deck stopped when the form first appears.
                 CommonCapture.VtrPause();
                 CommonCapture.VtrStop();
-                int rm_errCode = CommonCapture.RMCheckError();
+                CommonCapture.RMCheckError();
 
                 return true;
             }

@@ -468,7 +468,7 @@ namespace CaptureMain
                 //*** Setup File Check ***
                 if (File.Exists(cSetupFileName) == false)
                 {
-                    cSetupFileName = Application.StartupPath.ToString() + "\\" + cSetupFileName;
+                    cSetupFileName = Application.StartupPath + "\\" + cSetupFileName;
                     if (File.Exists(cSetupFileName) == false)
                     {
                         // Without a setup file, the path next to the executable is kept so a later

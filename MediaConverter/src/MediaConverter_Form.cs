@@ -391,7 +391,6 @@ namespace MediaConverter
                     try
                     {
                         // existence check of output file directory
-                        string dir = Path.GetDirectoryName(outputFilePath);
                         // An empty or malformed path makes GetDirectoryName throw or return null.
                         // Both cases, like a missing directory, are reported as
                         // MCC_ERR_FILEPATH_OUTPUT.
