@@ -34,11 +34,11 @@ namespace CaptureMain
                 m_nRCM_Dev_Status = CommonCapture.RMGetCaptureStatus();
                 // m_nCaptureStatus is 0 when idle, 1 for batch capture, 2 for capture now and 3
                 // for auto-eject. The same button starts a batch at 0 and asks to cancel it at 1.
-                if (m_nCaptureStatus == 0)
+                if (m_nCaptureStatus == CAPTURE_STATUS_STOP)
                 {
                     // Only device status 4 or 8 allows a start; any other code is shown and the
                     // start is abandoned.
-                    if ((m_nRCM_Dev_Status != 8) && (m_nRCM_Dev_Status != 4))
+                    if ((m_nRCM_Dev_Status != RCM_STATUS_CAP_READY) && (m_nRCM_Dev_Status != RCM_STATUS_DEVICE_READY))
                     {
                         this.CommonCapture.ErrorMessageShow("Batch Capture Start Error.", "Capture Device not ready. Status Code:" + m_nRCM_Dev_Status.ToString());
                         return;
@@ -71,7 +71,7 @@ namespace CaptureMain
                     // Easy Encode setup runs only in capture mode 0 with its radio button on. The
                     // project dialog must close with OK before the list is validated; anything
                     // else aborts the whole start.
-                    if ((m_nSelectCaptureMode == 0) && (radioButton_EasyEncode.Checked == true))
+                    if ((m_nSelectCaptureMode == CAPTURE_MODE_BATCH) && (radioButton_EasyEncode.Checked == true))
                     {
 
                         int nNg = 0;
@@ -354,7 +354,7 @@ namespace CaptureMain
                         m_nVTR_Status = (int)tagVTR_STATUS.Capture_Command;
                         // This is set last. From here the status timer sees 1 and drives the batch
                         // through timer_Tick_BatchCapturing.
-                        m_nCaptureStatus = 1;
+                        m_nCaptureStatus = CAPTURE_STATUS_BATCHREC;
 
                         listViewCheck_ControlBottun();
                         VTRCheck_ControlBottun();
@@ -362,7 +362,7 @@ namespace CaptureMain
                         ChangeCaptureSettingEnable(false);
                     }
                 }
-                else if (m_nCaptureStatus == 1)
+                else if (m_nCaptureStatus == CAPTURE_STATUS_BATCHREC)
                 {
                     // The status timer is paused while the confirmation is open so its ticks do
                     // not drive the batch in the meantime. It restarts whichever button is
@@ -413,7 +413,7 @@ namespace CaptureMain
                 stCaptureFile = textBox_VideoFileName_BatchCap.Text.Trim();
                 m_nRCM_Dev_Status = CommonCapture.RMGetCaptureStatus();
 
-                if (m_nCaptureStatus == 0)
+                if (m_nCaptureStatus == CAPTURE_STATUS_STOP)
                 {//Captureが起動していない場合
 
                     if (Path.GetFileName(stCaptureFile).Length <= 0)
@@ -463,7 +463,7 @@ namespace CaptureMain
                         }
                     }
                     // Check Dev Status
-                    if ((m_nRCM_Dev_Status != 8) && (m_nRCM_Dev_Status != 4))
+                    if ((m_nRCM_Dev_Status != RCM_STATUS_CAP_READY) && (m_nRCM_Dev_Status != RCM_STATUS_DEVICE_READY))
                     {
                         this.CommonCapture.ErrorMessageShow("Capture Start Error.", "Capture Device not ready. Status Code:" + m_nRCM_Dev_Status.ToString());
                         return;
@@ -601,13 +601,13 @@ namespace CaptureMain
                     button_CaptureStart_BatchCap.Text = "&Stop";
                     m_CaptureToolTip.SetToolTip(button_CaptureStart_BatchCap, "Stop Capture");
                     m_nVTR_Status = (int)tagVTR_STATUS.Capture_Command;
-                    m_nCaptureStatus = 2;
+                    m_nCaptureStatus = CAPTURE_STATUS_CAPNOWREC;
                     VTRCheck_ControlBottun();
                     LoadToolStripMenuItem.Enabled = false;
 
                     ChangeCaptureSettingEnable(false);
                 }
-                else if (m_nCaptureStatus == 2)
+                else if (m_nCaptureStatus == CAPTURE_STATUS_CAPNOWREC)
                 {//Captureが起動している場合
                     StopCapture();
 
@@ -639,24 +639,24 @@ namespace CaptureMain
             {
                 // Only states 1 and 2 stop the recording. The state is still reset to 0 and the
                 // controls re-enabled when RMCaptureStop reports an error.
-                if ((m_nCaptureStatus == 1) || (m_nCaptureStatus == 2))
+                if ((m_nCaptureStatus == CAPTURE_STATUS_BATCHREC) || (m_nCaptureStatus == CAPTURE_STATUS_CAPNOWREC))
                 {
                     nError = CommonCapture.RMCaptureStop();
                     if (nError != 0)
                     {
                         this.CommonCapture.ErrorMessageShow("Capture Stop Error.", "Record Manager Error.", nError);
                     }
-                    if (m_nCaptureStatus == 1)
+                    if (m_nCaptureStatus == CAPTURE_STATUS_BATCHREC)
                     {
                         button_CaptureStart_BatchCap.Text = "&Start";
                         m_CaptureToolTip.SetToolTip(button_CaptureStart_BatchCap, "Start Batch Capture");
                     }
-                    else if (m_nCaptureStatus == 2)
+                    else if (m_nCaptureStatus == CAPTURE_STATUS_CAPNOWREC)
                     {
                         button_CaptureStart_BatchCap.Text = "&Start";
                         m_CaptureToolTip.SetToolTip(button_CaptureStart_BatchCap, "Start Capture");
                     }
-                    m_nCaptureStatus = 0;
+                    m_nCaptureStatus = CAPTURE_STATUS_STOP;
                     listViewCheck_ControlBottun();
                     VTRCheck_ControlBottun();
                     LoadToolStripMenuItem.Enabled = true;//SetupFileのLoadのみ可(メニュー:ファイル)
@@ -1002,15 +1002,15 @@ namespace CaptureMain
                 m_nVTC_Dev_ErrorCheck = 0;
             }
 
-            if (m_nCaptureStatus == 1)
+            if (m_nCaptureStatus == CAPTURE_STATUS_BATCHREC)
             {//Batchキャプチャを行っている
                 timer_Tick_BatchCapturing(sender, e);
             }
-            else if (m_nCaptureStatus == 2)
+            else if (m_nCaptureStatus == CAPTURE_STATUS_CAPNOWREC)
             {//Captureを行っている
                 timer_Tick_NowCapture(sender, e);
             }
-            else if (m_nCaptureStatus == 3)
+            else if (m_nCaptureStatus == CAPTURE_STATUS_AUTOEJECT)
             {//Batchキャプチャ、テープ取り出しを行っている
                 timer_Tick_Autoeject(sender, e);
             }
@@ -1029,7 +1029,7 @@ namespace CaptureMain
                     {
                         CheckCassetteStatus();
                     }
-                    else if ((m_nCaptureStatus == 0) && (m_nDropTapeCheck <= NSETDROPTAPECHECK)     //キャプチャ中ではない && 規定回数以下
+                    else if ((m_nCaptureStatus == CAPTURE_STATUS_STOP) && (m_nDropTapeCheck <= NSETDROPTAPECHECK)     //キャプチャ中ではない && 規定回数以下
                         && ((m_nVTC_Dev_Status & (int)tagVTR_STATUS.VTC_STATUS_TAPE_END) == 0)      //テープ終端でもない
                         && ((m_nVTC_Dev_Status & (int)tagVTR_STATUS.VTC_STATUS_DEW_ERROR) != 0)      //DewError?
                         && ((m_nVTC_Dev_Status & (int)tagVTR_STATUS.VTC_STATUS_DRUM_ERROR) == 0)    //DrumError?

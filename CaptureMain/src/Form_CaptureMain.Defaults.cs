@@ -11,7 +11,7 @@ namespace CaptureMain
 			// button may set the mode. Otherwise switching to another mode would reset it to 0.
 			if (radioButton_EasyEncode.Checked)
 			{
-				m_nSelectCaptureMode = 0;
+				m_nSelectCaptureMode = CAPTURE_MODE_BATCH;
 				CaptureModeChange();
 			}
 		}
@@ -39,14 +39,14 @@ namespace CaptureMain
 			m_nSelectVideoBitSize = 0;
 			m_nSelectAudioChannel = 0;
 			m_nSelectAudioBitSize = 0;
-			m_nSelectCaptureMode = 0;
+			m_nSelectCaptureMode = CAPTURE_MODE_BATCH;
 			m_nFrameRateValue = 0;
 			m_nTimeCodeFormat = 0;
 			// Device, COM port and device name count start at 1, not 0, unlike the other indexes
 			// here.
 			m_nSelectDevice = 1;
 			m_nSelectComPort = 1;
-			m_nCaptureStatus = 0;
+			m_nCaptureStatus = CAPTURE_STATUS_STOP;
 			m_nVTR_Status = 0;
 			m_nRCM_Dev_Status = 0;
 			m_bDurationTimeCheck = true;

@@ -721,9 +721,9 @@ namespace CaptureMain
             try
             {
                 // Capture off Check
-                if (m_nCaptureStatus == 3)
+                if (m_nCaptureStatus == CAPTURE_STATUS_AUTOEJECT)
                 {
-                    m_nCaptureStatus = 0;
+                    m_nCaptureStatus = CAPTURE_STATUS_STOP;
                 }
                 // Play Speed Check
                 if (nStatus != VTR_PLAYSPEED)

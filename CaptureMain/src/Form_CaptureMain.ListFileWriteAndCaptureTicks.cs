@@ -229,9 +229,9 @@ namespace CaptureMain
             {
                 // Fires once VTR status bit 64 is set: stop, eject and report completion.
                 // m_nCaptureStatus is cleared before StopCapture.
-                if ((this.m_nVTC_Dev_Status & 64L) > 0L)
+                if ((this.m_nVTC_Dev_Status & VTC_STS_STOP) > 0L)
                 {
-                    this.m_nCaptureStatus = 0;
+                    this.m_nCaptureStatus = CAPTURE_STATUS_STOP;
                     this.StopCapture();
                     this.button_Eject_Click(sender, e);
                     MessageBox.Show("Batch Capture Finished.", "BAE-VX1000", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
@@ -283,16 +283,16 @@ namespace CaptureMain
                 }
                 // Same persistence rule as in batch capture, but here status 8 or 4 also counts as
                 // abnormal.
-                if (this.m_nRCM_Dev_Status == 8L ||
-                    this.m_nRCM_Dev_Status == 4L ||
-                    (this.m_nRCM_Dev_Status != 32 && ((this.m_nVTC_Dev_Status & 16L) > 0L || (this.m_nVTC_Dev_Status & 64L) > 0L)) ||
-                    (((this.m_nVTC_Dev_Status & 4026531840L) > 0) || (this.m_nVTC_Dev_Status & 2L) > 0))
+                if (this.m_nRCM_Dev_Status == RCM_STATUS_CAP_READY ||
+                    this.m_nRCM_Dev_Status == RCM_STATUS_DEVICE_READY ||
+                    (this.m_nRCM_Dev_Status != RCM_STATUS_PREPARE && ((this.m_nVTC_Dev_Status & VTC_STS_REW) > 0L || (this.m_nVTC_Dev_Status & VTC_STS_STOP) > 0L)) ||
+                    (((this.m_nVTC_Dev_Status & VTC_STS_ERROR) > 0) || (this.m_nVTC_Dev_Status & VTC_STS_CASSETTE_OUT) > 0))
                 {
                     if (this.m_nCapture_VTCStatus_ErrorCheck > 9)
                     {
                         this.StopCapture();
                         this.toolStripStatusLabel_Capture.Text = "Capture Stoped. Device Status Code:" + this.m_nRCM_Dev_Status.ToString() + "VTR Status Code:" + this.m_nVTC_Dev_Status.ToString();
-                        if ((this.m_nVTC_Dev_Status & 4026531840L) > 0L)
+                        if ((this.m_nVTC_Dev_Status & VTC_STS_ERROR) > 0L)
                         {
                             this.CommonCapture.ErrorMessageShow("Capture Error.", "Capture Stop, VTR Status ERROR. Code:" + this.m_nVTC_Dev_Status.ToString("X8"));
                         }
@@ -405,7 +405,7 @@ namespace CaptureMain
                 }
                 // Status 8 or 4 is the point where the previous item is treated as over and the
                 // next may start. m_nBatchCaptureNum always points at the next row to consider.
-                if (this.m_nRCM_Dev_Status == 8L || this.m_nRCM_Dev_Status == 4L)
+                if (this.m_nRCM_Dev_Status == RCM_STATUS_CAP_READY || this.m_nRCM_Dev_Status == RCM_STATUS_DEVICE_READY)
                 {
                     // Verifies the item that just finished, at index m_nBatchCaptureNum - 1. This
                     // runs only when that item is checked, no device error came in on this tick,
@@ -497,13 +497,13 @@ namespace CaptureMain
                             // After the rewind this waits 2 s, then up to 4 more 1 s waits while
                             // VTR status bit 64 stays set, all on the UI thread.
                             Thread.Sleep(2000);
-                            while ((this.m_nVTC_Dev_Status & 64L) > 0L && autoEjectCounter < 4u)
+                            while ((this.m_nVTC_Dev_Status & VTC_STS_STOP) > 0L && autoEjectCounter < 4u)
                             {
                                 this.m_nRCM_Dev_Status = CommonCapture.RMGetCaptureStatus();
                                 Thread.Sleep(1000);
                                 autoEjectCounter += 1u;
                             }
-                            this.m_nCaptureStatus = 3;
+                            this.m_nCaptureStatus = CAPTURE_STATUS_AUTOEJECT;
                         }
                         else
                         {
@@ -547,7 +547,7 @@ namespace CaptureMain
                             // Easy Encode registration happens only in capture mode 0 with the
                             // Easy Encode option selected; otherwise a plain completion message is
                             // shown.
-                            if (this.m_nSelectCaptureMode == 0 && this.radioButton_EasyEncode.Checked)
+                            if (this.m_nSelectCaptureMode == CAPTURE_MODE_BATCH && this.radioButton_EasyEncode.Checked)
                             {
                                 CommonCtrlLibForm.EntryEasyEncode entryEasyEncode = new CommonCtrlLibForm.EntryEasyEncode();
                                 entryEasyEncode.m_SystemInfo_Class = CSystemInfo_Class;
@@ -772,7 +772,7 @@ namespace CaptureMain
                     }
                     this.m_nBatchCaptureNum++;
                 }
-                else if (this.m_nRCM_Dev_Status == 64L && this.m_nBatchCaptureNum > 0 && (this.m_nBatchCaptureStartFrame >= 0uL) && this.m_nBatchCaptureDurSum > 0uL && ((this.m_nVTC_Dev_Status & 4L) > 0L && (this.m_nVTC_Dev_Status & 16L) == 0L))
+                else if (this.m_nRCM_Dev_Status == RCM_STATUS_BATCH && this.m_nBatchCaptureNum > 0 && (this.m_nBatchCaptureStartFrame >= 0uL) && this.m_nBatchCaptureDurSum > 0uL && ((this.m_nVTC_Dev_Status & VTC_STS_PLAY) > 0L && (this.m_nVTC_Dev_Status & VTC_STS_REW) == 0L))
                 {
                     timeTotal = 0uL;
                     timeTotalComp = CommonCtrlLib.CommonFunc.DiffFrame(this.listView_BatchCap.Items[this.m_nBatchCaptureNum - 1].SubItems[4].Text, this.listView_BatchCap.Items[this.m_nBatchCaptureNum - 1].SubItems[5].Text, this.m_nFrameRateValue, this.m_nTimeCodeFormat);
@@ -791,14 +791,14 @@ namespace CaptureMain
                     this.progressBar_BatchCapture.Value = (int)timeTotal;
                     this.textBox_Progress_BatchCap.Text = timeTotal.ToString() + "%";
                 }
-                else if ((this.m_nRCM_Dev_Status != 32 && ((this.m_nVTC_Dev_Status & 16L) > 0L || (this.m_nVTC_Dev_Status & 64L) > 0L)) ||
-                    (((this.m_nVTC_Dev_Status & 4026531840L) > 0) || (this.m_nVTC_Dev_Status & 2L) > 0))
+                else if ((this.m_nRCM_Dev_Status != RCM_STATUS_PREPARE && ((this.m_nVTC_Dev_Status & VTC_STS_REW) > 0L || (this.m_nVTC_Dev_Status & VTC_STS_STOP) > 0L)) ||
+                    (((this.m_nVTC_Dev_Status & VTC_STS_ERROR) > 0) || (this.m_nVTC_Dev_Status & VTC_STS_CASSETTE_OUT) > 0))
                 {
                     if (this.m_nCapture_VTCStatus_ErrorCheck > 9)
                     {
                         this.StopCapture();
                         this.toolStripStatusLabel_Capture.Text = "Capture Stoped. Device Status Code:" + this.m_nRCM_Dev_Status.ToString() + "VTR Status Code:" + this.m_nVTC_Dev_Status.ToString();
-                        if ((this.m_nVTC_Dev_Status & 4026531840L) > 0L)
+                        if ((this.m_nVTC_Dev_Status & VTC_STS_ERROR) > 0L)
                         {
                             this.listView_BatchCap.Items[this.m_nBatchCaptureNum - 1].SubItems[1].Text = "Error - Capture Stop, VTR Status ERROR. Status Code:" + this.m_nVTC_Dev_Status.ToString("X8");
                             this.m_bListItemError = true;

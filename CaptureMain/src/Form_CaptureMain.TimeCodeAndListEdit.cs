@@ -493,7 +493,7 @@ namespace CaptureMain
 			try
 			{
 				// Capture Modeチェック
-				if(m_nSelectCaptureMode == 0)
+				if(m_nSelectCaptureMode == CAPTURE_MODE_BATCH)
 				{
 					// 選択された形式に対して、DropFrame不正タイムコード検索
 					if(Get_DropFrameTimeCheck(m_nSelectVideoFormat, this.timeCode_End_BatchCap.m_TimeCode)==false)
@@ -571,7 +571,7 @@ namespace CaptureMain
 			try
 			{
 				// Capture Modeチェック
-				if(m_nSelectCaptureMode == 0)
+				if(m_nSelectCaptureMode == CAPTURE_MODE_BATCH)
 				{
 					// 1桁表示対策
 					if(this.timeCode_Start_BatchCap.m_Hour.Length < 2)

@@ -312,7 +312,7 @@ namespace CaptureMain
                 this.m_CaptureToolTip.SetToolTip(this.button_SearchAudioFile_BatchCap, "Open Audio File");
                 // Device 4 has no speed, standby or eject control (see InitCaptureDevice), so
                 // these controls get no tooltips.
-                if (this.m_nSelectDevice != 4)
+                if (this.m_nSelectDevice != SELECT_DEVICE_NOVTR)
                 {
                     this.m_CaptureToolTip.SetToolTip(this.trackBar_VTRSpeed_BatchCap, "Speed Play [+/-]");
                     this.m_CaptureToolTip.SetToolTip(this.button_StanbyOn_BatchCap, "Stanby On/Off [F5/F6]");
@@ -380,7 +380,7 @@ namespace CaptureMain
                 // field's earlier value. Zero selects batch capture and any other value selects
                 // capture now.
                 this.m_nSelectCaptureMode = Form_StartUp.CSetUpdaData.m_Default_Mode;
-                if (this.m_nSelectCaptureMode == 0)
+                if (this.m_nSelectCaptureMode == CAPTURE_MODE_BATCH)
                 {
                     this.radioButton_Batch.Checked = true;
                     this.radioButton_Now.Checked = false;
@@ -539,7 +539,7 @@ namespace CaptureMain
                     this.CommonCapture.VideoFormatData[11] = this.CommonCapture.BlackMagickVideoFormatEx[2];
                     this.CommonCapture.VideoFormatData[12] = this.CommonCapture.BlackMagickVideoFormatEx[3];
                 }
-                if (this.m_nSelectCaptureMode == 0)
+                if (this.m_nSelectCaptureMode == CAPTURE_MODE_BATCH)
                 {
                     videoFormat = this.CommonCapture.VideoFormatData[this.m_nSelectVideoFormatIndexNo] + "  -  " + this.CommonCapture.VideoBitSizeData[this.m_nSelectVideoBitSize];
                 }
@@ -640,7 +640,7 @@ namespace CaptureMain
                 }
                 // 0x80 is VTC_STS_STANDBY. A clear bit shows the green image and sets
                 // m_bStandby_Status to true.
-                if ((this.m_nVTC_Dev_Status & 0x80L) == 0)
+                if ((this.m_nVTC_Dev_Status & VTC_STS_STANDBY) == 0)
                 {
                     this.button_StanbyOn_BatchCap.Image = Resource_CaptureMain.StandByON_G_normal;
                     this.m_bStandby_Status = true;
@@ -680,7 +680,7 @@ namespace CaptureMain
                 this.checkBox_FixedFieldOrder.Checked = false;
                 this.checkBox_Preprocess_BatchCap.Checked = true;
                 // The list button states are refreshed only in batch mode.
-                if (this.m_nSelectCaptureMode == 0)
+                if (this.m_nSelectCaptureMode == CAPTURE_MODE_BATCH)
                 {
                     this.listViewCheck_ControlBottun();
                 }
