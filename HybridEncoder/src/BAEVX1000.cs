@@ -125,78 +125,78 @@ namespace HybridEncoder
             // The text starts with a line break so the list begins on its own line. Example: with
             // Job List and Default User QMatrix missing, the text is "\r\nJob List\r\nDefault User
             // QMatrix\r\n".
-            string strTmp = "\r\n";
+            string strMissing = "\r\n";
 
             // These paths are read from CParseIni, while GetSourceInfoFileName uses the copies
             // that SetSystemInfoData makes in CSystemInfo_Class.
             if (!System.IO.File.Exists(CParseIni.m_Source_List_filename))
             {
                 bRet = false;
-                strTmp += "Source List\r\n";
+                strMissing += "Source List\r\n";
             }
 
             if (!System.IO.File.Exists(CParseIni.m_Job_List_filename))
             {
                 bRet = false;
-                strTmp += "Job List\r\n";
+                strMissing += "Job List\r\n";
             }
 
             if (!System.IO.File.Exists(CParseIni.m_Preprocess_Job_List_filename))
             {
                 bRet = false;
-                strTmp += "Preprocess Job List\r\n";
+                strMissing += "Preprocess Job List\r\n";
             }
 
             if (!System.IO.File.Exists(CParseIni.m_SlideShow_Job_List_filename))
             {
                 bRet = false;
-                strTmp += "Slide Show Job List\r\n";
+                strMissing += "Slide Show Job List\r\n";
             }
 
             //--- Ver5.3.1- 16/Jan/2013
             if (!System.IO.File.Exists(CParseIni.m_UserScalingList_filename))
             {
                 bRet = false;
-                strTmp += "Default User Scaling List\r\n";
+                strMissing += "Default User Scaling List\r\n";
             }
 
             //--- Ver5.3.9 23/Jan/2013
             if (!System.IO.File.Exists(CParseIni.m_UserQMatrix_filename))
             {
                 bRet = false;
-                strTmp += "Default User QMatrix\r\n";
+                strMissing += "Default User QMatrix\r\n";
             }
 
             if (!System.IO.Directory.Exists(CParseIni.m_Source_Information_pathname))
             {
-                strTmp += "Source Information File\r\n";
+                strMissing += "Source Information File\r\n";
                 bRet = false;
             }
             if (!System.IO.Directory.Exists(CParseIni.m_Visult_View_pathname))
             {
-                strTmp += "Result View File\r\n";
+                strMissing += "Result View File\r\n";
                 bRet = false;
             }
             
             if (!System.IO.File.Exists(CParseIni.m_Bitmap_1920_pathname))
             {
-                strTmp += "Stream ID Generator(1920x1080 Video Type)\r\n";
+                strMissing += "Stream ID Generator(1920x1080 Video Type)\r\n";
                 bRet = false;
             }
             if (!System.IO.File.Exists(CParseIni.m_Bitmap_1280_pathname))
             {
-                strTmp += "Stream ID Generator(1280x720 Video Type)\r\n";
+                strMissing += "Stream ID Generator(1280x720 Video Type)\r\n";
                 bRet = false;
             }
             if (!System.IO.File.Exists(CParseIni.m_Bitmap_SD_pathname))
             {
-                strTmp += "Stream ID Generator(720x480 Video Type)\r\n";
+                strMissing += "Stream ID Generator(720x480 Video Type)\r\n";
                 bRet = false;
             }
 
             if (!bRet)
             {
-                CErrorMessage.Show("ER_2001", strTmp);
+                CErrorMessage.Show("ER_2001", strMissing);
             }
 
             return bRet;

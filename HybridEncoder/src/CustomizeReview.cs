@@ -1102,23 +1102,23 @@ namespace HybridEncoder
 
         private bool CreateDecodeInfo(bool bRollEncDecMode)
         {
-            bool CreateDecodeInfo = false;
+            bool bCreated = false;
             toolStripStatusLabel1.Text = "Waiting... Create decode information.";
             statusStrip1.Update();
 
             if (bRollEncDecMode == true)
             {
-                CreateDecodeInfo = CreateDecodeInfoRollEncode();
+                bCreated = CreateDecodeInfoRollEncode();
             }
             else
             {
-                CreateDecodeInfo = CreateDecodeInfoDefault();
+                bCreated = CreateDecodeInfoDefault();
             }
 
             toolStripStatusLabel1.Text = "Complete.";
             statusStrip1.Update();
 
-            return CreateDecodeInfo;
+            return bCreated;
         }
 
         /// <summary>

@@ -74,7 +74,7 @@ namespace HybridEncoder
 				// Generate Pulldown Pattern info.
 				string SourceInfoFileName = BAEVX1000.GetSourceInfoFileName(CVideoConfigManage.m_sContentName, ".pdp");
 				uint FrameCount = (uint)CVideoConfigManage.m_iDuration; 
-				string FileName = CVideoConfigManage.m_sContentName;
+				string ContentName = CVideoConfigManage.m_sContentName;
 				int FieldOrder = CVideoConfigManage.m_iFieldOrder;
 				int Crop = CVideoConfigManage.m_iCropping;
 
@@ -91,7 +91,7 @@ namespace HybridEncoder
 					// With no .pdp, one is created by importing a file of one zero byte per frame.
 					// An import failure is reported, and the load below then reports its own
 					// error.
-					if( CallPPMController.DTCImportPulldownFile(DummyFileName, FrameCount, FileName, FieldOrder, Crop, SourceInfoFileName) !=0 )
+					if( CallPPMController.DTCImportPulldownFile(DummyFileName, FrameCount, ContentName, FieldOrder, Crop, SourceInfoFileName) !=0 )
 					{
 						CErrorMessage.Show( "ER_5001" );
 					}
@@ -204,19 +204,19 @@ namespace HybridEncoder
             int ScaleScope = hScrollBar_WidthScale.Value;
 
             int LargeChageValue = 0;
-            double gMaxCursorDrawCount_ = 0;
-            double m_iScaleByDrawPotisionBorderLength_ = 0;
+            double SpanPerScope = 0;
+            double ScaleRate = 0;
 
             // With no duration, LargeChange keeps its previous value.
             if (CVideoConfigManage.m_iDuration > 0)
             {
                 // This is integer division. A ScaleSpan smaller than ScaleScope gives 0, which
                 // makes the next value infinite and LargeChange 0.
-                gMaxCursorDrawCount_ = ScaleSpan / ScaleScope;
-                m_iScaleByDrawPotisionBorderLength_ = CVideoConfigManage.m_iDuration / (gMaxCursorDrawCount_ * 75d);
+                SpanPerScope = ScaleSpan / ScaleScope;
+                ScaleRate = CVideoConfigManage.m_iDuration / (SpanPerScope * 75d);
                 // Uses the bar's current Maximum, which DrawCommonGraphArea sets to the duration.
                 // The result is capped at Maximum.
-                LargeChageValue = (int)(hScrollBar_Potision.Maximum / m_iScaleByDrawPotisionBorderLength_);
+                LargeChageValue = (int)(hScrollBar_Potision.Maximum / ScaleRate);
                 if (LargeChageValue > hScrollBar_Potision.Maximum)
                 {
                     LargeChageValue = hScrollBar_Potision.Maximum;
@@ -600,7 +600,7 @@ namespace HybridEncoder
         private void SetCursorLine(Point CursorPoint)
         {
             //  set Cursor
-            String chk1 = "";
+            String PulldownText = "";
             panel_PulldownPattern.m_CurrentCursorPoint = CursorPoint;
 
             //  Set Cuttent Information of GUI
@@ -626,15 +626,15 @@ namespace HybridEncoder
             if (CurrentDataIndex < CVideoConfigManage.m_iDuration)
             {
                 PicMode = GetPulldownFramePicMode((int)CurrentDataIndex);
-                chk1 = panel_PulldownPattern.GetPictureModeString(PicMode);
+                PulldownText = panel_PulldownPattern.GetPictureModeString(PicMode);
 
                 // A pattern whose string is "I" is shown in gold.
-                if( chk1 == "I" )
+                if( PulldownText == "I" )
                     textBox_PulldownPattern.ForeColor = System.Drawing.Color.Gold;
                 else
                     textBox_PulldownPattern.ForeColor = System.Drawing.Color.Lime;
             }
-            textBox_PulldownPattern.Text = chk1;
+            textBox_PulldownPattern.Text = PulldownText;
             m_CurrentTimeCode = textBox_CurrentTime.Text;
         }
 
@@ -812,14 +812,14 @@ namespace HybridEncoder
 
         private void SetTimeCode(String StartTime, String EndTime)
         {
-            long iTempFrame = 0;
+            long iStartFrame = 0;
             long iEndFrame = 0;
 
             try
             {
                 // Both times become frame offsets from the clip's start timecode. They are swapped
                 // if needed, so the start is never after the end.
-                iTempFrame = (long)CommonFunc.DiffFrame(
+                iStartFrame = (long)CommonFunc.DiffFrame(
                     CVideoConfigManage.m_sStartTimeCode, StartTime,
                     CVideoConfigManage.m_iFrameRateValue, CVideoConfigManage.m_iTimeCodeFormat);
                 if (EndTime != "")
@@ -829,10 +829,10 @@ namespace HybridEncoder
                         CVideoConfigManage.m_iFrameRateValue, CVideoConfigManage.m_iTimeCodeFormat);
 
                     long iTemp = 0;
-                    if (iTempFrame > iEndFrame)
+                    if (iStartFrame > iEndFrame)
                     {
-                        iTemp = iTempFrame;
-                        iTempFrame = iEndFrame;
+                        iTemp = iStartFrame;
+                        iStartFrame = iEndFrame;
                         iEndFrame = iTemp;
                     }
                 }
@@ -840,12 +840,12 @@ namespace HybridEncoder
                 // An empty EndTime gives a start-only selection, with EndPoint as Point.Empty.
                 if (EndTime != "")
                 {
-                    StartPoint = new Point((int)iTempFrame, 0);
+                    StartPoint = new Point((int)iStartFrame, 0);
                     EndPoint = new Point((int)iEndFrame, 0);
                 }
                 else
                 {
-                    StartPoint = new Point((int)iTempFrame, 0);
+                    StartPoint = new Point((int)iStartFrame, 0);
                     EndPoint = Point.Empty;
                 }
                 Pulldown_SetSelectedRange(StartPoint, EndPoint);

@@ -257,19 +257,19 @@ namespace HybridEncoder
             {
                 // Both initialisations always run, even when the first one fails. The result is 0
                 // only when both return 0, and -1 otherwise.
-                int b = 0;
+                int iRet = 0;
 
                 int iresult = CommonCtrlLib.CallPPMController.DTCInitSceneChange();
                 if (iresult != 0)
                 {
-                    b = -1;
+                    iRet = -1;
                 }
                 iresult = CommonCtrlLib.CallPPMController.DTCInitPulldown();
                 if (iresult != 0)
                 {
-                    b = -1;
+                    iRet = -1;
                 }
-                return b;
+                return iRet;
             }
 
             /// <summary>

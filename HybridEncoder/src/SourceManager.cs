@@ -1302,7 +1302,7 @@ namespace HybridEncoder
             // Returns false after showing an error when the file is missing or a native step
             // fails. An exception is reported and also returns false.
             bool bRes = true;
-            int Lrenderer = 1;
+            int iPreviewNum = 1;
             CDecodeManager.m_Preview_PlayButton = button_Play;
             CDecodeManager.m_Preview_StepFowardButton = button_StepForward;
             CDecodeManager.m_Preview_StepReverseButton = button_Step_Back;
@@ -1356,14 +1356,14 @@ namespace HybridEncoder
                 start_frame = CDecodeManager.m_iOffsetStartFrame + CDecodeManager.m_iOffsetDiffFrame;
                 end_frame = start_frame + (long)CDecodeManager.m_TotalFrame - 1;
 
-                // m_iRenderer from the Renderer menu arrives here as iRenderder, while Lrenderer
+                // m_iRenderer from the Renderer menu arrives here as iRenderder, while iPreviewNum
                 // is fixed at 1.
                 if (!(CallUnManagedLib.SetParamDecoder(start_frame,
                                                           end_frame,
                                                           LdecFileName,
                                                           iRenderder,
                                                           CommonCtrlLib.DecodeManager.CDC_TYPE.CDC_TYPE_NORMAL,
-                                                          Lrenderer)))
+                                                          iPreviewNum)))
                 {
                     CErrorMessage.Show("ER_GUI_06009", "Normal decode mode");
                     return false;
@@ -1401,7 +1401,7 @@ namespace HybridEncoder
 
                 if (!CallUnManagedLib.SetPreviewInfo(ref InitCtrl[0],
                                                         CommonCtrlLib.DecodeManager.CDC_TYPE.CDC_TYPE_NORMAL,
-                                                        Lrenderer))
+                                                        iPreviewNum))
                 {
                     CErrorMessage.Show("ER_GUI_06010", "Normal decode mode");
                     return false;

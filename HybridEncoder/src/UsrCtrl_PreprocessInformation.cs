@@ -877,10 +877,10 @@ namespace HybridEncoder
                 {
                     return;
                 }
-                string FileName_SceneChangeData = BAEVX1000.GetSourceInfoFileName(CVideoConfigManage.m_sContentName, ".pdp");
-                if (LoadPullDownPatternFile(FileName_SceneChangeData) == false)
+                string FileName_PulldownData = BAEVX1000.GetSourceInfoFileName(CVideoConfigManage.m_sContentName, ".pdp");
+                if (LoadPullDownPatternFile(FileName_PulldownData) == false)
                 {
-                    CErrorMessage.Show("ER_5003", FileName_SceneChangeData);
+                    CErrorMessage.Show("ER_5003", FileName_PulldownData);
                 }
                 button_Undo.Enabled = false;
                 button_Redo.Enabled = false;
@@ -909,10 +909,10 @@ namespace HybridEncoder
                 {
                     return;
                 }
-                string FileName_PulldownData = BAEVX1000.GetSourceInfoFileName(CVideoConfigManage.m_sContentName, ".psc");
-                if (LoadSceneChangeData(FileName_PulldownData) == false)
+                string FileName_SceneChangeData = BAEVX1000.GetSourceInfoFileName(CVideoConfigManage.m_sContentName, ".psc");
+                if (LoadSceneChangeData(FileName_SceneChangeData) == false)
                 {
-                    CErrorMessage.Show("ER_5003", FileName_PulldownData);
+                    CErrorMessage.Show("ER_5003", FileName_SceneChangeData);
                 }
                 SceneChangeHistoryList = new List<SceneChangeHistory.SceneChangeHistoryData>();
                 CSceneChangeHistory = new SceneChangeHistory();
@@ -1592,7 +1592,7 @@ namespace HybridEncoder
             string strTime;
             bool bCancel = false;
 
-            string FrameRateDispFormat = null;
+            string InitialTimeCode = null;
             try
             {
                 // The dialog opens at the current end, else the current start, else the content
@@ -1601,18 +1601,18 @@ namespace HybridEncoder
                 {
                     if (textBox_StartTimeCode.Text.Trim().Length == 0)
                     {
-                        FrameRateDispFormat = CVideoConfigManage.m_sEndTimeCode;
+                        InitialTimeCode = CVideoConfigManage.m_sEndTimeCode;
                     }
                     else
                     {
-                        FrameRateDispFormat = textBox_StartTimeCode.Text;
+                        InitialTimeCode = textBox_StartTimeCode.Text;
                     }
                 }
                 else
                 {
-                    FrameRateDispFormat = textBox_EndTimeCode.Text;
+                    InitialTimeCode = textBox_EndTimeCode.Text;
                 }
-                InputTC InputTCForm = new InputTC(FrameRateDispFormat,
+                InputTC InputTCForm = new InputTC(InitialTimeCode,
                                                   CVideoConfigManage.m_iFrameRateValue,
                                                   CVideoConfigManage.m_iTimeCodeFormat,
                                                   false,
@@ -1626,7 +1626,7 @@ namespace HybridEncoder
                 {
                     // Confirming the value the dialog opened with counts as no change and clears
                     // the selection.
-                    if (FrameRateDispFormat == strTime)
+                    if (InitialTimeCode == strTime)
                     {
                         CErrorMessage.Show("ER_5005");
                         ClearSelectedRange();
@@ -1635,7 +1635,7 @@ namespace HybridEncoder
                     {
                         if (textBox_StartTimeCode.Text.Trim().Length == 0)
                         {
-                            SetTimeCode(FrameRateDispFormat, strTime);
+                            SetTimeCode(InitialTimeCode, strTime);
                         }
                         else
                         {
@@ -1728,16 +1728,16 @@ namespace HybridEncoder
             string strTime = "";
             string strTimeEnd = "";
             bool bCancel = false;
-            string FrameRateDispFormat = null;
+            string InitialTimeCode = null;
             if (textBox_StartTimeCode.Text.Trim().Length == 0)
             {
-                FrameRateDispFormat = CVideoConfigManage.m_sStartTimeCode;
+                InitialTimeCode = CVideoConfigManage.m_sStartTimeCode;
             }
             else
             {
-                FrameRateDispFormat = textBox_StartTimeCode.Text;
+                InitialTimeCode = textBox_StartTimeCode.Text;
             }
-            InputTC InputTCForm1 = new InputTC(FrameRateDispFormat,
+            InputTC InputTCForm1 = new InputTC(InitialTimeCode,
                                                CVideoConfigManage.m_iFrameRateValue,
                                                CVideoConfigManage.m_iTimeCodeFormat,
                                                true,
@@ -1833,8 +1833,8 @@ namespace HybridEncoder
                                                            CVideoConfigManage.m_iFrameRateValue,
                                                            CVideoConfigManage.m_iTimeCodeFormat);
                 int ScopeWidth = this.hScrollBar_WidthScale.Value;
-                int TimeSpan = this.comboBox_Scale.SelectedIndex;
-                int Span = this.panel_Scale.GetScopeWidht(ScopeWidth) * GetTimeSpan(TimeSpan, CVideoConfigManage);
+                int ScaleIndex = this.comboBox_Scale.SelectedIndex;
+                int Span = this.panel_Scale.GetScopeWidht(ScopeWidth) * GetTimeSpan(ScaleIndex, CVideoConfigManage);
                 int SetValue = 0;
                 // A time code before the content start is pinned to offset 0.
                 if (DrawStart < 0)
