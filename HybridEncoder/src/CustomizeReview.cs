@@ -929,7 +929,7 @@ namespace HybridEncoder
             //1passCBRを一番先に考えるのは、2passCBR設定時にBackgranndEncodeは1passCBRで行っているのが
             //基本的な挙動であるため別途このような確認行為を行っている。
             //これをまとめてしまうと1passCBRの挙動を2passCBR設定で行えるため。
-            if (CPareseVencXml.VideoBlock[m_iCurrentVideoBlockIndex].m_EncodeSytle == (uint)0)     //0:1passCBR
+            if (CPareseVencXml.VideoBlock[m_iCurrentVideoBlockIndex].m_EncodeSytle == 0)     //0:1passCBR
             {
                 exportFileToolStripMenuItem.Enabled = false;
                 importFileToolStripMenuItem.Enabled = false;
@@ -1346,7 +1346,7 @@ namespace HybridEncoder
             {
                 if (CPareseVencXml.VideoBlock[i].m_SetID == iSetID)
                 {
-                    DecInfoCount = CommonCtrlLibForm.CallUnManagedLib.ECMCreateDecodeInfo(m_VencFileName, m_EncParamFileName, (UInt16)CPareseVencXml.VideoBlock[i].m_VideoBlockID, (UInt16)1);
+                    DecInfoCount = CommonCtrlLibForm.CallUnManagedLib.ECMCreateDecodeInfo(m_VencFileName, m_EncParamFileName, (UInt16)CPareseVencXml.VideoBlock[i].m_VideoBlockID, 1);
                     if (DecInfoCount == 0)
                     {
                         CErrorMessage.Show("ER_3004");

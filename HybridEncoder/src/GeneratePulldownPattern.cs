@@ -79,7 +79,6 @@ namespace HybridEncoder
 				int Crop = CVideoConfigManage.m_iCropping;
 
 				String DummyFileName = BAEVX1000.GetSourceInfoFileName(CVideoConfigManage.m_sContentName, ".tmp");
-				CPullDownDataManager PullDownDataMng = new CPullDownDataManager(FrameCount);
 
 				// If PDP File don't exit, Generate PDP file
 				if( !File.Exists(SourceInfoFileName))
@@ -295,7 +294,7 @@ namespace HybridEncoder
 
             // Position values are frame offsets. Maximum is the duration, and the value is reset
             // to 0 only in initial mode.
-            hScrollBar_Potision.Maximum = (int)CVideoConfigManage.m_iDuration;
+            hScrollBar_Potision.Maximum = CVideoConfigManage.m_iDuration;
             if (bDispInitMode == true) hScrollBar_Potision.Value = 0;
             int DrawStartPotision = hScrollBar_Potision.Value;
 
@@ -503,8 +502,7 @@ namespace HybridEncoder
             string SourceInfoFileName = BAEVX1000.GetSourceInfoFileName(CVideoConfigManage.m_sContentName, ".pdp");
             // Calls DTCUpdatePulldown, then reloads the .pdp from disk even if the call failed.
             // The reload replaces m_PullDownDataMng, so Undo and Redo cannot reach past an Update.
-            int ress =  CallPPMController.DTCUpdatePulldown();
-            if(ress != 0 )
+            if (CallPPMController.DTCUpdatePulldown() != 0)
             {
                 CErrorMessage.Show( "ER_5004" , SourceInfoFileName);
             }
@@ -547,11 +545,6 @@ namespace HybridEncoder
             panel_PulldownPattern.SetDrawStartPotision(DrawStartPotision);
             panel_PulldownPattern.DrawGraph();
             this.Cursor = System.Windows.Forms.Cursors.Default;
-
-            Int64 iDrawStartFrame = (Int32)panel_Scale.GetDrawStartFrame();
-            int iOffset = (int)(iDrawStartFrame - CVideoConfigManage.m_iStartFrame);
-            if (iOffset < 0) iOffset = 0;
-            Point WOPoint = new Point(iOffset, 0);
         }
 
         //  Clear Selected Range

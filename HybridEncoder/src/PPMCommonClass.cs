@@ -372,11 +372,10 @@ namespace HybridEncoder
             public bool CreateDummyFile(string filename, string ContentName, long AbsStratFrame, long AbsEndFrame)
             {
                 //　不要につきDeleteしない ダミー
-                bool bresult = true;
 
                 // Always returns true without creating anything, so callers cannot tell success
                 // from this method.
-                return bresult;
+                return true;
             }
 
             /// <summary>

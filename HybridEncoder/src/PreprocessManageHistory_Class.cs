@@ -284,7 +284,7 @@ namespace HybridEncoder
             this.SceneChangeData = new int[array.Count];
             for (int loopcnt = 0; loopcnt < array.Count; loopcnt++)
             {
-                this.SceneChangeData[loopcnt] = Convert.ToInt32(array[loopcnt]);
+                this.SceneChangeData[loopcnt] = array[loopcnt];
             }
         }
 

@@ -1484,7 +1484,7 @@ namespace HybridEncoder
 
                 // The timecode is rebuilt from the relative frame plus the offset, so it shows the
                 // absolute position: 50 + 100 is frame 150 in the example above.
-                String scurrentPointTimeCode = CommonFunc.FrameToTime((UInt64)UInt64.Parse(label_CurrentFrameCount.Text) + iOffsetFrame,
+                String scurrentPointTimeCode = CommonFunc.FrameToTime(UInt64.Parse(label_CurrentFrameCount.Text) + iOffsetFrame,
                                                                        CReviewData.m_iFrameRateValue,
                                                                        CReviewData.m_iTimeCodeFormat);
                 label_CurrentTimeCode.Text = scurrentPointTimeCode;

@@ -100,7 +100,7 @@ namespace HybridEncoder
                 if (CSceneChangeInfo.Load(FileName) == true &&
                     CSceneChangeInfo.SceneChangeInfoDataList.Count == CVideoConfigManage.m_iDuration)
                 {
-                    DrawSceneChangeGraph((int)CVideoConfigManage.m_iDuration);
+                    DrawSceneChangeGraph(CVideoConfigManage.m_iDuration);
                     bRet = true;
                 }
             }
@@ -119,7 +119,7 @@ namespace HybridEncoder
             {
                 // The file is read again inside ReadDefaultPulldown, and only that second result
                 // decides success. This also wipes the pulldown undo history.
-                iRet = CallPPMController.DTCReadPulldownFile(FileName);
+                CallPPMController.DTCReadPulldownFile(FileName);
                 iRet = m_PullDownDataMng.ReadDefaultPulldown(FileName);
                 if (iRet == 0)
                 {
@@ -211,9 +211,7 @@ namespace HybridEncoder
                 DrawCommonGraphArea(true, CVideoConfigManage.m_iDuration);
                 if (sourceInformationControl != null)
                 {
-                    List<int> list;
-                    list = sourceInformationControl.GetAccessPointData();
-                    SetAccessPointDataList(list);
+                    SetAccessPointDataList(sourceInformationControl.GetAccessPointData());
                 }
                 // This must precede every load below, since they talk to the controller it sets
                 // up. Release closes it.
@@ -243,7 +241,7 @@ namespace HybridEncoder
                 if (button_Pulldown.Enabled == true)
                 {
                     CheckDummyFrameSceneChange();
-                    DrawSceneChangeGraph((int)CVideoConfigManage.m_iDuration);
+                    DrawSceneChangeGraph(CVideoConfigManage.m_iDuration);
                 }
                 button_Update.Enabled = false;
                 timeCode_Division.m_FrameRate = CVideoConfigManage.m_iFrameRateValue;
@@ -375,7 +373,7 @@ namespace HybridEncoder
                 ScopeWidth = this.hScrollBar_WidthScale.Value;
 
                 //目盛りの表示開始位置を求める前に、最大値だけ設定する。
-                this.hScrollBar_Potision.Maximum = (int)CVideoConfigManage.m_iDuration;
+                this.hScrollBar_Potision.Maximum = CVideoConfigManage.m_iDuration;
                 if (bDispInitMode == true)
                 {
                     // Resetting the position fires ValueChanged when it differs, which redraws all
@@ -1087,7 +1085,7 @@ namespace HybridEncoder
                 }
                 UpdateSceneChangeRecord((int)iFrameNo);
                 DrawCommonGraphArea(false, CVideoConfigManage.m_iDuration);
-                DrawSceneChangeGraph((int)CVideoConfigManage.m_iDuration);
+                DrawSceneChangeGraph(CVideoConfigManage.m_iDuration);
                 if (CVideoConfigManage.m_bInversePulldown)
                 {
                     DrawPulldownGraph();
@@ -1139,7 +1137,7 @@ namespace HybridEncoder
                 }
                 UpdateSceneChangeRecord((int)iFrameNo);
                 DrawCommonGraphArea(false, CVideoConfigManage.m_iDuration);
-                DrawSceneChangeGraph((int)CVideoConfigManage.m_iDuration);
+                DrawSceneChangeGraph(CVideoConfigManage.m_iDuration);
                 if (CVideoConfigManage.m_bInversePulldown)
                 {
                     DrawPulldownGraph();
@@ -1240,7 +1238,7 @@ namespace HybridEncoder
                 if (bNoError == true)
                 {
                     CheckDummyFrameSceneChange();
-                    DrawSceneChangeGraph((int)CVideoConfigManage.m_iDuration);
+                    DrawSceneChangeGraph(CVideoConfigManage.m_iDuration);
                 }
             }
             CSceneChangeHistory = new SceneChangeHistory();
@@ -1335,7 +1333,7 @@ namespace HybridEncoder
                 {
                     CSceneChangeInfo.SceneChangeInfoDataList[(int)FrameNo].m_DivisionPointFlag = 3;
                     UpdateSceneChangeRecord((int)FrameNo);
-                    DrawSceneChangeGraph((int)CVideoConfigManage.m_iDuration);
+                    DrawSceneChangeGraph(CVideoConfigManage.m_iDuration);
                 }
                 else
                 {
@@ -1354,7 +1352,7 @@ namespace HybridEncoder
             CSceneChangeInfo.SceneChangeInfoDataList[(int)CurrentDataIndex].m_DivisionPointFlag = 0;
             UpdateSceneChangeRecord((int)CurrentDataIndex);
             DrawCommonGraphArea(false, CVideoConfigManage.m_iDuration);
-            DrawSceneChangeGraph((int)CVideoConfigManage.m_iDuration);
+            DrawSceneChangeGraph(CVideoConfigManage.m_iDuration);
             if (CVideoConfigManage.m_bInversePulldown)
             {
                 DrawPulldownGraph();
@@ -1410,7 +1408,7 @@ namespace HybridEncoder
                 button_Undo.Enabled = true;
             }
             DrawCommonGraphArea(false, CVideoConfigManage.m_iDuration);
-            DrawSceneChangeGraph((int)CVideoConfigManage.m_iDuration);
+            DrawSceneChangeGraph(CVideoConfigManage.m_iDuration);
             if (CVideoConfigManage.m_bInversePulldown)
             {
                 DrawPulldownGraph();
