@@ -195,7 +195,7 @@ namespace HybridEncoder
             sourceTreeView1.m_SourceListFile = BAEVX1000.CSystemInfo_Class.m_Source_List_filename;
             this.Text = WINDOW_TITLE + " - " + BAEVX1000.CSystemInfo_Class.m_Source_List_filename;
 
-            usrCtrl_PanelReview1.m_iAspectRatio = 3;
+            usrCtrl_PanelReview1.m_iAspectRatio = ASPECTRATIO_VALUE_16_9;
             usrCtrl_PanelReview1.SetPreviewLocation();
 
             
@@ -753,11 +753,11 @@ namespace HybridEncoder
                         || sourceInformationControl1.CVideoConfigManage_Class.m_iVideoFormat == 5
                         )
                     {
-                        usrCtrl_PanelReview1.m_iAspectRatio = 3;
+                        usrCtrl_PanelReview1.m_iAspectRatio = ASPECTRATIO_VALUE_16_9;
                     }
                     else
                     {
-                        usrCtrl_PanelReview1.m_iAspectRatio = 2;
+                        usrCtrl_PanelReview1.m_iAspectRatio = ASPECTRATIO_VALUE_4_3;
 
                     }
                     usrCtrl_PanelReview1.SetPreviewLocation();
@@ -1381,12 +1381,12 @@ namespace HybridEncoder
                     || CReviewData.m_iVideoFormat == 5
                     )
                 {
-                    usrCtrl_PanelReview1.m_iAspectRatio = 3;
+                    usrCtrl_PanelReview1.m_iAspectRatio = ASPECTRATIO_VALUE_16_9;
 
                 }
                 else
                 {
-                    usrCtrl_PanelReview1.m_iAspectRatio = 2;
+                    usrCtrl_PanelReview1.m_iAspectRatio = ASPECTRATIO_VALUE_4_3;
 
 
                 }
