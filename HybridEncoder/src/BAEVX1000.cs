@@ -290,7 +290,7 @@ namespace HybridEncoder
 
         private void SlideShowEncoderFrm_WindowCloseEvent(object sender, EventArgs e)
         {
-            //--- Ver2.0.1 IC18-17-17-
+            //--- Ver2.0.1
             button_Source.Enabled = true;
             button_Capture.Enabled = true;
             button_Movie.Enabled = true;
@@ -335,7 +335,7 @@ namespace HybridEncoder
         }
         private void SourcManagerFrm_WindowCloseEvent(object sender, EventArgs e)
         {
-            //--- Ver2.0.1 IC18-17-17-
+            //--- Ver2.0.1
             button_Source.Enabled = true;
             button_Capture.Enabled = true;
             button_Movie.Enabled = true;

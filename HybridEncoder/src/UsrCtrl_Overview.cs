@@ -43,12 +43,12 @@ namespace HybridEncoder
         }
         #region Event
 
-        /// <summary> // 020
+        /// <summary>
         /// OverviewCloseBtnClick delegate
         /// </summary>
         public event EventHandler OverviewCloseBtnClick;
 
-        /// <summary> // 020
+        /// <summary>
         /// OverviewCloseBtnClick event
         /// </summary>
         /// <param name="e">
@@ -72,7 +72,7 @@ namespace HybridEncoder
         /// <param name="e">
         /// EventArgs class that transmits the event status at the event occurrence.
         /// </param>
-        private void button_Close_Click(object sender, System.EventArgs e) // 020
+        private void button_Close_Click(object sender, System.EventArgs e)
         {
             this.OnOverviewCloseBtnClick(new EventArgs());
         }
@@ -84,14 +84,13 @@ namespace HybridEncoder
         /// object Class instance that originates an event.
         /// </param>
         /// <param name="e">EventArgs class that transmits the event status at the event occurrence.</param>
-        private void UsrCtrl_Overview_Load(object sender, EventArgs e) // 020
+        private void UsrCtrl_Overview_Load(object sender, EventArgs e)
         {
 
         }
         #endregion
 
         /// <summary>
-        /// // 020 2010.04.21
         /// Data Initialaize.
         /// </summary>
         public void Initialize()
@@ -170,7 +169,7 @@ namespace HybridEncoder
             {
                 // Any exception while loading is shown as ER_9999 with the control name appended,
                 // and the method then returns false.
-                CErrorMessage.Show("ER_9999", ex.Message + this.Name); // #256
+                CErrorMessage.Show("ER_9999", ex.Message + this.Name);
             }
 
             return ret;
@@ -336,7 +335,7 @@ namespace HybridEncoder
             {
                 // Exceptions are reported the same way as for scene change data, and the method
                 // returns false.
-                CErrorMessage.Show("ER_9999", ex.Message + this.Name); // #256
+                CErrorMessage.Show("ER_9999", ex.Message + this.Name);
             }
 
             return ret;
