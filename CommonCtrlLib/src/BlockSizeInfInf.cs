@@ -292,7 +292,7 @@ namespace CommonCtrlLib
 					// Removes the CHANG_SIZE_RATE scaling; the truncation here leaves a remainder
 					// in twww that goes to the last open block. Example: 100000*60/1000 = 6000.
 					data.m_targetsize = scaledSize / (ulong)CHANG_SIZE_RATE;
-					last = ii;
+					last = blockNo;
 				}
 
 				// Same wrap check as above: once the blocks claim more than remains, the remainder
@@ -306,11 +306,10 @@ namespace CommonCtrlLib
 					twww -= data.m_targetsize;
 				}
 			}
-			// last is a position in this set's list, mapped through it to the shared block
-			// list.
+			// last is the shared block list position of this set's last open block.
 			if(last >= 0)
 			{
-				data = (Block_SizeInf_Inf)(m_VideoBlock_arry[(int)(m_size_BlockInf_arry[last])]);
+				data = (Block_SizeInf_Inf)(m_VideoBlock_arry[last]);
 				data.m_targetsize += twww;
 			}
 		}
