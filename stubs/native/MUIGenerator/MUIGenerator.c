@@ -270,8 +270,7 @@ int CreateVesInfo(const char *path)
 	FILE *f = open_path(path, "r");
 	if (!f) { set_error(E_IO, "The VES could not be opened", path); return -1; }
 	pthread_mutex_lock(&g_mx);
-	/* handle 0 stays unused: MUIVESInfo keeps 0 after a failed create and deletes it later */
-	for (h = 1; h < MAX_HANDLES && g_ves[h].used; h++) ;
+	for (h = 0; h < MAX_HANDLES && g_ves[h].used; h++) ;
 	if (h == MAX_HANDLES) { pthread_mutex_unlock(&g_mx); fclose(f); set_error(E_INV_PARAM, "Too many VES opened", path); return -1; }
 	g_ves[h].used = 1; g_ves[h].n = 0;
 	pthread_mutex_unlock(&g_mx);
