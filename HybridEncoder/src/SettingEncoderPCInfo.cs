@@ -969,7 +969,7 @@ namespace HybridEncoder
 			//ECM_MPI_SVR 초기화
 			if(CallUnManagedLib.ECMInitMachinePerformanceInfo())
 			{
-				if ( (CallUnManagedLib.ECMConnectAyncMachine(tmp_m_PCAddress,tmp_m_Username, tmp_m_Password)) == 0)
+				if ( (CallUnManagedLib.ECMConnectAyncMachine(m_sConnectAddress,m_sConnectUser, m_sConnectPassword)) == 0)
 				{
 					if(CallUnManagedLib.ECMGetMachinePerformanceInfo(ref ECM_PerformanceData, processorName) == true)
 					{
@@ -1005,37 +1005,37 @@ namespace HybridEncoder
 		}
 
 
-		private string tmp_m_PCAddress;
-		private string tmp_m_Username;
-		private string tmp_m_Password;
+		private string m_sConnectAddress;
+		private string m_sConnectUser;
+		private string m_sConnectPassword;
 
 		private void ReadConnectInput()
 		{
 			if(radioButton_Address.Checked == true)
 			{
-				tmp_m_PCAddress = inputIPAddress2.Text;
+				m_sConnectAddress = inputIPAddress2.Text;
 			}
 			else
 			{
-				tmp_m_PCAddress = this.textBox_Host.Text;
+				m_sConnectAddress = this.textBox_Host.Text;
 			}
 
 			if(this.textBox_User.Text.Trim().Length != 0)
 			{
-				tmp_m_Username = textBox_User.Text;
+				m_sConnectUser = textBox_User.Text;
 			}
 			else
 			{
-				tmp_m_Username = null;
+				m_sConnectUser = null;
 			}
 
 			if(this.textBox_Password.Text.Trim().Length != 0)
 			{
-				tmp_m_Password = textBox_Password.Text;
+				m_sConnectPassword = textBox_Password.Text;
 			}
 			else
 			{
-				tmp_m_Password = null;
+				m_sConnectPassword = null;
 			}
 
 			//초기화
