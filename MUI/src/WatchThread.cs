@@ -110,11 +110,12 @@ namespace MUI
 						if( m_mx != null )	m_mx.ReleaseMutex(); 
 					}
 
-					// Polling interval: the callback runs about twice a second, so 10 s of work
-					// gives roughly 20 progress reports.
-					Thread.Sleep(500);
 					try
 					{
+						// Polling interval: the callback runs about twice a second, so 10 s of work
+						// gives roughly 20 progress reports. A Resume that interrupts this sleep is
+						// caught below and polling goes on.
+						Thread.Sleep(500);
 						// 一時停止
 						if( m_pause )
 						{

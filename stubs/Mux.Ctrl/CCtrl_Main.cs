@@ -2,6 +2,8 @@
 // Plain: Start reads the ProjectDefinition.xml it is given, then a thread of its own reports the
 // three stages' progress and their finish through the callback and writes the output image file
 // named by the project's <OutputImage> element (a list of the project's files, not a real image).
+// Start returns once that thread has made its first report, as an engine's first callback may come
+// before Start returns.
 using System;
 using System.IO;
 using System.Threading;
@@ -46,13 +48,16 @@ namespace Mux.Ctrl
     {
         private Thread m_thread;
         private volatile bool m_cancel;
+        private ManualResetEvent m_reported;
 
         public MuxStatusCode Start(string projXml, CallBackFunc callback, MuxEvent ev)
         {
             m_cancel = false;
+            m_reported = new ManualResetEvent(false);
             m_thread = new Thread(() => Run(projXml, callback));
             m_thread.IsBackground = true;
             m_thread.Start();
+            m_reported.WaitOne();
             return MuxStatusCode.MUXSTATUSCODE_RUNNING_START;
         }
 
@@ -66,7 +71,6 @@ namespace Mux.Ctrl
         private void Run(string projXml, CallBackFunc callback)
         {
             string image;
-            Thread.Sleep(50); // reports come after Start has returned and its caller set its status
             try
             {
                 XmlDocument doc = new XmlDocument();
@@ -110,13 +114,15 @@ namespace Mux.Ctrl
             Report(callback, MessageType.MESSAGE_PROCEEDING, MuxStatusCode.MUXSTATUSCODE_RUNNINGFINISH_, 1);
         }
 
-        private static int Report(CallBackFunc callback, MessageType type, MuxStatusCode code, float perc)
+        private int Report(CallBackFunc callback, MessageType type, MuxStatusCode code, float perc)
         {
             StatusMsg m;
             m.MsgType = type;
             m.StatusNum = code;
             m.Perc = perc;
-            return callback(m);
+            int result = callback(m);
+            m_reported.Set();
+            return result;
         }
     }
 }

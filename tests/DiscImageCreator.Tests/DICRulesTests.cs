@@ -1,8 +1,10 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.Serialization;
 using System.Text;
+using System.Threading;
 using System.Xml;
 using DiscImageCreator.DCAuthoring;
 using DiscImageCreator.DCAuthoring.Clip;
@@ -199,6 +201,36 @@ namespace DiscImageCreator.Tests
             File.Delete(Path.Combine(dir, "MovieObject.xml"));
             Assert.Throws<FileNotFoundException>(() => new StrReplace(dir).StrReplace_start());
             Assert.False(File.Exists(Path.Combine(dir, "MovieObject.xml")));
+        }
+
+        [Fact]
+        public void MuxManager_KeepsAReportThatComesBeforeStartReturns()
+        {
+            // The stand-in engine's first report (here the error for a missing project) comes before Start returns.
+            DCMux.MuxManager mux = new DCMux.MuxManager();
+            Assert.Equal(DIC_RC.S_OK, mux.Start(Path.Combine(Made.Dir(), "ProjectDefinition.xml")));
+            Assert.Equal(Mux.Ctrl.MessageType.MESSAGE_ERROR, mux.status.MsgType);
+        }
+
+        private static object Call(object target, string method, params object[] args)
+        {
+            return target.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
+                .First(m => m.Name == method && m.GetParameters().Length == args.Length).Invoke(target, args);
+        }
+
+        [Fact]
+        public void WatchThread_KeepsPollingWhenResumedInItsPollingSleep()
+        {
+            Assembly mui = typeof(MUI.MUICtrl).Assembly;
+            object watch = Activator.CreateInstance(mui.GetType("MUI.WatchThread"), true);
+            Call(watch, "SetStatus", Activator.CreateInstance(mui.GetType("MUI.StatusInfo"), true));
+            Call(watch, "Start");
+            Thread.Sleep(200);
+            Call(watch, "Resume");
+            Thread.Sleep(200);
+            bool executing = (bool)Call(watch, "IsExecute");
+            Call(watch, "Abort");
+            Assert.True(executing);
         }
     }
 }

@@ -22,16 +22,17 @@ namespace DiscImageCreator.DCMux
                 //コールバック関数指定
                 CallBackFunc callback = new CallBackFunc(MyCallBack);
 
+                // Status is set to proceeding before the core starts, so the caller's polling
+                // loop doesn't exit at once and a first callback that comes before Start returns
+                // is not overwritten.
+                m_status.MsgType = Mux.Ctrl.MessageType.MESSAGE_PROCEEDING;
+                m_status.StatusNum = MuxCommon.MuxStatusCode.MUXSTATUSCODE_RUNNING_M2TSMUX;
+
                 // Any result other than RUNNING_START is treated as a failed start.
                 if (m_MuxCtrl.Start(proj_xml, callback, MuxEvent.MUXEVENT_ALL) != MuxCommon.MuxStatusCode.MUXSTATUSCODE_RUNNING_START)
                 {
                     return DIC_RC.E_MUX_CORE_START;
                 }
-
-                // Status is set to proceeding before the first callback, so the caller's polling
-                // loop doesn't exit at once.
-                m_status.MsgType = Mux.Ctrl.MessageType.MESSAGE_PROCEEDING;
-                m_status.StatusNum = MuxCommon.MuxStatusCode.MUXSTATUSCODE_RUNNING_M2TSMUX;
             }
             catch (Exception e)
             {
